@@ -1,0 +1,68 @@
+using DevExpress.XtraEditors;
+using alleBex.Core.Extensions;
+using alleBex.Core.Revit.AssignLevel;
+using alleBex.Forms;
+using alleBex.Resources;
+using alleBex.Utility;
+using static alleBex.Utility.Enumerable_STL;
+using static alleBex.Utility.Integer_STL;
+using static alleBex.Utility.Double_STL;
+using static alleBex.Utility.String_STL;
+using static alleBex.Utility.Boolean_STL;
+using static alleBex.Utility.Selection_STL;
+using static alleBex.Utility.Category_STL;
+using static alleBex.Utility.Family_STL;
+using static alleBex.Utility.ElementId_STL;
+using static alleBex.Utility.Element_STL;
+using static alleBex.Utility.Parameter_STL;
+using static alleBex.Utility.StorageType_STL;
+using static alleBex.Utility.Solid_STL;
+using static alleBex.Utility.Conversion_STL;
+using static System.Convert;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using alleBex.Core.Revit;
+using alleBex.Core.Revit.Serialization;
+using alleBex.Core.Utility.Serialization;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows;
+using Binding = System.Windows.Data.Binding;
+using Window = System.Windows.Window;
+
+namespace alleBex
+{
+    /// <summary>
+    /// Manual transaction mode means the command's own code must open and commit any transaction
+    /// that changes the model.
+    /// </summary>
+    [Regeneration(RegenerationOption.Manual)]
+    [Transaction(TransactionMode.Manual)]
+    internal sealed class AssignLevelCommand : CommandBase2
+    {
+        /// <summary>
+        /// The "\n" splits the caption across two lines on the button.
+        /// </summary>
+        protected override string ButtonText => "Assign\nSelected Level";
+        protected override string
+            ToolTip => $"Assign a Level to Selected Elements";
+        protected override string
+            LongDescription => $"Assigns a selected Level to Selected Elements";
+        public override System.IO.Stream IconResource
+            => Embedded_Resources.Images.GetResource("alleBex.png");
+
+        internal static string HelpLinkUrl { get; set; }
+
+
+
+        /// <summary>
+        /// Static, so every instance shares one lookup from level ElementId to the level and its
+        /// elevation. It stays null until assigned and holds its contents between runs.
+        /// </summary>
+        internal static Dictionary<ElementId, (Level, double)> LevelInfoLookup { get; set; }
+
+        public override string ClassName => "Assign Level";
+    }
+}

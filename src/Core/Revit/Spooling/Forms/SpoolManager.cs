@@ -1,0 +1,9 @@
+namespace alleBex.Core.Revit.Spooling.Forms
+{
+    internal class SpoolManager : ValidatableForm
+    {
+        public SpoolManager()
+        {
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+
+namespace alleBex
+{
+  internal class DoubleConverter
+  {
+    internal static double ToDouble(
+      ValueHolder2 value)
+    {
+      return (double) value;
+    }
+  }
+  internal class UShortConverter
+  {
+    internal static ushort ToUShort(
+      ValueHolder2 value)
+    {
+      return (ushort) value;
+    }
+  }
+  internal class TimeSpanResetter
+  {
+    internal static void ResetTimeSpan(ref TimeSpan value)
+    {
+      value = default (TimeSpan);
+    }
+  }
+  internal class ValueEqualityHelper
+  {
+    internal static bool AreEqual(
+      ElementPoint a,
+      ElementPoint b)
+    {
+      return a != b;
+    }
+  }
+}

@@ -1,0 +1,5 @@
+namespace alleBex;
+
+internal sealed class DefaultHolder {
+    internal static readonly DefaultHolder Empty;
+}

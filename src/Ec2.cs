@@ -1,0 +1,3 @@
+namespace alleBex {
+    internal delegate void EdgeCallback<TVertex, in TEdge>([Tracked] TEdge edge) where TEdge : IEndpoints<TVertex>;
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class EdgeDefaults
+    {
+        internal static readonly EdgeDefaults Instance;
+    }
+}

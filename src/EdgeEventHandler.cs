@@ -1,0 +1,6 @@
+using QuikGraph;
+
+namespace alleBex
+{
+    internal delegate void EdgeEventHandler<TVertex, TEdge>([NotNull] object sender, [NotNull] EdgeEventArgs<TVertex, TEdge> args) where TEdge : IEndpoints<TVertex>;
+}

@@ -1,0 +1,5 @@
+namespace alleBex;
+
+internal sealed class EmptyHolder {
+    internal static readonly EmptyHolder Empty;
+}

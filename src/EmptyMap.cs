@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace alleBex
+{
+    internal sealed class EmptyMap
+    {
+        internal static readonly EmptyMap Instance = new EmptyMap();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections;
+
+#nullable disable
+namespace alleBex
+{
+  internal sealed class EnumeratorHolder
+  {
+    internal static IEnumerator Enumerator;
+  }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class ErrorToken
+    {
+        protected internal static readonly ErrorToken Shared;
+    }
+}

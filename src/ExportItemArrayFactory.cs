@@ -1,0 +1,12 @@
+#nullable disable
+namespace alleBex
+{
+  internal sealed class ExportItemArrayFactory
+  {
+    internal static ExportItem[] CreateArray(
+      int length)
+    {
+      return new ExportItem[length];
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class FlagToken
+    {
+        protected internal static readonly FlagToken Shared;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class GraphDefaults
+    {
+        internal static readonly GraphDefaults Instance;
+    }
+}

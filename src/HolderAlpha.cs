@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderAlpha
+    {
+        internal static readonly HolderAlpha Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderBravo
+    {
+        protected internal static readonly HolderBravo Shared;
+    }
+}

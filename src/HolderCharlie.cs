@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderCharlie
+    {
+        internal static readonly HolderCharlie Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderDelta
+    {
+        protected internal static readonly HolderDelta Shared;
+    }
+}

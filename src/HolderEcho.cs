@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderEcho
+    {
+        internal static readonly HolderEcho Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderFoxtrot
+    {
+        internal static readonly HolderFoxtrot Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderGolf
+    {
+        protected internal static readonly HolderGolf Shared;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderHotel
+    {
+        internal static readonly HolderHotel Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderIndia
+    {
+        internal static readonly HolderIndia Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderJuliet
+    {
+        internal static readonly HolderJuliet Instance;
+    }
+}

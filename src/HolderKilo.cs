@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderKilo
+    {
+        internal static readonly HolderKilo Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderLima
+    {
+        protected internal static readonly HolderLima Shared;
+    }
+}

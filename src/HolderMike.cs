@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderMike
+    {
+        internal static readonly HolderMike Instance;
+    }
+}

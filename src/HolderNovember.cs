@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class HolderNovember
+    {
+        protected internal static readonly HolderNovember Shared;
+    }
+}

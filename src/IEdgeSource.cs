@@ -1,0 +1,6 @@
+namespace alleBex;
+
+internal interface IEdgeSource<TGraphEdge, TGraphItem>
+    where TGraphItem : IEndpoints<TGraphEdge> {
+    event EdgeCallback<TGraphEdge, TGraphItem> EdgeChanged;
+}

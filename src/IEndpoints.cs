@@ -1,0 +1,18 @@
+namespace alleBex
+{
+    internal interface IEndpoints<out T>
+    {
+        
+        [NotNull]
+        T Source
+        {
+get;
+        }
+        
+        [NotNull]
+        T Target
+        {
+get;
+        }
+    }
+}

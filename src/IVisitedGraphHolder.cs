@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal interface IVisitedGraphHolder<out TGraph> : IAlgorithmRun
+    {
+        [Tracked]
+        TGraph VisitedGraph { get; }
+    }
+}

@@ -1,0 +1,14 @@
+using DevExpress.XtraEditors;
+
+#nullable disable
+namespace alleBex
+{
+  internal sealed class InputBoxFormCast
+  {
+    internal static XtraInputBoxForm AsInputBoxForm(
+      object value)
+    {
+      return value as XtraInputBoxForm;
+    }
+  }
+}

@@ -1,0 +1,12 @@
+#nullable disable
+namespace alleBex
+{
+  internal sealed class ItemGroupArrayFactory
+  {
+    internal static ItemGroup[] CreateArray(
+      int length)
+    {
+      return new ItemGroup[length];
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class MarkerToken
+    {
+        protected internal static readonly MarkerToken Shared;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace alleBex
+{
+    /// <summary>
+    /// Marker attribute
+    /// </summary>
+    [ModuleFlag]
+    internal sealed class ModuleFlagAttribute : Attribute
+    {
+        public ModuleFlagAttribute()
+        {
+        }
+    }
+}

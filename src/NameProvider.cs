@@ -1,0 +1,8 @@
+namespace alleBex
+
+{
+	[Tracked]
+
+	internal delegate string NameProvider<TVertex, in TEdge>([Tracked] TEdge edge)
+		where TEdge : IEndpoints<TVertex>;
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class NullToken2
+    {
+        internal static readonly NullToken2 Instance;
+    }
+}

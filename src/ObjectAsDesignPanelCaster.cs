@@ -1,0 +1,12 @@
+using DevExpress.XtraReports.UserDesigner;
+
+namespace alleBex
+{
+  internal class ObjectAsDesignPanelCaster
+  {
+    internal static XRDesignPanel AsDesignPanel(object value)
+    {
+      return value as XRDesignPanel;
+    }
+  }
+}

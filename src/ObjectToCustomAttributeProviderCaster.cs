@@ -1,0 +1,12 @@
+using System.Reflection;
+
+namespace alleBex 
+{
+  internal class ObjectToCustomAttributeProviderCaster
+  {
+    internal static ICustomAttributeProvider ToCustomAttributeProvider(object value)
+    {
+      return (ICustomAttributeProvider) value;
+    }
+  }
+}

@@ -1,0 +1,4 @@
+namespace alleBex
+{
+    internal sealed record OffsetMessage(RunStatus OffsetResult, string Message);
+}

@@ -1,0 +1,9 @@
+namespace alleBex
+{
+    internal enum Priority
+    {
+        Low,
+        Medium,
+        High
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
+    internal sealed class PropertyTagAttribute : Attribute
+    {
+    }
+}

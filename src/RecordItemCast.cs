@@ -1,0 +1,12 @@
+#nullable disable
+namespace alleBex
+{
+  internal sealed class RecordItemCast
+  {
+    internal static OffsetMessage AsRecordItem(
+      object value)
+    {
+      return value as OffsetMessage;
+    }
+  }
+}

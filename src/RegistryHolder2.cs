@@ -1,0 +1,9 @@
+namespace alleBex
+{
+    internal sealed class RegistryHolder2
+    {
+        internal static readonly RegistryHolder2 Instance;
+
+        protected internal static readonly RegistryHolder2 ProtectedInstance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class ResetToken
+    {
+        internal static readonly ResetToken Instance;
+    }
+}

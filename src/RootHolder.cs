@@ -1,0 +1,5 @@
+namespace alleBex;
+
+internal sealed class RootHolder {
+    protected internal static readonly RootHolder Instance;
+}

@@ -1,0 +1,11 @@
+using Autodesk.Revit.DB;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+
+namespace alleBex
+{
+    sealed class RowStateHolder
+    {
+        internal static readonly RowStateHolder Instance = new RowStateHolder();
+    }
+}

@@ -1,0 +1,5 @@
+namespace alleBex;
+
+internal sealed class SelfHolder {
+    protected internal static readonly SelfHolder Instance;
+}

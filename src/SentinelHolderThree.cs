@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class SentinelHolderThree
+    {
+        protected internal static readonly SentinelHolderThree Sentinel;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class SentinelHolderTwo
+    {
+        protected internal static readonly SentinelHolderTwo Sentinel;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class SentinelToken
+    {
+        internal static readonly SentinelToken Instance;
+    }
+}

@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal sealed class SettingsCatalogA
+    {
+        // Members
+        internal static readonly SettingsCatalogA Instance;
+    }
+}

@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal sealed class SettingsCatalogB
+    {
+        // Members
+        internal static readonly SettingsCatalogB Instance;
+    }
+}

@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal sealed class SettingsCatalogC
+    {
+        // Members
+        internal static readonly SettingsCatalogC Instance;
+    }
+}

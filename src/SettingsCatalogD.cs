@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal sealed class SettingsCatalogD
+    {
+        // Members
+        internal static readonly SettingsCatalogD Instance;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class SharedConstants
+    {
+        protected internal static readonly SharedConstants ProtectedInstance;
+    }
+}

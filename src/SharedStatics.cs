@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class SharedStatics
+    {
+        protected internal static readonly SharedStatics ProtectedInstance;
+    }
+}

@@ -1,0 +1,5 @@
+namespace alleBex {
+	internal sealed class SingletonHolderB {
+		internal static readonly SingletonHolderB Instance = new SingletonHolderB();
+	}
+}

@@ -1,0 +1,5 @@
+namespace alleBex {
+	internal sealed class SingletonHolderC {
+		internal static readonly SingletonHolderC Instance = new SingletonHolderC();
+	}
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    sealed class StartToken
+    {
+        internal static readonly StartToken Instance;
+    }
+}

@@ -1,0 +1,5 @@
+namespace alleBex;
+
+internal sealed class UnitHolder {
+    internal static readonly UnitHolder Empty;
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal sealed class ValueDefaults
+    {
+        internal static readonly ValueDefaults Instance;
+    }
+}

@@ -1,0 +1,14 @@
+using System.Xml.Linq;
+
+#nullable disable
+namespace alleBex
+{
+  internal sealed class XElementCast
+  {
+    internal static XElement ToXElement(
+      object value)
+    {
+      return (XElement) value;
+    }
+  }
+}

@@ -1,0 +1,4 @@
+namespace alleBex
+{
+    internal delegate bool VertexFilter<in T>([Tracked] T vertex);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace alleBex
+{
+    internal delegate bool ChildWindowEnumProc(IntPtr hChildWnd, UIntPtr lparam);
+}
