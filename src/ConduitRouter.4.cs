@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace alleBex
 {
-    internal static partial class ConduitRouter
+    internal sealed partial class ConduitRouter
     {
         /// <summary>
         /// Wraps each connector in a connector array and returns the first instance found for the pair.

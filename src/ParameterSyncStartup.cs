@@ -83,7 +83,7 @@ namespace alleBex
             {
                 new ParameterSyncCommand().Title,
                 new WorksetManagerCommand().Title,
-                new ColorizerCommand().Title,
+                new ColorizeParametersCommand().Title,
                 new MacroExecutionCommand().Title,
             };
             string features = string.Join(ResourceStrings.Get(1847), featureTitles);
@@ -480,7 +480,7 @@ namespace alleBex
                             title = new WorksetManagerCommand().Title;
                             break;
                         case ParameterSyncDataRule.RuleTypes.Colorizer:
-                            title = new ColorizerCommand().Title;
+                            title = new ColorizeParametersCommand().Title;
                             break;
                         default:
                             title = Messages.UnknownRuleType;

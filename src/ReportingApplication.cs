@@ -33,11 +33,11 @@ namespace alleBex
 
         public bool TryStart(UIControlledApplication application)
         {
-            IDisposable disposable = SingletonHolder0014.Get().OnEvents(FamilyRecordArrayFactory.NewFamilyRecordArray(StateCodes.GetConstant(21288))).Subscribe(DelegateCache.startupHandler ?? (DelegateCache.startupHandler = DelegateCache.Instance.HandleStartup));
-            DocumentEventSource eventSource = SingletonHolder0014.Get();
+            IDisposable disposable = SingletonHolder0014.Get().ForKinds(FamilyRecordArrayFactory.NewFamilyRecordArray(StateCodes.GetConstant(21288))).Subscribe(DelegateCache.startupHandler ?? (DelegateCache.startupHandler = DelegateCache.Instance.HandleStartup));
+            EventHub eventSource = SingletonHolder0014.Get();
             FamilyRecord[] by = FamilyRecordArrayFactory.NewFamilyRecordArray(StateCodes.GetConstant(21292));
             by[StateCodes.GetConstant(21296)] = (FamilyRecord)StateCodes.GetConstant(21300);
-            DocumentEventStream @do = eventSource.OnEvents(by);
+            DocumentEventStream @do = eventSource.ForKinds(by);
             @do.Subscribe(DelegateCache.documentOpenedHandler ?? (DelegateCache.documentOpenedHandler = DelegateCache.Instance.HandleDocumentOpened));
 
             // Each report function found among the loaded resources is registered once at startup.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace alleBex {
-  internal static class Sequences {
+  internal static partial class Sequences {
     public static IEnumerable<(TKey Key, int Index)> SelectKeyWithIndex<TItem, TKey>(this IEnumerable<TItem> items, Func<TItem, TKey> keySelector, Func<TItem, bool> predicate) where TItem : class where TKey : IEquatable<TKey> {
       return items.Select(delegate(TItem item, int index) {
         TKey key = keySelector(item);

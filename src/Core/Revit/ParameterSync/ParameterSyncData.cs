@@ -13,7 +13,7 @@ namespace alleBex.Core.Revit.ParameterSync
     /// </summary>
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public class ParameterSyncData : ConfigurationDataBase, IBatchableConfigurationData
+    public class ParameterSyncData : ConfigurationDataBase, IBatchableConfigurationSource
     {
         /// <summary>
         /// Gets or sets a series of <see cref="ParameterSyncDataRule"/> objects.
@@ -50,5 +50,9 @@ namespace alleBex.Core.Revit.ParameterSync
         /// <inheritdoc/>
         public IBatchableConfiguration DeserializeBatchableConfigurationItem(string data)
             => data.DeserializeConfiguration<ParameterSyncDataRule>();
+
+        /// <inheritdoc/>
+        public bool IsForBatchableConfigurationType(IBatchableConfiguration item)
+            => item is ParameterSyncDataRule rule && rule.RuleType == this.ContainedRuleType;
     }
 }

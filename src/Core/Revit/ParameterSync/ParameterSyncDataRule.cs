@@ -246,7 +246,7 @@ public class ParameterSyncDataRule : SelectionFilterUpdaterRule, ConnectorSet, I
 		return RuleType switch
 		{
 			RuleTypes.ParameterSync => new ParameterSyncCommand().DisplayName, 
-			RuleTypes.Colorizer => new ColorizerCommand().DisplayName, 
+			RuleTypes.Colorizer => new ColorizeParametersCommand().DisplayName, 
 			RuleTypes.Workset => new WorksetManagerCommand().DisplayName, 
 			RuleTypes.Macro => new MacroExecutionCommand().DisplayName, 
 			_ => throw new Exception(string.Concat("Unhandled ", "RuleType", " ", RuleType)), 

@@ -23,7 +23,7 @@ namespace alleBex.Core.Revit.Renumber
         {
             // The tracker starts out marked as changed and asks GetDescription for the rule's
             // current validation message.
-            _statusInfo = new ChangeTracker(defaultChanged: true, GetDescription);
+            _statusInfo = new ChangeTracker(@default: true, GetDescription);
         }
 
         public bool IsMigrated62 { get; set; }

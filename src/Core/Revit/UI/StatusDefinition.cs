@@ -36,6 +36,10 @@ namespace alleBex.Core.Revit.UI
 
     public ChangeTracker StatusInfo => this.StatusTracker;
 
+    string IStatusItem.StatusName => this.Name;
+
+    Color IStatusItem.StatusColor => this.Color;
+
     /// <summary>
     /// Returns the name of the Name property when Name is null or empty, otherwise null, meaning
     /// valid.

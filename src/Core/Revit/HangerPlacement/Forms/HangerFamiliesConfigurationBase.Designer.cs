@@ -2,11 +2,6 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
 {
     internal partial class HangerFamiliesConfigurationBase : ValidatableForm
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -17,7 +12,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HangerFamiliesConfigurationBase));
-            ConfigurationFormAction = new alleBex.Core.Revit.FormAction();
+            ConfigurationFormAction = new alleBex.Core.Revit.UI.ConfigurationFormAction();
             BarManager = new DevExpress.XtraBars.BarManager(components);
             ProfileBar = new DevExpress.XtraBars.Bar();
             NewProfileButtonItem = new DevExpress.XtraBars.BarButtonItem();
@@ -1238,101 +1233,5 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
         }
 
         #endregion
-
-        private alleBex.Core.Revit.FormAction ConfigurationFormAction;
-        private DevExpress.XtraBars.BarManager BarManager;
-        private DevExpress.XtraBars.Bar ProfileBar;
-        private DevExpress.XtraBars.BarButtonItem NewProfileButtonItem;
-        private DevExpress.XtraBars.BarButtonItem RenameProfileButtonItem;
-        private DevExpress.XtraBars.BarButtonItem CopyProfileButtonItem;
-        private DevExpress.XtraBars.BarButtonItem DeleteProfileButtonItem;
-        private DevExpress.XtraBars.StandaloneBarDockControl ProfileBarDockControl;
-        private DevExpress.XtraBars.BarDockControl barDockControlTop;
-        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
-        private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private DevExpress.XtraEditors.GroupControl ProfileGroupControl;
-        private DevExpress.XtraTab.XtraTabControl TabControl;
-        private DevExpress.XtraTab.XtraTabPage PlacementTabPage;
-        private DevExpress.XtraEditors.GroupControl CommonPlacementGroupControl;
-        private DevExpress.XtraEditors.TextEdit FromUnionTextEdit;
-        private DevExpress.XtraEditors.LabelControl FromUnionLabelControl;
-        private DevExpress.XtraEditors.CheckEdit AlignToInsulationCheckEdit;
-        private DevExpress.XtraEditors.LabelControl SpacingLabelControl;
-        private DevExpress.XtraEditors.TextEdit SpacingTextEdit;
-        private DevExpress.XtraEditors.LabelControl FromEndLabelControl;
-        private DevExpress.XtraEditors.TextEdit FromEndTextEdit;
-        private DevExpress.XtraEditors.ComboBoxEdit WidthRoundingComboBoxEdit;
-        private DevExpress.XtraEditors.LabelControl WidthRoundingLabelControl;
-        private DevExpress.XtraEditors.GroupControl HangerSelectionGroupControl;
-        private DevExpress.XtraEditors.RadioGroup HangerSelectionRadioGroup;
-        private DevExpress.XtraTab.XtraTabPage ProductOptionsTabPage;
-        private DevExpress.XtraTab.XtraTabPage FamilySettingsTabPage;
-        private DevExpress.XtraEditors.GroupControl HardwareSizeGroupControl;
-        private DevExpress.XtraEditors.LookUpEdit HardwareSizeLookUpEdit;
-        private DevExpress.XtraEditors.GroupControl HangerTypeGroupControl;
-        private DevExpress.XtraEditors.LabelControl HangerAttachmentLabelControl;
-        private DevExpress.XtraEditors.LookUpEdit HangerTypeLookUpEdit;
-        private DevExpress.XtraEditors.CheckEdit AutoDetectTypeCheckEdit;
-        private DevExpress.XtraEditors.LookUpEdit HangerAttachmentLookUpEdit;
-        private DevExpress.XtraEditors.GroupControl StrutConfigurationGroupControl;
-        private DevExpress.XtraEditors.RadioGroup Tier1StrutTypeRadioGroup;
-        private DevExpress.XtraEditors.RadioGroup Tier2StrutTypeRadioGroup;
-        private DevExpress.XtraEditors.RadioGroup Tier3StrutTypeRadioGroup;
-        private DevExpress.XtraEditors.RadioGroup Tier4StrutTypeRadioGroup;
-        private DevExpress.XtraEditors.PictureEdit StrutBackToBackPictureEdit;
-        private DevExpress.XtraEditors.PictureEdit StrutInvertedPictureEdit;
-        private DevExpress.XtraEditors.PictureEdit StrutStandardPictureEdit;
-        private DevExpress.XtraEditors.LabelControl ContentPositionLabelControl;
-        private DevExpress.XtraEditors.LabelControl StrutSizeLabelControl;
-        private DevExpress.XtraEditors.LabelControl StrutTypeLabelControl;
-        private DevExpress.XtraEditors.LabelControl Tier4LabelControl;
-        private DevExpress.XtraEditors.LabelControl Tier3LabelControl;
-        private DevExpress.XtraEditors.LabelControl Tier2LabelControl;
-        private DevExpress.XtraEditors.LabelControl Tier1LabelControl;
-        private DevExpress.XtraEditors.LookUpEdit Tier4StrutSizeLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier3StrutSizeLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier2StrutSizeLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier1StrutSizeLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier1PositionLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier2PositionLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier3PositionLookUpEdit;
-        private DevExpress.XtraEditors.LookUpEdit Tier4PositionLookUpEdit;
-        private DevExpress.XtraEditors.GroupControl RodConfigurationGroupControl;
-        private DevExpress.XtraEditors.CheckEdit UseBeamClampOnOffsetCheckEdit;
-        private DevExpress.XtraEditors.LabelControl BeamOffsetLabelControl;
-        private DevExpress.XtraEditors.TextEdit BeamOffsetTextEdit;
-        private DevExpress.XtraEditors.LabelControl GapDistanceLabelControl;
-        private DevExpress.XtraEditors.TextEdit GapDistanceTextEdit;
-        private DevExpress.XtraEditors.GroupControl CenterRodGroupControl;
-        private DevExpress.XtraEditors.TextEdit CenterRodMinWidthTextEdit;
-        private DevExpress.XtraEditors.CheckEdit CenterRodMinWidthCheckEdit;
-        private DevExpress.XtraEditors.CheckEdit CenterRodAllHangerCheckEdit;
-        private DevExpress.XtraEditors.CheckEdit CenterRodNoneCheckEdit;
-        private DevExpress.XtraTab.XtraTabPage CollisionDetectionTabPage;
-        private DevExpress.XtraEditors.CheckEdit HighlightClashesCheckEdit;
-        private DevExpress.XtraEditors.GroupControl CollisionAdjustmentGroupControl;
-        private DevExpress.XtraEditors.CheckEdit OverrideDistanceFromEndCheckEdit;
-        private DevExpress.XtraEditors.LabelControl MaximumStrutLengthLabelControl;
-        private DevExpress.XtraEditors.TextEdit MaximumStrutLengthTextEdit;
-        private DevExpress.XtraEditors.LabelControl MaximumStretchLabelControl;
-        private DevExpress.XtraEditors.TextEdit MaximumStretchTextEdit;
-        private DevExpress.XtraEditors.LabelControl StretchIntervalLabelControl;
-        private DevExpress.XtraEditors.TextEdit StretchIntervalTextEdit;
-        private DevExpress.XtraEditors.LabelControl MaximumMovementLabelControl;
-        private DevExpress.XtraEditors.TextEdit MaximumMovementTextEdit;
-        private DevExpress.XtraEditors.LabelControl MovementIntervalLabelControl;
-        private DevExpress.XtraEditors.LookUpEdit CollisionPreferenceLookUpEdit;
-        private DevExpress.XtraEditors.LabelControl CollisionPreferenceLabelControl;
-        private DevExpress.XtraEditors.CheckEdit CollisionAdjustmentCheckEdit;
-        private DevExpress.XtraEditors.TextEdit MovementIntervalTextEdit;
-        private DevExpress.XtraEditors.ComboBoxEdit ToleranceComboBoxEdit;
-        private DevExpress.XtraEditors.LabelControl ToleranceLabelControl;
-        private DevExpress.XtraEditors.ComboBoxEdit ProfileComboBoxEdit;
-        private DevExpress.XtraEditors.GroupControl ClashSettingsGroupControl;
-        private DevExpress.XtraEditors.GroupControl ClashViewGroupControl;
-        private DevExpress.XtraEditors.ComboBoxEdit ClashViewComboBoxEdit;
-        private DevExpress.XtraEditors.GroupControl ClashColorGroupControl;
-        private DevExpress.XtraEditors.ColorPickEdit ClashHighlightColorEdit;
     }
 }

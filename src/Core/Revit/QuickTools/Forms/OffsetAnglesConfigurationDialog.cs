@@ -15,7 +15,7 @@ namespace alleBex.Core.Revit.QuickTools.Forms
 			public CustomAngle() {
 				// Validation reads Angle when the tracker asks, so each edit is checked against
 				// its current value.
-				this.StatusInfo = new ChangeTracker(saveWholeObject: false, GetValidationMessage);
+				this.StatusInfo = new ChangeTracker(@default: false, GetValidationMessage);
 			}
 
 			public double Angle { get; set; }

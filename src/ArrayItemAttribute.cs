@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    [AttributeUsage(AttributeTargets.Parameter)]
+    internal sealed class ArrayItemAttribute : Attribute
+    {
+    }
+}

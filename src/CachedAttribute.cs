@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property)]
+    internal sealed class CachedAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using alleBex.Core.Revit.Framework;
+
+namespace alleBex
+{
+    /// <summary>
+    /// The base of every ribbon command: Revit calls <see cref="IExternalCommand.Execute"/>, which
+    /// keeps the command data and runs the subclass's Execute. The text, tooltip, icon and class
+    /// members describe the command's button.
+    /// </summary>
+    internal abstract class CommandBase2 : IExternalCommand
+    {
+        /// <summary>
+        /// The command data of the run in progress; null until Revit runs the command.
+        /// </summary>
+        protected ExternalCommandData CommandData { get; private set; }
+
+        protected virtual string ButtonText => GetType().Name;
+
+        protected virtual string ToolTip => null;
+
+        protected virtual string LongDescription => null;
+
+        protected virtual string ButtonToolTip => ToolTip;
+
+        protected virtual string ToolTipText => ButtonToolTip;
+
+        protected virtual string TooltipText => ToolTipText;
+
+        public virtual Stream IconResource => null;
+
+        protected virtual Stream LargeImage => IconResource;
+
+        protected virtual string LargeImageName => null;
+
+        /// <summary>
+        /// The button's name on its panel.
+        /// </summary>
+        public virtual string ClassName => GetType().FullName;
+
+        public virtual string FullClassName => ClassName;
+
+        protected virtual string AvailabilityClassName => AvailabilityClass?.FullName;
+
+        protected virtual Type AvailabilityClass => AvailabilityType;
+
+        protected virtual Type AvailabilityType => null;
+
+        public virtual string HelpUrl => null;
+
+        public string HelpLink => HelpUrl;
+
+        public virtual string Title => ButtonText;
+
+        public virtual string DisplayName => Title;
+
+        public virtual string CommandName => Title;
+
+        public virtual string CommandTitle => Title;
+
+        public virtual string LongName => Title;
+
+        public virtual string Description => LongDescription;
+
+        public string Text => ButtonText;
+
+        public string Caption => Title;
+
+        public virtual string TransactionName => Title;
+
+        protected virtual bool IsAvailable => true;
+
+        protected virtual bool IsEnabledInContext => IsAvailable;
+
+        protected virtual bool IsEnabledByDefault => IsEnabledInContext;
+
+        protected virtual bool IsEnabled => IsEnabledByDefault;
+
+        protected virtual bool IsVisibleInRibbon => true;
+
+        protected virtual bool IsLoggingEnabled => false;
+
+        protected virtual bool RequiresDocument => false;
+
+        protected virtual Result CommandResult => Result.Succeeded;
+
+        protected virtual Result DefaultResult => CommandResult;
+
+        Result IExternalCommand.Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            CommandData = commandData;
+            // A command that needs a document does not run without one open.
+            if (RequiresDocument && commandData?.Application?.ActiveUIDocument == null)
+            {
+                return Result.Cancelled;
+            }
+            return Execute(commandData, ref message, elements);
+        }
+
+        protected virtual Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            return ExecuteCommand(commandData, ref message, elements);
+        }
+
+        protected virtual Result ExecuteCommand(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            return DefaultResult;
+        }
+
+        /// <summary>
+        /// Button data for this command: its class and this assembly, with its text, tooltip,
+        /// description, help and the given icon.
+        /// </summary>
+        public PushButtonData CreateButtonData(Stream image)
+        {
+            var data = new PushButtonData(ClassName, ButtonText, Assembly.GetExecutingAssembly().Location, GetType().FullName);
+            data.ToolTip = TooltipText;
+            data.LongDescription = LongDescription;
+            if (AvailabilityClassName != null)
+            {
+                data.AvailabilityClassName = AvailabilityClassName;
+            }
+            if (HelpUrl != null)
+            {
+                data.SetContextualHelp(new ContextualHelp(ContextualHelpType.Url, HelpUrl));
+            }
+            RibbonBuilder.SetImages(data, image ?? LargeImage);
+            return data;
+        }
+
+        internal PushButtonData CreateButtonData() => CreateButtonData(LargeImage);
+
+        /// <summary>
+        /// Sets what the command itself decides on its placed button.
+        /// </summary>
+        internal void ConfigureButton(RibbonItem item)
+        {
+            item.Enabled = IsEnabled;
+            item.Visible = IsVisibleInRibbon;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace alleBex.Core.Revit.FamilyBrowser
+{
+    public enum SubcategoryNamingMode
+    {
+        UseLastSubcategoryName,
+        Concatenate
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.ForesiteApi.Responses
+{
+    public class MaterialsBatchStart
+    {
+        public string BatchId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.ForesiteApi.Responses
+{
+    public class WorkPhase
+    {
+    }
+}

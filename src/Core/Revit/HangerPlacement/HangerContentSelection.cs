@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.HangerPlacement
+{
+    public enum HangerContentSelection
+    {
+    }
+}

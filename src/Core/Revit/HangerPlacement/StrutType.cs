@@ -1,0 +1,8 @@
+namespace alleBex.Core.Revit.HangerPlacement
+{
+    public enum StrutType
+    {
+        Rectangular,
+        Round
+    }
+}

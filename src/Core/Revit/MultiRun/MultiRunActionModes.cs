@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.MultiRun
+{
+    public enum MultiRunActionModes
+    {
+        ConduitAndFittings
+    }
+}

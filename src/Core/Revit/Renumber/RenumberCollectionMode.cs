@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.Renumber
+{
+    public enum RenumberCollectionMode
+    {
+        Selection
+    }
+}

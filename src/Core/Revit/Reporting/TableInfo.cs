@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Reporting
+{
+    public class TableInfo
+    {
+    }
+}

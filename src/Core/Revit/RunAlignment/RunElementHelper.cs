@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.RunAlignment
+{
+    internal static class RunElementHelper
+    {
+    }
+}

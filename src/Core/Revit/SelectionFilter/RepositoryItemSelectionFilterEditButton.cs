@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using Autodesk.Revit.DB;
+using DevExpress.XtraEditors.Repository;
+
+namespace alleBex.Core.Revit.SelectionFilter
+{
+    /// <summary>
+    /// The settings of a <see cref="SelectionFilterEditButton"/>: its icon, the name of the
+    /// dialog it opens and the categories that dialog offers.
+    /// </summary>
+    public class RepositoryItemSelectionFilterEditButton : RepositoryItemButtonEdit
+    {
+        public const string EditorName = nameof(SelectionFilterEditButton);
+
+        /// <summary>
+        /// Categories the filter dialog offers; null offers all.
+        /// </summary>
+        public Func<Category, bool> AvailableCategoriesFilter { get; set; }
+
+        public Stream IconStream { get; set; }
+
+        public string DialogName { get; set; }
+
+        public override string GetDisplayText(object editValue) =>
+            editValue is SelectionFilter filter ? filter.Name : base.GetDisplayText(editValue);
+    }
+}

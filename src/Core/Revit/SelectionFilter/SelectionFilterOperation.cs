@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.SelectionFilter
+{
+    public class SelectionFilterOperation
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.SelectionFilter
+{
+    public enum SelectionScope
+    {
+        All
+    }
+}

@@ -1,0 +1,11 @@
+namespace alleBex.Core.Revit.Settings.Forms
+{
+    internal enum UserSelectionOverlayActionState
+    {
+        NA,
+        WaitingForAction,
+        Selecting,
+        OK,
+        Cancelled
+    }
+}

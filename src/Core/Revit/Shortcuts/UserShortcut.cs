@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Shortcuts
+{
+    public class UserShortcut
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Sleeves
+{
+    public class SleevePlacementDefinition
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Spooling.Forms
+{
+    internal interface ISpoolData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.Spooling.Forms
+{
+    internal interface ISpoolStatus
+    {
+        string Status { get; set; }
+    }
+}

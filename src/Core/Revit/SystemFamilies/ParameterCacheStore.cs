@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.SystemFamilies
+{
+    internal sealed class ParameterCacheStore
+    {
+    }
+}

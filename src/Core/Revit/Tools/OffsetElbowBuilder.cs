@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Tools
+{
+    internal sealed class OffsetElbowBuilder
+    {
+    }
+}

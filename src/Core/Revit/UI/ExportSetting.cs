@@ -1,0 +1,9 @@
+namespace alleBex.Core.Revit.UI
+{
+    /// <summary>
+    /// Base of the rows that are written to and read back from a worksheet.
+    /// </summary>
+    internal abstract class ExportSetting
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace alleBex.Core.Revit.UI.Forms
+{
+    public enum ProgressDialogState
+    {
+        Finished,
+        Cancelled,
+        Failed
+    }
+}

@@ -1,0 +1,11 @@
+using System.Drawing;
+
+namespace alleBex.Core.Revit.UI
+{
+    internal interface IStatusItem
+    {
+        string StatusName { get; }
+
+        Color StatusColor { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.UI
+{
+    internal interface IStatusProvider
+    {
+        ChangeTracker StatusInfo { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.UI
+{
+    internal interface IValidatable
+    {
+    }
+}

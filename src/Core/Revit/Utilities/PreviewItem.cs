@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Utilities
+{
+    internal sealed class PreviewItem
+    {
+    }
+}

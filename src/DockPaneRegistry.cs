@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace alleBex
+{
+    /// <summary>
+    /// Registers the add-in's dockable panes with Revit and keeps one instance of each.
+    /// </summary>
+    internal static class DockPaneRegistry
+    {
+        private static readonly Dictionary<Type, object> panes = new Dictionary<Type, object>();
+
+        internal static TPane Register<TPane, TControl>()
+            where TPane : DockPaneBase<TControl>, new()
+            where TControl : new()
+        {
+            TPane pane = new TPane();
+            ActiveDocumentContext.RevitUIControlledApplication.RegisterDockablePane(pane.PaneId, pane.Title, pane);
+            panes[typeof(TPane)] = pane;
+            return pane;
+        }
+
+        internal static TPane GetPane<TPane>()
+            where TPane : class
+        {
+            return panes.TryGetValue(typeof(TPane), out object pane) ? (TPane)pane : null;
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace alleBex
+{
+    internal delegate bool EdgePredicate<TVertex, in TEdge>([Tracked] TEdge edge) where TEdge : IEndpoints<TVertex>;
+}

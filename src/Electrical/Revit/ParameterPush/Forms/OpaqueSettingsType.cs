@@ -1,0 +1,6 @@
+namespace alleBex.Electrical.Revit.ParameterPush.Forms
+{
+    internal sealed class OpaqueSettingsType
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using alleBex.Core.Revit.Framework;
+
+namespace alleBex.Electrical.Revit.ParameterPush
+{
+    public class ParameterPushData : ConfigurationDataBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex.Electrical.Revit.ParameterPush
+{
+    public enum WireDescriptionFormat
+    {
+        Custom
+    }
+}

@@ -1,0 +1,8 @@
+using alleBex.Core.Revit.Framework;
+
+namespace alleBex.Electrical.Revit.PathwayRouting
+{
+    public class PlaceConduitRunsConfigurationData : ConfigurationDataBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Electrical.Revit
+{
+    internal sealed class SpoolWriter
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal interface IFlushable<TVertex, TEdge> : IGraph5<TVertex, TEdge>
+        where TEdge : IEndpoints<TVertex>
+    {
+    }
+}

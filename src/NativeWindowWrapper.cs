@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace alleBex
+{
+    internal sealed class NativeWindowWrapper : IWin32Window
+    {
+    }
+}

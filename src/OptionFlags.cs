@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    [Flags]
+    internal enum OptionFlags
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    [AttributeUsage(AttributeTargets.All)]
+    internal sealed class ParamsAttribute : Attribute
+    {
+    }
+}

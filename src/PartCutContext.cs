@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal struct PartCutContext
+    {
+        public Element Element;
+    }
+}

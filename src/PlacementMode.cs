@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    public enum PlacementMode
+    {
+        Standard
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace alleBex
+{
+    internal sealed class ReadOnlyListWrapper<T> : ReadOnlyCollection<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex
+{
+    internal static class RevitCommands
+    {
+    }
+}

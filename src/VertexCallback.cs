@@ -1,0 +1,4 @@
+namespace alleBex
+{
+    internal delegate void VertexCallback<T>(T item);
+}
