@@ -70,14 +70,14 @@ namespace alleBex
                 try
                 {
                     alleBex.Core.Revit.SelectionFilter.SelectionFilter selFilter;
-                    ElementPredicateFilter runSelectionFilter = SelectionSettingsFactory
+                    ElementFilter2 runSelectionFilter = SelectionSettingsFactory
                         .Create(SelectionSettingsSource.Current(), activeDocument)
                         .GetSelectionFilter(
                             (SelectionConfigurationFeatures)ConstantTable.GetInt32(1816),
                             out selFilter);
                     // The alignable check is added to the configured filter, and the combined
                     // filter is shared by the source pick and the run picks.
-                    runSelectionFilter.And(element => NumberFormatter.IsAlignable(element));
+                    runSelectionFilter.Where(element => NumberFormatter.IsAlignable(element));
 
                     // While continuous mode is on, this suffix is appended to every prompt in the
                     // pass.
@@ -209,7 +209,7 @@ namespace alleBex
                                 CategoryLookups.Resolve(AlignableCategories.All()));
                             Reference planeReference = selection.PickObject(
                                 (ObjectType)objectType,
-                                new ElementPredicateFilter(predicates),
+                                new ElementFilter2(predicates),
                                 Misc.AddInName(AlignRunText.SelectReferencePlanePrompt(), promptSuffix));
                             PreferencesSaver.Save(alignmentAndSpacingPreferences, PreferencesFactory.FromElementId(planeReference.ElementId));
                         }

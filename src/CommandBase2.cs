@@ -113,7 +113,7 @@ namespace alleBex
 
         /// <summary>
         /// Button data for this command: its class and this assembly, with its text, tooltip,
-        /// description, help and the given icon.
+        /// description, help, its icon as the large image and the given one as the small image.
         /// </summary>
         public PushButtonData CreateButtonData(Stream image)
         {
@@ -128,11 +128,11 @@ namespace alleBex
             {
                 data.SetContextualHelp(new ContextualHelp(ContextualHelpType.Url, HelpUrl));
             }
-            RibbonBuilder.SetImages(data, image ?? LargeImage);
+            RibbonBuilder.SetImages(data, LargeImage, image ?? LargeImage);
             return data;
         }
 
-        internal PushButtonData CreateButtonData() => CreateButtonData(LargeImage);
+        internal PushButtonData CreateButtonData() => CreateButtonData(null);
 
         /// <summary>
         /// Sets what the command itself decides on its placed button.

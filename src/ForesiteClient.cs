@@ -284,7 +284,7 @@ namespace alleBex {
         private static Location[] GetLocations(string projectId, string parentId) {
             // A missing parent id leaves the parent filter off, which selects the top level.
             var parentQuery = parentId.HasNoValue() ? string.Empty : string.Concat(StringTable.Get(77146), parentId);
-            var locations = GetPagedData<Locations, Location>(string.Concat(ApiPath, StringTable.Get(77183), projectId, parentQuery), p => p.Locations);
+            var locations = GetPagedData<Locations, Location>(string.Concat(ApiPath, StringTable.Get(77183), projectId, parentQuery), p => p.Items);
             // A location with no name takes its code, so FullName never gets an empty segment
             // where a code exists.
             locations
@@ -316,7 +316,7 @@ namespace alleBex {
                 filter = d => d.Revision == revision;
             }
             var path = string.Concat(new string[] { ApiPath, StringTable.Get(77369), projectId, numberQuery, revisionQuery });
-            return GetPagedData<DrawingRegisterDocuments, DrawingRegisterDocument>(path, p => p.DrawingRegisterDocuments)
+            return GetPagedData<DrawingRegisterDocuments, DrawingRegisterDocument>(path, p => p.Items)
                 .Where(d => d.Category.IsSameText(category))
                 .FirstOrDefault(filter);
         }
@@ -427,7 +427,7 @@ namespace alleBex {
                     projectQuery = string.Empty;
                 }
                 var folderPath = string.Concat(new string[] { ApiPath, StringTable.Get(78511), ClientId, projectQuery, parentQuery });
-                var items = GetPagedData<DrawingRegisterFolders, DrawingRegisterFolder>(folderPath, p => p.DrawingRegisterFolders);
+                var items = GetPagedData<DrawingRegisterFolders, DrawingRegisterFolder>(folderPath, p => p.Items);
                 if (parentId.HasNoValue()) {
                     // At the top level, only folders whose name matches the configured name
                     // (ignoring case) are kept.

@@ -27,21 +27,21 @@ using Color = System.Drawing.Color;
 
 namespace alleBex
 {
-    sealed partial class GridNavigatorSetup<TRow> where TRow : new()
+    sealed partial class GridNavigatorSetup<T> where T : new()
     {
         void AttachListChangedHandler()
         {
-            if (View.DataSource is BindingList<TRow> blist)
+            if (View.DataSource is BindingList<T> blist)
             {
                 // Removing before adding keeps exactly one subscription when this runs again for
                 // the same list. Removing a handler that was never added does nothing. A data
-                // source that is not a BindingList<TRow> gets no handler.
+                // source that is not a BindingList<T> gets no handler.
                 blist.ListChanged -= OnItemsChanged;
                 blist.ListChanged += OnItemsChanged;
             }
         }
 
-        Boolean IsItemReadOnly(TRow row)
+        Boolean IsItemReadOnly(T row)
             => ItemReadOnlyPredicate(row) is true;
 
         void RegisterToDataTableCommand()
@@ -88,17 +88,17 @@ namespace alleBex
         {
             public static Func<GridColumn, GridColumn> IdentityColumnSelector;
             public static Func<GridColumn, ScheduleGridColumnController> ColumnToTracker;
-            public static Func<TRow, Boolean> IsItemReadOnlySelector;
-            public static Action<TRow, TRow> ItemPairAction;
-            public static Func<TRow, Boolean> IsItemSelectable;
+            public static Func<T, Boolean> IsItemReadOnlySelector;
+            public static Action<T, T> ItemPairAction;
+            public static Func<T, Boolean> IsItemSelectable;
             public static Action<NavigatorButton> ConfigureNavigatorButton;
             public static RowCellCustomDrawEventHandler CustomDrawCellHandler;
             public static Func<DXMenuItem, Boolean> IsGridStringMenuItem;
             public static Func<GridColumn, Boolean> IsStatusColumn;
             public static Action<GridColumn> ColumnAction;
             public static Action<Action> InvokeAction;
-            public static Func<TRow, (TRow, TRow)> ToItemPair;
-            public static Action<(TRow, TRow)> ApplyItemPairState;
+            public static Func<T, (T, T)> ToItemPair;
+            public static Action<(T, T)> ApplyItemPairState;
             public static Func<KeyValuePair<GridColumn, ScheduleGridColumnController>, GridColumn> SelectPairColumn;
             public static Func<KeyValuePair<GridColumn, ScheduleGridColumnController>, UnitTypeMap?> SelectPairNullableKey;
             public static Func<Element, ElementId> SelectElementId;
@@ -117,14 +117,14 @@ namespace alleBex
             internal ScheduleGridColumnController CreateColumnTracker(GridColumn column)
                 => new ScheduleGridColumnController(column);
 
-            internal Boolean CanEditItem(TRow item)
+            internal Boolean CanEditItem(T item)
                 => false;
 
-            internal void NoOpItemPair(TRow item, TRow other)
+            internal void NoOpItemPair(T item, T other)
             {
             }
 
-            internal Boolean IsItemVisible(TRow item)
+            internal Boolean IsItemVisible(T item)
                 => true;
 
             internal void SetNavigatorButtonEnabled(NavigatorButton button)
@@ -171,11 +171,11 @@ namespace alleBex
                 // Unbound string columns never count.
                 if (column.UnboundType == UnboundColumnType.String)
                     return false;
-                // A bound column counts unless its TRow property is a String. A field with no
+                // A bound column counts unless its T property is a String. A field with no
                 // matching property gives a null type, so it counts too.
                 if (column.UnboundType == UnboundColumnType.Bound)
                 {
-                    var property = typeof(TRow).GetProperty(column.FieldName);
+                    var property = typeof(T).GetProperty(column.FieldName);
                     var propertyType = property == null ? null : property.PropertyType;
                     return propertyType != typeof(String);
                 }
@@ -197,10 +197,10 @@ namespace alleBex
             /// The first item is the original and the second is a clone of it. Only the clone gets
             /// its state changed afterwards.
             /// </summary>
-            internal (TRow, TRow) CreateItemPair(TRow item)
+            internal (T, T) CreateItemPair(T item)
                 => (item, ResourceLoader2.Clone(item));
 
-            internal void ApplyItemPairStateChange((TRow, TRow) pair)
+            internal void ApplyItemPairStateChange((T, T) pair)
             {
                 // Only the copy is marked Added; the original keeps its tracker state.
                 if (pair.Item2 is IStatusProvider status)

@@ -34,7 +34,7 @@ namespace alleBex
 		private Document Document { get; }
 		private Color ReadOnlyRowColor { get; } = ReadOnlyRowColorSource.Get();
 		private Color ReadOnlyColumnColor { get; } = ControlBindings.HighlightColor;
-		private Dictionary<GridColumn, DataInfo> Columns { get; }
+		private Dictionary<GridColumn, ScheduleGridColumnController> Columns { get; }
 		internal Dictionary<GridColumn, UnitTypeMap?> UserDefinedColumnInfo { get; } =
 			new Dictionary<GridColumn, UnitTypeMap?>();
 		private bool HasGridStates { get; }

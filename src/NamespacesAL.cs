@@ -20,10 +20,6 @@ namespace alleBex.Core.DataBinding
 {
 }
 
-namespace alleBex.Core.DataStructures
-{
-}
-
 namespace alleBex.Core.Electrical.Standards
 {
 }
@@ -113,10 +109,6 @@ namespace alleBex.Core.Revit.External
 }
 
 namespace alleBex.Core.Revit.Families
-{
-}
-
-namespace alleBex.Core.Revit.ForesiteApi.Responses
 {
 }
 

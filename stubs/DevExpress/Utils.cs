@@ -127,6 +127,7 @@ namespace DevExpress.Utils
     public class ToolTipSetupArgs
     {
         public string Text { get; set; }
+        public Image Image { get; set; }
     }
 
     public class SuperToolTipSetupArgs
@@ -260,6 +261,11 @@ namespace DevExpress.Utils
 namespace DevExpress.Utils.Menu
 {
     using System.Collections.ObjectModel;
+
+    /// <summary>A component that shows editors' context menus.</summary>
+    public interface IDXMenuManager
+    {
+    }
 
     /// <summary>An item of a grid's or editor's context menu.</summary>
     public class DXMenuItem

@@ -134,8 +134,9 @@ namespace DevExpress.XtraBars
                 item.Enabled = Enabled;
                 item.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
                 item.Image = ImageOptions.Image;
-                item.DisplayStyle = ImageOptions.Image == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text :
-                    PaintStyle == BarItemPaintStyle.CaptionGlyph || inMenu ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+                BarItemPaintStyle paintStyle = link?.UserPaintStyle ?? PaintStyle;
+                item.DisplayStyle = ImageOptions.Image == null || paintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text :
+                    paintStyle == BarItemPaintStyle.CaptionGlyph || inMenu ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
             }
 
             Sync();
@@ -169,11 +170,14 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, bool beginGroup)
+        internal BarItemLink(BarItem item, bool beginGroup, LinkPersistInfo info = null)
         {
             Item = item;
             BeginGroup = beginGroup;
+            if (info != null && (info.UserDefine & BarLinkUserDefines.PaintStyle) != 0) UserPaintStyle = info.UserPaintStyle;
         }
+
+        internal BarItemPaintStyle? UserPaintStyle { get; }
 
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
@@ -207,6 +211,12 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool mostRecentlyUsed, bool visible, int width, object glyph, BarItemPaintStyle paintStyle)
             : this(userDefine, item, beginGroup, caption)
         {
+            UserPaintStyle = paintStyle;
+        }
+
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item)
+        {
+            UserDefine = userDefine;
             UserPaintStyle = paintStyle;
         }
 
@@ -362,7 +372,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Keeps the bars and items of a form and places each bar's ToolStrip in its dock control.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         private int updates;
 
@@ -431,7 +441,7 @@ namespace DevExpress.XtraBars
                 var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, Visible = bar.Visible, Text = bar.Text };
                 foreach (LinkPersistInfo info in bar.LinksPersistInfo)
                 {
-                    var link = new BarItemLink(info.Item, info.BeginGroup);
+                    var link = new BarItemLink(info.Item, info.BeginGroup, info);
                     bar.ItemLinks.Add(link);
                     if (info.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                     strip.Items.Add(info.Item.CreateToolStripItem(link, false));
@@ -569,7 +579,7 @@ namespace DevExpress.XtraBars
             ItemLinks.Clear();
             foreach (LinkPersistInfo info in LinksPersistInfo)
             {
-                var link = new BarItemLink(info.Item, info.BeginGroup);
+                var link = new BarItemLink(info.Item, info.BeginGroup, info);
                 ItemLinks.Add(link);
                 if (info.Item.Manager == null) info.Item.Manager = Manager;
                 if (info.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());

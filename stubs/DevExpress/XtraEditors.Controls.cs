@@ -16,9 +16,9 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze, StretchImage }
 
-    public enum CheckBoxStyle { Default, Radio, CheckBox, SvgCheckBox1, SvgRadio1, SvgToggle1, SvgStar1, SvgHeart1, SvgFlag1, SvgThumb1, SvgLock1, SvgCheckBox2, Custom }
+    public enum CheckBoxStyle { Default, Radio, CheckBox, SvgCheckBox1, SvgRadio1, SvgToggle1, SvgStar1, SvgHeart1, SvgFlag1, SvgThumb1, SvgLock1, SvgCheckBox2, SvgRadioButton1, Custom }
 
     public enum CameraMenuItemVisibility { Auto, Always, Hide }
 
@@ -518,7 +518,10 @@ namespace DevExpress.XtraEditors.Controls
             }
         }
     }
+}
 
+namespace DevExpress.XtraEditors
+{
     public class ListBoxDrawItemEventArgs : EventArgs
     {
         public ListBoxDrawItemEventArgs(Graphics graphics, AppearanceObject appearance, Rectangle bounds, object item, int index, DrawItemState state)

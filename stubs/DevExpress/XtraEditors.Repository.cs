@@ -19,6 +19,12 @@ namespace DevExpress.XtraEditors.Repository
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
+
+        public event ChangingEventHandler Changing
+        {
+            add => EditValueChanging += value;
+            remove => EditValueChanging -= value;
+        }
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;
@@ -237,6 +243,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
+        public event ListBoxDrawItemEventHandler DrawItem;
+
+        internal bool HasDrawItem => DrawItem != null;
+
+        internal void RaiseDrawItem(object sender, ListBoxDrawItemEventArgs e) => DrawItem?.Invoke(sender, e);
 
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public bool Sorted { get; set; }
@@ -389,7 +400,7 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
-        internal bool IsRadio => CheckBoxOptions.Style == CheckBoxStyle.Radio || CheckBoxOptions.Style == CheckBoxStyle.SvgRadio1;
+        internal bool IsRadio => CheckBoxOptions.Style == CheckBoxStyle.Radio || CheckBoxOptions.Style == CheckBoxStyle.SvgRadio1 || CheckBoxOptions.Style == CheckBoxStyle.SvgRadioButton1;
 
         protected override string FormatText(object editValue) => Equals(editValue, ValueChecked) ? "Checked" : "Unchecked";
     }
@@ -405,6 +416,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
+        public int DropDownRows { get; set; } = 7;
         public bool SelectAllItemVisible { get; set; } = true;
         public string SelectAllItemCaption { get; set; }
         public object DataSource { get; set; }

@@ -50,6 +50,10 @@ namespace DevExpress.XtraEditors
 
         public BorderStyles BorderStyle { get; set; }
 
+        public IStyleController StyleController { get; set; }
+
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+
         protected virtual IEnumerable<Control> ToolTipTargets => new Control[] { this }.Concat(Controls.Cast<Control>());
 
         private void UpdateToolTip()
@@ -556,6 +560,8 @@ namespace DevExpress.XtraEditors
 
         public virtual string EditorTypeName => GetType().Name;
 
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo => new DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo(this);
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
@@ -772,6 +778,11 @@ namespace DevExpress.XtraEditors
                         Tag = editorButton
                     };
                     button.Click += (s, e) => OnButtonClick(captured);
+                    button.MouseDown += (s, e) =>
+                    {
+                        Point point = PointToClient(((Control)s).PointToScreen(e.Location));
+                        OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, point.X, point.Y, e.Delta));
+                    };
                     ButtonPanel.Controls.Add(button);
                     width += button.Width;
                 }
@@ -878,7 +889,20 @@ namespace DevExpress.XtraEditors
             Combo.DropDown += (s, e) => { IsPopupOpen = true; Properties.RaiseQueryPopUp(this); };
             Combo.DropDownClosed += (s, e) => { if (IsPopupOpen) ClosePopup(); };
             Properties.Items.CollectionChanged += (s, e) => FillItems();
+            Combo.DrawMode = DrawMode.OwnerDrawFixed;
+            Combo.DrawItem += OnComboDrawItem;
             FillItems();
+        }
+
+        private void OnComboDrawItem(object sender, DrawItemEventArgs e)
+        {
+            if (e.Index < 0) return;
+            object item = Combo.Items[e.Index];
+            var args = new ListBoxDrawItemEventArgs(e.Graphics, Properties.Appearance, e.Bounds, item, e.Index, e.State);
+            Properties.RaiseDrawItem(this, args);
+            if (args.Handled) return;
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, Properties.GetDisplayText(item), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
 
         public event EventHandler SelectedIndexChanged;
@@ -1411,7 +1435,8 @@ namespace DevExpress.XtraEditors
         {
             switch (Properties.SizeMode)
             {
-                case PictureSizeMode.Stretch: box.SizeMode = PictureBoxSizeMode.StretchImage; break;
+                case PictureSizeMode.Stretch:
+                case PictureSizeMode.StretchImage: box.SizeMode = PictureBoxSizeMode.StretchImage; break;
                 case PictureSizeMode.Zoom:
                 case PictureSizeMode.Squeeze: box.SizeMode = PictureBoxSizeMode.Zoom; break;
                 default: box.SizeMode = PictureBoxSizeMode.Normal; break;
@@ -1904,6 +1929,7 @@ namespace DevExpress.XtraEditors
         public string Description { get; set; } = "";
         public bool ShowNewFolderButton { get; set; } = true;
         public Environment.SpecialFolder RootFolder { get; set; } = Environment.SpecialFolder.Desktop;
+        public DevExpress.XtraDialogs.FolderBrowserDialogStyle DialogStyle { get; set; }
 
         public override string FileName
         {

@@ -260,6 +260,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler Click;
         public event InitNewRowEventHandler InitNewRow;
 
+        /// <summary>Raised before an Excel-style filter popup opens; this grid shows no such popup.</summary>
+        public event FilterPopupExcelPrepareTemplateEventHandler FilterPopupExcelPrepareTemplate;
+
         public GridOptionsView OptionsView => optionsView ?? (optionsView = CreateOptionsView());
 
         private GridOptionsView optionsView;
@@ -465,6 +468,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.Dispose(disposing);
         }
     }
+
+    public class FilterPopupExcelPrepareTemplateEventArgs : EventArgs
+    {
+        public FilterPopupExcelPrepareTemplateEventArgs(GridColumn column, Control template)
+        {
+            Column = column;
+            Template = template;
+        }
+
+        public GridColumn Column { get; }
+        public Control Template { get; set; }
+    }
+
+    public delegate void FilterPopupExcelPrepareTemplateEventHandler(object sender, FilterPopupExcelPrepareTemplateEventArgs e);
 
     public class InitNewRowEventArgs : EventArgs
     {

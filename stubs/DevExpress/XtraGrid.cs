@@ -10,6 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -104,6 +105,10 @@ namespace DevExpress.XtraGrid
 
         public ControlNavigator EmbeddedNavigator => Navigator;
 
+        public bool IsDesignMode => DesignMode;
+
+        public Collection<BaseView> Views => ViewCollection;
+
         public bool ShowOnlyPredefinedDetails { get; set; }
 
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -156,6 +161,11 @@ namespace DevExpress.XtraGrid
         public string RelationName { get; set; }
         public BaseView LevelTemplate { get; set; }
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    using DevExpress.XtraGrid;
 
     /// <summary>The navigator buttons below a grid, over a ToolStrip.</summary>
     public class ControlNavigator
@@ -183,7 +193,13 @@ namespace DevExpress.XtraGrid
 
         public ToolTipController ToolTipController { get; set; }
 
-        public DevExpress.XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
+        public Padding Margin
+        {
+            get => strip.Margin;
+            set => strip.Margin = value;
+        }
+
+        public NavigatorButtonsTextLocation TextLocation { get; set; }
 
         internal void Rebuild()
         {
@@ -314,10 +330,7 @@ namespace DevExpress.XtraGrid
     }
 
     public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
-}
 
-namespace DevExpress.XtraEditors
-{
     public enum NavigatorButtonsTextLocation { None, Center, End }
 }
 
@@ -614,7 +627,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         private int updates;
 
-        public GridControl GridControl { get; private set; }
+        public GridControl GridControl { get; set; }
 
         public string Name { get; set; } = "";
 
@@ -1360,6 +1373,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DataGridViewColumn gridColumn = GridColumnOf(column);
             if (gridColumn != null) Grid.AutoResizeColumn(gridColumn.Index, DataGridViewAutoSizeColumnMode.DisplayedCells);
+        }
+
+        /// <summary>Writes the visible columns and rows as the text of a PDF file.</summary>
+        public void ExportToPdf(string filePath)
+        {
+            var lines = new List<string> { string.Join("    ", VisibleColumns.Select(c => c.Caption)) };
+            for (int row = 0; row < RowCount; row++)
+                lines.Add(string.Join("    ", VisibleColumns.Select(c => GetRowCellDisplayText(row, c))));
+            DevExpress.XtraPrinting.PdfTextWriter.Write(filePath, lines);
         }
 
         public void ExpandAllGroups()

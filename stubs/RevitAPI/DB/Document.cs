@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
 		private readonly List<Action> journal = new List<Action>();
 		private long nextId = 100000;
 
-		public Document()
+		internal Document()
 		{
 			Settings = new Settings(this);
 			ParameterBindings = new BindingMap();

@@ -64,7 +64,9 @@ namespace Autodesk.Revit.DB
 		public string Name { get; }
 		public int ButtonIndex { get; }
 		public string Code { get; internal set; } = string.Empty;
-		public int ConditionCount => 1;
+		internal readonly List<string> ConditionNames = new List<string>();
+		public int ConditionCount => ConditionNames.Count;
+		public string GetConditionName(int condition) => ConditionNames[condition];
 		public bool IsStraight { get; internal set; }
 		public bool IsAHanger { get; internal set; }
 		public bool IsValid() => true;
@@ -106,6 +108,11 @@ namespace Autodesk.Revit.DB
 		public IList<FabricationService> GetAllServices() => Services.ToList();
 		public FabricationCustomDataType GetPartCustomDataType(int customId) => customDataTypes.TryGetValue(customId, out var type) ? type : FabricationCustomDataType.NoType;
 		internal void SetPartCustomDataType(int customId, FabricationCustomDataType type) => customDataTypes[customId] = type;
+		internal readonly List<(int Id, ConnectorDomainType Domain, ConnectorProfileType Profile)> ConnectorDefinitions = new List<(int, ConnectorDomainType, ConnectorProfileType)>();
+
+		public IList<int> GetConnectorDefinitions(ConnectorDomainType domain, ConnectorProfileType shape) =>
+			ConnectorDefinitions.Where(d => (domain == ConnectorDomainType.Undefined || d.Domain == domain) && d.Profile == shape).Select(d => d.Id).ToList();
+
 		public IList<int> GetAllPartCustomData() => customDataTypes.Keys.ToList();
 	}
 
@@ -134,6 +141,27 @@ namespace Autodesk.Revit.DB
 		public double Size { get; internal set; }
 		public double Weight { get; internal set; }
 		public FabricationServiceButton Button { get; internal set; }
+		public string ProductName { get; internal set; } = string.Empty;
+		public string ProductSizeDescription { get; internal set; } = string.Empty;
+		internal int ProductListEntryCount;
+		public int GetProductListEntryCount() => ProductListEntryCount;
+		public int ProductListEntry { get; set; } = -1;
+		public bool HasInsulation => InsulationSpecification != ElementId.InvalidElementId;
+		public ElementId InsulationSpecification { get; set; } = ElementId.InvalidElementId;
+		internal FabricationRodInfo RodInfo;
+		public FabricationRodInfo GetRodInfo() => RodInfo;
+
+		public double Diameter => Connectors.Items.Count > 0 ? Connectors.Items[0].Radius * 2 : 0;
+
+		public double CenterlineLength
+		{
+			get
+			{
+				if (Connectors.Items.Count < 2)
+					return 0;
+				return Connectors.Items[0].Origin.DistanceTo(Connectors.Items[1].Origin);
+			}
+		}
 
 		public bool HasCustomData(int customId) => customData.ContainsKey(customId)
 			|| FabricationConfiguration.GetFabricationConfiguration(Document).GetPartCustomDataType(customId) != FabricationCustomDataType.NoType;
@@ -220,6 +248,13 @@ namespace Autodesk.Revit.DB
 			foreach (var connector in Connectors.Items)
 				connector.TransformBy(transform);
 		}
+	}
+
+	public class FabricationRodInfo
+	{
+		internal readonly List<XYZ> RodEnds = new List<XYZ>();
+		public int RodCount => RodEnds.Count;
+		public XYZ GetRodEndPosition(int rodIndex) => RodEnds[rodIndex];
 	}
 
 	public enum PrintRange

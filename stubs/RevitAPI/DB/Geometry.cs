@@ -308,7 +308,7 @@ namespace Autodesk.Revit.DB
 		public double GetEndParameter(int index)
 		{
 			if (!IsBound)
-				throw new InvalidOperationException("The curve is unbound.");
+				throw new Exceptions.InvalidOperationException("The curve is unbound.");
 			return index == 0 ? start : end;
 		}
 
@@ -385,7 +385,7 @@ namespace Autodesk.Revit.DB
 		public Curve CreateReversed()
 		{
 			if (!IsBound)
-				throw new InvalidOperationException("The curve is unbound.");
+				throw new Exceptions.InvalidOperationException("The curve is unbound.");
 			return Reversed();
 		}
 
@@ -572,10 +572,8 @@ namespace Autodesk.Revit.DB
 				throw new ArgumentException("The points are collinear.");
 			var center = pointOnArc + (b.Multiply(a.DotProduct(a)) - a.Multiply(b.DotProduct(b))).CrossProduct(axb).Divide(2 * axb.DotProduct(axb));
 			var radius = center.DistanceTo(end0);
-			var normal = (end0 - center).CrossProduct(pointOnArc - center);
-			if (normal.GetLength() < 1e-9)
-				normal = (pointOnArc - center).CrossProduct(end1 - center);
-			normal = normal.Normalize();
+			// the turn end0 -> pointOnArc -> end1 gives the arc's sense
+			var normal = (pointOnArc - end0).CrossProduct(end1 - pointOnArc).Normalize();
 			var x = (end0 - center).Normalize();
 			var y = normal.CrossProduct(x);
 			var endAngle = x.AngleOnPlaneTo(end1 - center, normal);

@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
 		public bool IsReadOnly { get; internal set; }
 		public bool UserModifiable => !IsReadOnly;
 		public bool IsShared => Definition is ExternalDefinition;
-		public Guid GUID => Definition is ExternalDefinition external ? external.GUID : throw new InvalidOperationException("The parameter is not a shared parameter.");
+		public Guid GUID => Definition is ExternalDefinition external ? external.GUID : throw new Exceptions.InvalidOperationException("The parameter is not a shared parameter.");
 		public bool HasValue => value != null;
 
 		public ElementId Id =>
@@ -72,7 +72,7 @@ namespace Autodesk.Revit.DB
 		private bool Store(StorageType storageType, object newValue)
 		{
 			if (IsReadOnly)
-				throw new InvalidOperationException("The parameter is read-only.");
+				throw new Exceptions.InvalidOperationException("The parameter is read-only.");
 			if (StorageType != storageType)
 				return false;
 			var old = value;

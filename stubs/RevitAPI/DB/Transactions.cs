@@ -45,9 +45,9 @@ namespace Autodesk.Revit.DB
 		public TransactionStatus Start()
 		{
 			if (status == TransactionStatus.Started)
-				throw new InvalidOperationException("The transaction has already been started.");
+				throw new Exceptions.InvalidOperationException("The transaction has already been started.");
 			if (string.IsNullOrEmpty(Name))
-				throw new InvalidOperationException("The transaction has no name.");
+				throw new Exceptions.InvalidOperationException("The transaction has no name.");
 			mark = document.JournalMark;
 			document.OpenTransactions++;
 			return status = TransactionStatus.Started;
@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB
 		public TransactionStatus Commit()
 		{
 			if (status != TransactionStatus.Started)
-				throw new InvalidOperationException("The transaction has not been started.");
+				throw new Exceptions.InvalidOperationException("The transaction has not been started.");
 			document.OpenTransactions--;
 			document.ForgetTo(mark);
 			return status = TransactionStatus.Committed;
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
 		public TransactionStatus RollBack()
 		{
 			if (status != TransactionStatus.Started)
-				throw new InvalidOperationException("The transaction has not been started.");
+				throw new Exceptions.InvalidOperationException("The transaction has not been started.");
 			document.OpenTransactions--;
 			document.UndoTo(mark);
 			document.ForgetTo(mark);
@@ -106,7 +106,7 @@ namespace Autodesk.Revit.DB
 		public TransactionStatus Start()
 		{
 			if (document.OpenTransactions == 0)
-				throw new InvalidOperationException("A sub-transaction can only be started inside an open transaction.");
+				throw new Exceptions.InvalidOperationException("A sub-transaction can only be started inside an open transaction.");
 			mark = document.JournalMark;
 			return status = TransactionStatus.Started;
 		}
@@ -114,14 +114,14 @@ namespace Autodesk.Revit.DB
 		public TransactionStatus Commit()
 		{
 			if (status != TransactionStatus.Started)
-				throw new InvalidOperationException("The sub-transaction has not been started.");
+				throw new Exceptions.InvalidOperationException("The sub-transaction has not been started.");
 			return status = TransactionStatus.Committed;
 		}
 
 		public TransactionStatus RollBack()
 		{
 			if (status != TransactionStatus.Started)
-				throw new InvalidOperationException("The sub-transaction has not been started.");
+				throw new Exceptions.InvalidOperationException("The sub-transaction has not been started.");
 			document.UndoTo(mark);
 			return status = TransactionStatus.RolledBack;
 		}
@@ -175,7 +175,7 @@ namespace Autodesk.Revit.DB
 		private TransactionStatus End(bool keep)
 		{
 			if (status != TransactionStatus.Started)
-				throw new InvalidOperationException("The transaction group has not been started.");
+				throw new Exceptions.InvalidOperationException("The transaction group has not been started.");
 			document.OpenTransactions--;
 			if (!keep)
 				document.UndoTo(mark);

@@ -124,7 +124,7 @@ namespace Autodesk.Revit.DB
 		public static void RegisterUpdater(IUpdater updater, bool isOptional)
 		{
 			if (Find(updater.GetUpdaterId()) != null)
-				throw new InvalidOperationException("The updater is registered already.");
+				throw new Exceptions.InvalidOperationException("The updater is registered already.");
 			Registrations.Add(new Registration { Updater = updater });
 		}
 

@@ -4,53 +4,53 @@ using System.Windows.Input;
 
 namespace Autodesk.Windows
 {
-    /// <summary>The ribbon of the running host; the Revit UI ribbon calls add their tabs and panels here.</summary>
-    public static class ComponentManager
-    {
-        public static RibbonControl Ribbon { get; } = new RibbonControl();
-    }
+	/// <summary>The ribbon of the running host; the Revit UI ribbon calls add their tabs and panels here.</summary>
+	public static class ComponentManager
+	{
+		public static RibbonControl Ribbon { get; } = new RibbonControl();
+	}
 
-    public class RibbonControl
-    {
-        public ObservableCollection<RibbonTab> Tabs { get; } = new ObservableCollection<RibbonTab>();
-    }
+	public class RibbonControl
+	{
+		public ObservableCollection<RibbonTab> Tabs { get; } = new ObservableCollection<RibbonTab>();
+	}
 
-    public class RibbonTab
-    {
-        public string Id { get; set; }
+	public class RibbonTab
+	{
+		public string Id { get; set; }
 
-        public string Title { get; set; }
+		public string Title { get; set; }
 
-        public ObservableCollection<RibbonPanel> Panels { get; } = new ObservableCollection<RibbonPanel>();
-    }
+		public ObservableCollection<RibbonPanel> Panels { get; } = new ObservableCollection<RibbonPanel>();
+	}
 
-    public class RibbonPanelSource
-    {
-        public string Id { get; set; }
+	public class RibbonPanelSource
+	{
+		public string Id { get; set; }
 
-        public string Title { get; set; }
+		public string Title { get; set; }
 
-        public ObservableCollection<RibbonItem> Items { get; } = new ObservableCollection<RibbonItem>();
-    }
+		public ObservableCollection<RibbonItem> Items { get; } = new ObservableCollection<RibbonItem>();
+	}
 
-    public class RibbonPanel
-    {
-        public RibbonPanelSource Source { get; set; } = new RibbonPanelSource();
-    }
+	public class RibbonPanel
+	{
+		public RibbonPanelSource Source { get; set; } = new RibbonPanelSource();
+	}
 
-    public class RibbonItem
-    {
-        public string Id { get; set; }
+	public class RibbonItem
+	{
+		public string Id { get; set; }
 
-        public string Text { get; set; }
+		public string Text { get; set; }
 
-        public bool IsEnabled { get; set; } = true;
+		public bool IsEnabled { get; set; } = true;
 
-        public bool IsVisible { get; set; } = true;
-    }
+		public bool IsVisible { get; set; } = true;
+	}
 
-    public class RibbonButton : RibbonItem
-    {
-        public ICommand CommandHandler { get; set; }
-    }
+	public class RibbonButton : RibbonItem
+	{
+		public ICommand CommandHandler { get; set; }
+	}
 }

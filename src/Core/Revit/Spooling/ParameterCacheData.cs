@@ -1,6 +1,13 @@
 namespace alleBex.Core.Revit.Spooling
 {
-    internal sealed class ParameterCacheData
+    /// <summary>
+    /// Parameter values read from the model and kept until the next refresh.
+    /// </summary>
+    internal abstract class ParameterCacheData
     {
+        /// <summary>
+        /// Reads the values from the model again.
+        /// </summary>
+        public abstract void Refresh();
     }
 }

@@ -1,6 +1,41 @@
+using System;
+using System.ComponentModel;
+
 namespace alleBex.Core.Revit.SystemFamilies
 {
+    /// <summary>
+    /// The system family types offered for placement, per kind, and the project they are read
+    /// from.
+    /// </summary>
+    [Serializable]
+    [EditorBrowsable(EditorBrowsableState.Never)]
     public class SystemTypeConfiguration
     {
+        public string ReferenceProject { get; set; }
+
+        public SystemTypeDataEntry[] Conduits { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] CableTrays { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] Busways { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] MCCables { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] Flexes { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] Pathways { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] Ducts { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] FlexDucts { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] Pipes { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        public SystemTypeDataEntry[] FlexPipes { get; set; } = Array.Empty<SystemTypeDataEntry>();
+
+        /// <summary>
+        /// Layout of the placement form; no settings control edits it.
+        /// </summary>
+        public string UI { get; set; }
     }
 }

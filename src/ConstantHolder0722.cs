@@ -1,0 +1,9 @@
+#nullable disable
+namespace alleBex
+{
+  // The first commit hides this value; it is not recovered: every key yields its type's default.
+  internal sealed class ConstantHolder0722
+  {
+    internal static double ecba29fe325bd10ea72a42ee8b30aed8440() => 0;
+  }
+}

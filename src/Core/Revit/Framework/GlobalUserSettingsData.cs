@@ -1,0 +1,12 @@
+using System;
+
+namespace alleBex.Core.Revit.Framework
+{
+    /// <summary>
+    /// The add-in's user settings.
+    /// </summary>
+    [Serializable]
+    internal sealed class GlobalUserSettingsData : GlobalUserSettingsDataBase
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace alleBex.Core.Revit.HangerPlacement
+{
+    /// <summary>
+    /// A hanger placing command: its run is <see cref="TryPlaceHangers"/>.
+    /// </summary>
+    internal abstract class HangerCommandBase : CommandBase2
+    {
+        private protected new virtual string ClassName => base.ClassName;
+
+        public new virtual string LongDescription => base.LongDescription;
+
+        /// <summary>
+        /// Whether hangers are also placed on elements of linked models.
+        /// </summary>
+        private protected virtual bool RequiresLinkedModels => false;
+
+        /// <summary>
+        /// Whether the element takes no hanger from this command.
+        /// </summary>
+        private protected abstract bool IsUnsupportedElement(Element element);
+
+        private protected abstract bool TryPlaceHangers();
+
+        protected override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            return TryPlaceHangers() ? Result.Succeeded : Result.Cancelled;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Core.Revit.Renumber
+{
+    internal interface IRenumberSettings
+    {
+    }
+}

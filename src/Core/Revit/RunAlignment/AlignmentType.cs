@@ -1,0 +1,8 @@
+namespace alleBex.Core.Revit.RunAlignment
+{
+    public enum AlignmentType
+    {
+        ALIGN_TOP = 0,
+        ALIGN_BOTTOM = 1,
+    }
+}

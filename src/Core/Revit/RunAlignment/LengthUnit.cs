@@ -1,0 +1,7 @@
+namespace alleBex.Core.Revit.RunAlignment
+{
+    public enum LengthUnit
+    {
+        DEFAULT = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal interface IDescribable
+    {
+        string Description { get; }
+    }
+}

@@ -1,6 +1,0 @@
-namespace alleBex
-{
-    internal sealed class SleeveHost
-    {
-    }
-}

@@ -1,0 +1,10 @@
+#nullable disable
+namespace alleBex
+{
+  // The first commit hides this value; it is not recovered: every key yields its type's default.
+  internal sealed class TypeNameSource
+  {
+    internal static string GetName() => "";
+    internal static string GetTypeName() => "";
+  }
+}

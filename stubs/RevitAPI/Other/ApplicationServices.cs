@@ -1,0 +1,147 @@
+// Stand-in for Revit's API: only the members this add-in calls.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Events;
+
+namespace Autodesk.Revit.ApplicationServices
+{
+	public enum LanguageType
+	{
+		Unknown = -1,
+		English_USA = 0,
+		German = 1,
+		Spanish = 2,
+		French = 3,
+		Italian = 4,
+		Dutch = 5,
+		Chinese_Simplified = 6,
+		Chinese_Traditional = 7,
+		Japanese = 8,
+		Korean = 9,
+		Russian = 10,
+		Czech = 11,
+		Polish = 12,
+		Hungarian = 13,
+		Brazilian_Portuguese = 14,
+		English_GB = 15
+	}
+
+	/// <summary>The session: its open documents, its version and the document events.</summary>
+	public class Application
+	{
+		internal readonly List<Document> OpenDocuments = new List<Document>();
+
+		internal Application()
+		{
+			ControlledApplication = new ControlledApplication(this);
+		}
+
+		internal ControlledApplication ControlledApplication { get; }
+
+		public LanguageType Language { get; internal set; } = LanguageType.English_USA;
+		public string VersionNumber { get; internal set; } = "2024";
+		public string VersionName { get; internal set; } = "Autodesk Revit 2024";
+		public string VersionBuild { get; internal set; } = string.Empty;
+		public string SubVersionNumber { get; internal set; } = "2024.0";
+		public string Username { get; set; } = Environment.UserName;
+		public string SharedParametersFilename { get; set; } = string.Empty;
+
+		/// <summary>Adds an open document to the session.</summary>
+		internal void AddDocument(Document document)
+		{
+			if (!OpenDocuments.Contains(document))
+				OpenDocuments.Add(document);
+		}
+
+		/// <summary>Opens a document; one open already under that path is given back.</summary>
+		public Document OpenDocumentFile(string fileName)
+		{
+			var document = OpenDocuments.FirstOrDefault(d => string.Equals(d.PathName, fileName, StringComparison.OrdinalIgnoreCase));
+			if (document != null)
+				return document;
+			document = new Document { PathName = fileName, Title = System.IO.Path.GetFileNameWithoutExtension(fileName) };
+			AddDocument(document);
+			RaiseDocumentOpened(document);
+			return document;
+		}
+
+		public event EventHandler<ApplicationInitializedEventArgs> ApplicationInitialized;
+		public event EventHandler<DocumentOpenedEventArgs> DocumentOpened;
+		public event EventHandler<DocumentCreatedEventArgs> DocumentCreated;
+		public event EventHandler<DocumentClosingEventArgs> DocumentClosing;
+		public event EventHandler<DocumentSavedEventArgs> DocumentSaved;
+		public event EventHandler<DocumentChangedEventArgs> DocumentChanged;
+
+		internal void RaiseApplicationInitialized() => ApplicationInitialized?.Invoke(this, new ApplicationInitializedEventArgs());
+
+		internal void RaiseDocumentOpened(Document document) => DocumentOpened?.Invoke(this, new DocumentOpenedEventArgs(document));
+
+		internal void RaiseDocumentCreated(Document document) => DocumentCreated?.Invoke(this, new DocumentCreatedEventArgs(document));
+
+		internal void RaiseDocumentClosing(Document document) => DocumentClosing?.Invoke(this, new DocumentClosingEventArgs(document));
+
+		internal void RaiseDocumentSaved(Document document) => DocumentSaved?.Invoke(this, new DocumentSavedEventArgs(document));
+
+		internal void RaiseDocumentChanged(DocumentChangedEventArgs args) => DocumentChanged?.Invoke(this, args);
+	}
+
+	/// <summary>The session as an application sees it at start-up.</summary>
+	public class ControlledApplication
+	{
+		internal ControlledApplication(Application application)
+		{
+			Application = application;
+		}
+
+		internal Application Application { get; }
+
+		public LanguageType Language => Application.Language;
+		public string VersionNumber => Application.VersionNumber;
+		public string VersionName => Application.VersionName;
+		public string VersionBuild => Application.VersionBuild;
+		public string SubVersionNumber => Application.SubVersionNumber;
+		public string SharedParametersFilename
+		{
+			get => Application.SharedParametersFilename;
+			set => Application.SharedParametersFilename = value;
+		}
+
+		public event EventHandler<ApplicationInitializedEventArgs> ApplicationInitialized
+		{
+			add => Application.ApplicationInitialized += value;
+			remove => Application.ApplicationInitialized -= value;
+		}
+
+		public event EventHandler<DocumentOpenedEventArgs> DocumentOpened
+		{
+			add => Application.DocumentOpened += value;
+			remove => Application.DocumentOpened -= value;
+		}
+
+		public event EventHandler<DocumentCreatedEventArgs> DocumentCreated
+		{
+			add => Application.DocumentCreated += value;
+			remove => Application.DocumentCreated -= value;
+		}
+
+		public event EventHandler<DocumentClosingEventArgs> DocumentClosing
+		{
+			add => Application.DocumentClosing += value;
+			remove => Application.DocumentClosing -= value;
+		}
+
+		public event EventHandler<DocumentSavedEventArgs> DocumentSaved
+		{
+			add => Application.DocumentSaved += value;
+			remove => Application.DocumentSaved -= value;
+		}
+
+		public event EventHandler<DocumentChangedEventArgs> DocumentChanged
+		{
+			add => Application.DocumentChanged += value;
+			remove => Application.DocumentChanged -= value;
+		}
+	}
+}
