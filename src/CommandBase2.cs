@@ -27,7 +27,9 @@ namespace alleBex
 
         protected virtual string ButtonToolTip => ToolTip;
 
-        protected virtual string ToolTipText => ButtonToolTip;
+        public virtual string ButtonTooltip => ButtonToolTip;
+
+        protected virtual string ToolTipText => ButtonTooltip;
 
         protected virtual string TooltipText => ToolTipText;
 
@@ -41,6 +43,11 @@ namespace alleBex
         /// The button's name on its panel.
         /// </summary>
         public virtual string ClassName => GetType().FullName;
+
+        /// <summary>
+        /// The class Revit creates when the button is pressed.
+        /// </summary>
+        protected virtual Type CommandClass => GetType();
 
         public virtual string FullClassName => ClassName;
 
@@ -117,7 +124,7 @@ namespace alleBex
         /// </summary>
         public PushButtonData CreateButtonData(Stream image)
         {
-            var data = new PushButtonData(ClassName, ButtonText, Assembly.GetExecutingAssembly().Location, GetType().FullName);
+            var data = new PushButtonData(ClassName, ButtonText, CommandClass.Assembly.Location, CommandClass.FullName);
             data.ToolTip = TooltipText;
             data.LongDescription = LongDescription;
             if (AvailabilityClassName != null)

@@ -282,7 +282,7 @@ namespace alleBex
         {
             public View ActiveView;
 
-            internal GeometrySnapshot GetGeometry(Element element)
+            internal ElementGeometry GetGeometry(Element element)
             {
                 return GetElementGeometry(element, ActiveView, StateCodes.GetInt(137988) != 0);
             }
@@ -290,11 +290,11 @@ namespace alleBex
 
         private sealed class PointLocator
         {
-            public GeometrySnapshot Geometry;
+            public ElementGeometry Geometry;
 
             internal XYZ GetPointLocation(Point point)
             {
-                return Geometry.Locate(PointCoordinate.Invoke(point));
+                return Geometry.TransformPoint(PointCoordinate.Invoke(point));
             }
         }
 

@@ -25,7 +25,7 @@ namespace alleBex
 
         protected override Result Execute(ExternalCommandData revit, ref string message, ElementSet elements)
         {
-            var result = DialogService.ShowCustomWindow<DuctBankSettingsData>(new DuctBankSettingsViewModel(revit.Application));
+            var result = DialogService.ShowCustomWindow<DuctBankConfigurationData>(new DuctBankSettingsViewModel(revit.Application));
 
             return Result.Succeeded;
         }

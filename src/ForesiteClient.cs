@@ -190,7 +190,7 @@ namespace alleBex {
             }
         }
         internal static Project[] GetProjects() {
-            return GetPagedData<Projects, Project>(string.Concat(ApiPath, StringTable.Get(76325), ClientId), p => p.Projects);
+            return GetPagedData<Projects, Project>(string.Concat(ApiPath, StringTable.Get(76325), ClientId), p => p.Items);
         }
         internal static Project GetProject(string description) {
             ElectricalApplication.Cache.ApiCache?.Info(string.Concat(StringTable.Get(76380), description));
@@ -249,7 +249,7 @@ namespace alleBex {
         }
         internal static Notification[] GetNotifications() {
             ElectricalApplication.Cache.ApiCache?.Info(StringTable.Get(76951));
-            var notifications = GetPagedData<Notifications, Notification>(string.Concat(ApiPath, StringTable.Get(76984)), n => n.Notifications);
+            var notifications = GetPagedData<Notifications, Notification>(string.Concat(ApiPath, StringTable.Get(76984)), n => n.Items);
             var unreadCount = notifications.Count(n => n.IsUnread);
             ElectricalApplication.Cache.ApiCache?.Info(string.Format(StringTable.Get(77099), unreadCount, notifications.Length - unreadCount));
             return notifications;
@@ -296,7 +296,7 @@ namespace alleBex {
         }
         internal static WorkPhase[] GetWorkPhases(string projectId) {
             var folderPath = string.Concat(ApiPath, StringTable.Get(77240), projectId);
-            return GetPagedData<WorkPhases, WorkPhase>(folderPath, p => p.WorkPhases);
+            return GetPagedData<WorkPhases, WorkPhase>(folderPath, p => p.Items);
         }
         /// <summary>
         /// Returns the first document matching category and filters, or null when there is none.

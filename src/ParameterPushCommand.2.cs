@@ -42,7 +42,7 @@ namespace alleBex
 
 		private sealed class ParameterValueResolver
 		{
-			public ComponentType SourceName;
+			public Parameter SourceName;
 
 			public HashSet<string> ExcludedNames;
 

@@ -45,12 +45,12 @@ namespace alleBex
 
             // Settings are validated before they are loaded; on any other status the command stops
             // before any transaction opens, so the document is left untouched.
-            if ((int)JsonDeserializer.ValidateSettings<DuctBankPlacementConfigurationData>(context.Document) != StateCodes.GetConstant(72092))
+            if ((int)JsonDeserializer.ValidateSettings<DuctBankConfigurationData>(context.Document) != StateCodes.GetConstant(72092))
             {
                 return (Result)StateCodes.GetConstant(72096);
             }
 
-            context.Configuration = JsonDeserializer.LoadSettings<DuctBankPlacementConfigurationData>(context.Document);
+            context.Configuration = JsonDeserializer.LoadSettings<DuctBankConfigurationData>(context.Document);
 
             var selectionFilters = ElementPredicateArrayFactory.CreateElementPredicateArray(StateCodes.GetConstant(72100));
             // Connectable elements pass only when their category is in the allowed set. Every
@@ -147,7 +147,7 @@ namespace alleBex
         /// </summary>
         internal static void PlaceConduits(FamilyInstance host, double horizontalCover, double verticalCover, ConduitPoint[] conduits)
         {
-            var ductBankSettings = JsonDeserializer.LoadSettings<DuctBankSettingsData>(ActiveDocumentContext.ActiveDocument);
+            var ductBankSettings = JsonDeserializer.LoadSettings<DuctBankConfigurationData>(ActiveDocumentContext.ActiveDocument);
             var tolerance = SingletonHolder11413.Get(SharedHolder0462.Invoke(ductBankSettings), StateCodes.GetDouble(72156));
 
             double RoundToTolerance(double value) =>
@@ -181,7 +181,7 @@ namespace alleBex
             ConnectorFilters.SetParameterValue(host, ResourceStrings.GetString(258648), value, StateCodes.GetConstant(72216) != 0, (ParameterScope)StateCodes.GetConstant(72220));
         }
 
-        private static (double, double) CalculateBlockSize(DuctBankPlacementConfigurationData configuration, double horizontalCover, double verticalCover)
+        private static (double, double) CalculateBlockSize(DuctBankConfigurationData configuration, double horizontalCover, double verticalCover)
         {
             // The first item comes from horizontal cover and the second from vertical cover. Each
             // is rounded to its own tolerance from the configuration.
@@ -256,7 +256,7 @@ namespace alleBex
 
         private sealed partial class PlacementContext
         {
-            public DuctBankPlacementConfigurationData Configuration;
+            public DuctBankConfigurationData Configuration;
 
             public Document Document;
 

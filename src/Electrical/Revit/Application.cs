@@ -319,7 +319,7 @@ namespace alleBex.Electrical.Revit
             /// be replaced from outside. GetHangerProfileFactory only fills it while it is still
             /// null.
             /// </summary>
-            public static Func<HangerProfileBase> profileFactory;
+            public static Func<alleBex.Core.Revit.HangerPlacement.HangerFamiliesConfigurationProfileBase> profileFactory;
             /// <summary>
             /// GetHangerProfileFactory binds its default delegate to this instance, so Instance has
             /// to be set before that method is first called.
@@ -340,7 +340,7 @@ namespace alleBex.Electrical.Revit
 
             internal System.Windows.Forms.DialogResult ShowHangerFamiliesForm(Autodesk.Revit.DB.Document activeDocument) => JsonDeserializer.Edit<alleBex.Electrical.Revit.HangerPlacement.HangerFamiliesConfigurationData>(activeDocument);
 
-            internal Func<HangerProfileBase> GetHangerProfileFactory(alleBex.Core.Revit.HangerPlacement.HangerFamiliesConfigurationProfileBase profile)
+            internal Func<alleBex.Core.Revit.HangerPlacement.HangerFamiliesConfigurationProfileBase> GetHangerProfileFactory(alleBex.Core.Revit.HangerPlacement.HangerFamiliesConfigurationProfileBase profile)
             {
                 // Returns one cached delegate whatever profile is passed. The first call stores
                 // Instance.CreateHangerProfile in the static field, and every later call returns
@@ -349,7 +349,7 @@ namespace alleBex.Electrical.Revit
                 return profileFactory ?? (profileFactory = Instance.CreateHangerProfile);
             }
 
-            internal HangerProfileBase CreateHangerProfile() => new HangerFamiliesConfigurationProfile();
+            internal alleBex.Core.Revit.HangerPlacement.HangerFamiliesConfigurationProfileBase CreateHangerProfile() => new HangerFamiliesConfigurationProfile();
 
             internal alleBex.Core.Revit.Settings.ProjectParameterData[] GetProjectParameters(Autodesk.Revit.DB.Document activeDocument) => StaticHolder0492.Execute(JsonDeserializer.Load<alleBex.Electrical.Revit.Settings.ElectricalProjectParametersConfigurationData>(activeDocument));
 

@@ -52,5 +52,7 @@ namespace Autodesk.Windows
 	public class RibbonButton : RibbonItem
 	{
 		public ICommand CommandHandler { get; set; }
+
+		public bool ShowText { get; set; } = true;
 	}
 }

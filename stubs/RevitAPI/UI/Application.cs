@@ -69,11 +69,21 @@ namespace Autodesk.Revit.UI
 			}
 		}
 
+		/// <summary>Opens a document and makes it the active one.</summary>
+		public UIDocument OpenAndActivateDocument(string fileName) => Open(Application.OpenDocumentFile(fileName));
+
 		/// <summary>Makes a document the active one, as the host opens it.</summary>
 		internal UIDocument Open(Document document)
 		{
 			ActiveUIDocument = new UIDocument(document, this);
 			return ActiveUIDocument;
+		}
+
+		internal void Close(UIDocument document)
+		{
+			Application.OpenDocuments.Remove(document.Document);
+			if (activeUIDocument == document)
+				activeUIDocument = null;
 		}
 
 		internal readonly List<RibbonPanel> Panels = new List<RibbonPanel>();
@@ -228,6 +238,17 @@ namespace Autodesk.Revit.UI
 		public IList<UIView> GetOpenUIViews() => ActiveView == null ? new List<UIView>() : new List<UIView> { new UIView(ActiveView.Id) };
 
 		public void RefreshActiveView() { }
+
+		/// <summary>Saves the document and closes it; the session then has no active document.</summary>
+		public bool SaveAndClose()
+		{
+			if (Document.IsModifiable)
+				throw new Exceptions.InvalidOperationException("The document has an open transaction.");
+			Document.Save();
+			Document.Close(false);
+			Application?.Close(this);
+			return true;
+		}
 
 		internal readonly List<ElementId> ShownElements = new List<ElementId>();
 

@@ -17,6 +17,26 @@ namespace Autodesk.Revit.UI
 		TextBox = 7
 	}
 
+	public enum ContextualHelpType
+	{
+		None = 0,
+		Url = 1,
+		ContextId = 2,
+		ChmFile = 3
+	}
+
+	public class ContextualHelp
+	{
+		public ContextualHelp(ContextualHelpType helpType, string helpPath)
+		{
+			HelpType = helpType;
+			HelpPath = helpPath;
+		}
+
+		public ContextualHelpType HelpType { get; }
+		public string HelpPath { get; set; }
+	}
+
 	/// <summary>What an item is made from: its name, text and tooltips.</summary>
 	public abstract class RibbonItemData
 	{
@@ -30,6 +50,9 @@ namespace Autodesk.Revit.UI
 		public string LongDescription { get; set; }
 		/// <summary>An image; the host keeps it as it is given.</summary>
 		public object ToolTipImage { get; set; }
+		internal ContextualHelp ContextualHelp { get; private set; }
+
+		public void SetContextualHelp(ContextualHelp contextualHelp) => ContextualHelp = contextualHelp;
 	}
 
 	public abstract class ButtonData : RibbonItemData
@@ -71,6 +94,7 @@ namespace Autodesk.Revit.UI
 	public class RibbonItem
 	{
 		private readonly Windows.RibbonItem m_RibbonItem;
+		private ContextualHelp contextualHelp;
 
 		internal RibbonItem(RibbonItemData data, RibbonItemType itemType, Windows.RibbonItem windowsItem)
 		{
@@ -78,6 +102,7 @@ namespace Autodesk.Revit.UI
 			ToolTip = data.ToolTip;
 			LongDescription = data.LongDescription;
 			ToolTipImage = data.ToolTipImage;
+			contextualHelp = data.ContextualHelp;
 			ItemType = itemType;
 			m_RibbonItem = windowsItem;
 			m_RibbonItem.Id = data.Name;
@@ -107,6 +132,10 @@ namespace Autodesk.Revit.UI
 			get => m_RibbonItem.Text;
 			set => m_RibbonItem.Text = value;
 		}
+
+		public ContextualHelp GetContextualHelp() => contextualHelp;
+
+		public void SetContextualHelp(ContextualHelp contextualHelp) => this.contextualHelp = contextualHelp;
 
 		internal Windows.RibbonItem WindowsItem => m_RibbonItem;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using alleBex.Core.Revit.Framework;
-using Newtonsoft.Json;
 
 namespace alleBex.Core.Revit.Settings
 {
@@ -19,7 +18,7 @@ namespace alleBex.Core.Revit.Settings
         /// Pairs each schedule command's name with the name of the flag property that marks a
         /// parameter for that schedule.
         /// </summary>
-        internal abstract (string, string)[] GetScheduleFilters();
+        internal abstract override (string, string)[] GetScheduleFilters();
 
         /// <summary>
         /// The extra columns of the settings grid: caption first, field name second.
@@ -29,7 +28,7 @@ namespace alleBex.Core.Revit.Settings
         /// <summary>
         /// The stored form of a configuration that has no rows yet.
         /// </summary>
-        protected static string DefaultData<TConfig>() where TConfig : new() =>
-            JsonConvert.SerializeObject(new TConfig());
+        protected static string DefaultData<TConfig>() where TConfig : ConfigurationDataBase, new() =>
+            new TConfig().SerializeToString();
     }
 }

@@ -21,7 +21,7 @@ namespace alleBex.Core.Revit.Settings
         /// <summary>
         /// The categories a default filter picks.
         /// </summary>
-        internal abstract List<BuiltInCategory> CreateInstance();
+        internal abstract override List<BuiltInCategory> CreateInstance();
 
         internal bool TryGetDefaultSelectionFilter(SelectionConfigurationFeatures feature, out SelectionFilter selectionFilter)
         {

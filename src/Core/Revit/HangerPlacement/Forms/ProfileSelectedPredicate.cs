@@ -1,6 +1,47 @@
 namespace alleBex.Core.Revit.HangerPlacement.Forms
 {
-    internal sealed class ProfileSelectedPredicate
+    internal partial class HangerFamiliesConfigurationBase
     {
+        /// <summary>
+        /// Carries the selected profile's index into the steps that run after a profile name has
+        /// been asked for.
+        /// </summary>
+        private sealed class ProfileSelectedPredicate
+        {
+            private readonly HangerFamiliesConfigurationBase form;
+
+            public int currentlySelectedProfileIndex;
+
+            public ProfileSelectedPredicate(HangerFamiliesConfigurationBase form)
+            {
+                this.form = form;
+            }
+
+            /// <summary>
+            /// Adds a default profile under the new name.
+            /// </summary>
+            internal void AddProfileAndGetIndexForPostProcess(string name)
+            {
+                HangerFamiliesConfigurationProfileBase profile = form.CreateDefaultProfile();
+                profile.Name = name;
+                form.ConfigProfiles.Add(profile);
+            }
+
+            internal void RenameProfileAndGetIndexForPostProcess(string name)
+            {
+                form.ConfigProfiles[currentlySelectedProfileIndex].Name = name;
+            }
+
+            /// <summary>
+            /// Adds a copy of the selected profile under the new name.
+            /// </summary>
+            internal void CopyProfileAndGetIndexForPostProcess(string name)
+            {
+                HangerFamiliesConfigurationProfileBase profile = form.CreateDefaultProfile();
+                form.CopyProfileSettings(form.ConfigProfiles[currentlySelectedProfileIndex], profile);
+                profile.Name = name;
+                form.ConfigProfiles.Add(profile);
+            }
+        }
     }
 }

@@ -43,7 +43,7 @@ namespace alleBex.Core.Revit.Sleeves.Forms
         {
             components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager( typeof( SleevesConfigurationDialog ) );
-            this.ConfigurationFormAction = new FormAction();
+            this.ConfigurationFormAction = new alleBex.Core.Revit.UI.ConfigurationFormAction();
             this.TabControl = new XtraTabControl();
             this.SleevesTabPage = new XtraTabPage();
             this.SleevesGridControl = new GridControl();

@@ -1,0 +1,9 @@
+namespace alleBex.Core.Revit.SelectionFilter
+{
+    public enum SelectionFilterOperationType
+    {
+        And,
+        Or,
+        Not,
+    }
+}

@@ -1,0 +1,6 @@
+namespace alleBex.Electrical.Revit.ParameterPush
+{
+    internal interface IParameterPushSource<T>
+    {
+    }
+}

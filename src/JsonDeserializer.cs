@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using alleBex.Core.Revit.Framework;
+using Newtonsoft.Json;
+
+namespace alleBex
+{
+    /// <summary>
+    /// Loads, saves and edits the configuration data classes: as JSON text in an extensible
+    /// storage entity on the document's project information, or in a JSON file of the user for
+    /// user-specific data. Edit opens the form that configures the data and saves what it hands
+    /// back.
+    /// </summary>
+    internal static class JsonDeserializer
+    {
+        internal static T Load<T>(Document document) where T : ConfigurationDataBase, new()
+        {
+            var data = new T();
+            string text = ReadText(document, data) ?? data.DefaultConfigurationData;
+            return Deserialize<T>(text);
+        }
+
+        internal static T Deserialize<T>(string text) where T : ConfigurationDataBase, new()
+        {
+            return string.IsNullOrWhiteSpace(text) ? new T() : JsonConvert.DeserializeObject<T>(text) ?? new T();
+        }
+
+        internal static T Deserialize<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T FromDocument<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T LoadConfigurationData<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T LoadConfiguration<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T LoadSettings<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T ReadSettings<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T GetConfiguration<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T GetTranslationData<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T GetResult<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        /// <summary>
+        /// Every configuration of the add-in with the text stored for it in the document.
+        /// </summary>
+        internal static (ConfigurationDataBase, string)[] GetConfigurations(Document document)
+        {
+            return typeof(ConfigurationDataBase).Assembly.GetTypes()
+                .Where(type => typeof(ConfigurationDataBase).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+                .Select(type => (ConfigurationDataBase)Activator.CreateInstance(type))
+                .Select(data => (data, ReadText(document, data)))
+                .ToArray();
+        }
+
+        internal static void Save(Document document, ConfigurationDataBase data)
+        {
+            string text = data.SerializeToString();
+            if (data.IsUserSpecific)
+            {
+                string path = GetUserFilePath(data);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllText(path, text);
+                return;
+            }
+            Schema schema = GetSchema(data);
+            Element owner = document.ProjectInformation;
+            var entity = new Entity(schema);
+            entity.Set(schema.GetField(data.RevitFieldName), text);
+            using (var transaction = new Transaction(document, data.RevitFieldName))
+            {
+                transaction.Start();
+                owner.SetEntity(entity);
+                transaction.Commit();
+            }
+        }
+
+        /// <summary>
+        /// Opens the data's form on the stored configuration and saves what it hands back when the
+        /// user accepts.
+        /// </summary>
+        internal static DialogResult Edit<T>(Document document) where T : ConfigurationDataBase, new()
+        {
+            Type formType = typeof(T).Assembly.GetTypes().FirstOrDefault(type => typeof(Form).IsAssignableFrom(type) && !type.IsAbstract
+                && typeof(IConfigurable<>).MakeGenericType(typeof(T)).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null);
+            if (formType == null)
+            {
+                return DialogResult.None;
+            }
+            using (var form = (Form)Activator.CreateInstance(formType))
+            {
+                var configurable = (IConfigurable<T>)form;
+                configurable.Settings = Load<T>(document);
+                DialogResult result = form.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    Save(document, configurable.Settings);
+                }
+                return result;
+            }
+        }
+
+        internal static DialogResult ShowDialog<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);
+
+        /// <summary>
+        /// Asks for the configuration first when the document has none stored yet.
+        /// </summary>
+        internal static DialogResult ShowSetupFirst<T>(Document document) where T : ConfigurationDataBase, new()
+        {
+            return ReadText(document, new T()) == null ? Edit<T>(document) : DialogResult.OK;
+        }
+
+        internal static DialogResult ValidateSettings<T>(Document document) where T : ConfigurationDataBase, new() => ShowSetupFirst<T>(document);
+
+        internal static DialogResult Run<T>(Document document) where T : ConfigurationDataBase, new() => ShowSetupFirst<T>(document);
+
+        /// <summary>
+        /// The stored text, or null when there is none.
+        /// </summary>
+        private static string ReadText(Document document, ConfigurationDataBase data)
+        {
+            if (data.IsUserSpecific)
+            {
+                string path = GetUserFilePath(data);
+                return File.Exists(path) ? File.ReadAllText(path) : null;
+            }
+            Schema schema = Schema.Lookup(data.RevitStorageSchemaGuid);
+            if (document == null || schema == null)
+            {
+                return null;
+            }
+            Entity entity = document.ProjectInformation.GetEntity(schema);
+            if (entity == null || !entity.IsValid())
+            {
+                return null;
+            }
+            string text = entity.Get<string>(schema.GetField(data.RevitFieldName));
+            return string.IsNullOrEmpty(text) ? null : text;
+        }
+
+        private static Schema GetSchema(ConfigurationDataBase data)
+        {
+            Schema schema = Schema.Lookup(data.RevitStorageSchemaGuid);
+            if (schema != null)
+            {
+                return schema;
+            }
+            var builder = new SchemaBuilder(data.RevitStorageSchemaGuid);
+            builder.SetSchemaName(data.GetType().Name);
+            builder.SetVendorId(ApplicationBase.VendorId);
+            builder.AddSimpleField(data.RevitFieldName, typeof(string));
+            return builder.Finish();
+        }
+
+        private static string GetUserFilePath(ConfigurationDataBase data)
+        {
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex), data.GetType().Name + ".json");
+        }
+    }
+}
