@@ -1,5 +1,17 @@
 // Namespaces that the add-in's using directives name and that hold no type of their own.
 
+namespace AlleBexGlobal.Extensions
+{
+}
+
+namespace Talnelia.Autodesk.Revit.BuiltInFamilies
+{
+}
+
+namespace Talnelia.Autodesk.Revit.BuiltInFamilies.Pipe.Conduit
+{
+}
+
 namespace alleBex.Automation.Talnelia.Code.DbProcessing
 {
 }

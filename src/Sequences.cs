@@ -83,7 +83,7 @@ namespace alleBex
         {
             foreach (var item in source) yield return item;
         }
-        public static HashSet<T> ToSet<T>(this IEnumerable<T> items) => new HashSet<T>(items);
+        public static HashSet<T> ToSet<T>(IEnumerable<T> items) => new HashSet<T>(items);
 
         public static void AddRange<T>(this HashSet<T> hashSet, IEnumerable<T> items)
         {

@@ -1,6 +1,48 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
+
 namespace alleBex
 {
-    internal sealed class SyncTargetType
+    /// <summary>
+    /// The settings of an <see cref="ExportItem"/>: the document whose names it offers, values it
+    /// must not offer, and how its list pops up.
+    /// </summary>
+    internal sealed class SyncTargetType : RepositoryItemPopupContainerEdit
     {
+        private static bool registered;
+
+        /// <summary>
+        /// Makes the editor known to DevExpress by its name, once, so grids and designers can
+        /// create it.
+        /// </summary>
+        internal static void Initialize()
+        {
+            if (registered)
+                return;
+            registered = true;
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(ResourceStrings.Get(141418), typeof(ExportItem),
+                typeof(SyncTargetType), typeof(PopupContainerEditViewInfo), new PopupContainerEditPainter(), true));
+        }
+
+        public override string EditorTypeName => ResourceStrings.Get(141418);
+
+        public bool AutoComplete { get; set; } = true;
+
+        public bool ImmediatePopup { get; set; }
+
+        public bool Sorted { get; set; }
+
+        public List<string> ExcludedValues { get; } = new List<string>();
+
+        public Document Document { get; private set; }
+
+        public void SetDocument(Document document)
+        {
+            Document = document;
+        }
     }
 }

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using Autodesk.Revit.DB;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.ViewInfo;
 
 namespace alleBex.Core.Revit.SelectionFilter
 {
@@ -12,6 +15,17 @@ namespace alleBex.Core.Revit.SelectionFilter
     public class RepositoryItemSelectionFilterEditButton : RepositoryItemButtonEdit
     {
         public const string EditorName = nameof(SelectionFilterEditButton);
+
+        /// <summary>
+        /// Makes the editor known to DevExpress by its name, so grids and designers can create it.
+        /// </summary>
+        public static void Register()
+        {
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(EditorName, typeof(SelectionFilterEditButton),
+                typeof(RepositoryItemSelectionFilterEditButton), typeof(ButtonEditViewInfo), new ButtonEditPainter(), true));
+        }
+
+        public override string EditorTypeName => EditorName;
 
         /// <summary>
         /// Categories the filter dialog offers; null offers all.

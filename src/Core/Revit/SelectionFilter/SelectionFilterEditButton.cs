@@ -12,6 +12,8 @@ namespace alleBex.Core.Revit.SelectionFilter
     {
         public RepositoryItemSelectionFilterEditButton Button => (RepositoryItemSelectionFilterEditButton)Properties;
 
+        public override string EditorTypeName => RepositoryItemSelectionFilterEditButton.EditorName;
+
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSelectionFilterEditButton();
 
         protected override void OnButtonClick(DevExpress.XtraEditors.Controls.EditorButton button)

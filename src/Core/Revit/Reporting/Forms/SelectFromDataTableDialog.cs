@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using static alleBex.Core.Revit.Collections.EnumerateOperation;
 
 namespace alleBex.Core.Revit.Reporting.Forms {
 	internal sealed partial class SelectFromDataTableDialog : ValidatableForm {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
-using Core.Revit;
+using alleBex.Core.Revit;
 using DevExpress.Utils;
 using XtraGrid = DevExpress.XtraGrid;
 

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class AngleConversion
+    {
+        internal static UnitTypeMap Create() => UnitTypeMap.Angle;
+    }
+}

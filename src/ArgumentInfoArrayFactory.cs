@@ -1,0 +1,9 @@
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace alleBex
+{
+    internal static class ArgumentInfoArrayFactory
+    {
+        internal static CSharpArgumentInfo[] CreateArgumentInfoArray(int length) => new CSharpArgumentInfo[length];
+    }
+}
