@@ -295,8 +295,8 @@ namespace alleBex
             public static Func<(string, string), string> GetValue;
             public static Action<Element> MarkElementAction;
             public static Func<Element[], double> ElementsLength;
-            public static Func<ConduitRunStatus, string> StatusLabel;
-            public static Func<ConduitRunStatus, string> StatusDescription;
+            public static Func<RunStatus, string> StatusLabel;
+            public static Func<RunStatus, string> StatusDescription;
             public static readonly Cache Instance = SingletonHolderThree3.Get();
 
             internal bool IsSelectable(Element element)
@@ -349,12 +349,12 @@ namespace alleBex
                 return ConnectorFilters.GetParameterValue<double>(elements[StateCodes.GetConstant(132048)], ResourceStrings.GetString(276296), StateCodes.GetDouble(132052), (ParameterScope)(byte)StateCodes.GetConstant(132060));
             }
 
-            internal string GetStatusLabel(ConduitRunStatus status)
+            internal string GetStatusLabel(RunStatus status)
             {
                 return StaticHolder1235.Invoke(status);
             }
 
-            internal string GetStatusDescription(ConduitRunStatus status)
+            internal string GetStatusDescription(RunStatus status)
             {
                 return StaticHolder1235.Invoke(status);
             }

@@ -1,18 +1,59 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using alleBex.Core.Revit.Settings;
 
-namespace alleBex
+namespace alleBex.Core.Revit
 {
     /// <summary>
     /// The base of the add-in's dialogs: on load it binds the configuration, loads its file and
-    /// checks its location; closed with OK it validates its controls first and then runs the
-    /// validated change.
+    /// checks its location; closed with OK it validates its controls and rules first and then
+    /// runs the validated change.
     /// </summary>
     internal class ValidatableForm : XtraForm
     {
+        private Container componentContainer;
+
+        public ValidatableForm()
+        {
+            Validator = new Validator(this);
+        }
+
+        // The first commit hides this value; it is not recovered.
+        internal static string ValidationCaption => "";
+
+        /// <summary>
+        /// The rules checked before an OK close is let through.
+        /// </summary>
+        internal Validator Validator { get; }
+
+        /// <summary>
+        /// Where the dialog keeps its stored state; child dialogs shown from it take the same.
+        /// </summary>
+        internal string Filename { get; set; }
+
+        /// <summary>
+        /// Run in turn whenever the dialog is resized.
+        /// </summary>
+        internal List<Action> ResizeActions { get; } = new List<Action>();
+
+        /// <summary>
+        /// The container of the dialog's components (timers and the like), disposed with it.
+        /// </summary>
+        internal IContainer Components => componentContainer ?? (componentContainer = new Container());
+
+        /// <summary>
+        /// Whether the dialog offers a save button.
+        /// </summary>
+        internal virtual bool ShowSaveButton => false;
+
+        /// <summary>
+        /// Whether the dialog offers a reload button.
+        /// </summary>
+        internal virtual bool ShowReloadButton => false;
+
         /// <summary>
         /// Whether the controls are validated before an OK close is let through.
         /// </summary>
@@ -27,6 +68,51 @@ namespace alleBex
         {
             return ShowDialog();
         }
+
+        /// <summary>
+        /// Sets up the dialog once the shared appearance is applied.
+        /// </summary>
+        internal virtual void InitializeUI()
+        {
+        }
+
+        /// <summary>
+        /// The message of the first failing rule, or null when the dialog is valid.
+        /// </summary>
+        internal virtual string GetValidationMessage() => Validator.GetMessage();
+
+        internal virtual void SaveSettings()
+        {
+        }
+
+        /// <summary>
+        /// Ends the dialog as accepted.
+        /// </summary>
+        internal virtual void Complete()
+        {
+            DialogResult = DialogResult.OK;
+        }
+
+        internal virtual void Reload()
+        {
+            LoadConfigurationFile();
+            BindConfiguration();
+        }
+
+        internal virtual void RefreshView()
+        {
+            Refresh();
+        }
+
+        internal virtual void ReloadConfigurations()
+        {
+            Reload();
+        }
+
+        /// <summary>
+        /// Asks the user whether unsaved changes may be discarded.
+        /// </summary>
+        internal virtual bool ConfirmDiscard() => true;
 
         protected virtual void BindConfiguration()
         {
@@ -55,11 +141,20 @@ namespace alleBex
             base.OnLoad(e);
         }
 
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            foreach (Action action in ResizeActions)
+            {
+                action();
+            }
+        }
+
         protected override void OnClosing(CancelEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
             {
-                if (RequiresValidation && !ValidateChildren())
+                if (!Validator.Check() || (RequiresValidation && !ValidateChildren()))
                 {
                     e.Cancel = true;
                 }
@@ -69,6 +164,15 @@ namespace alleBex
                 }
             }
             base.OnClosing(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                componentContainer?.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

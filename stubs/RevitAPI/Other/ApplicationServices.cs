@@ -47,6 +47,7 @@ namespace Autodesk.Revit.ApplicationServices
 		public string SubVersionNumber { get; internal set; } = "2024.0";
 		public string Username { get; set; } = Environment.UserName;
 		public string SharedParametersFilename { get; set; } = string.Empty;
+		public Creation.Application Create { get; } = new Creation.Application();
 
 		/// <summary>Adds an open document to the session.</summary>
 		internal void AddDocument(Document document)

@@ -6,6 +6,16 @@ using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.Creation
 {
+	/// <summary>The creation calls of the session.</summary>
+	public class Application
+	{
+		internal Application() { }
+
+		public InstanceBinding NewInstanceBinding(CategorySet categorySet) => new InstanceBinding(categorySet);
+
+		public TypeBinding NewTypeBinding(CategorySet categorySet) => new TypeBinding(categorySet);
+	}
+
 	/// <summary>The creation calls of a document: each adds its element to the document.</summary>
 	public partial class Document
 	{

@@ -18,3 +18,13 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
 	internal static class NamespaceMarker { }
 }
+
+namespace Autodesk.Revit.DB.Fabrication
+{
+	internal static class NamespaceMarker { }
+}
+
+namespace Autodesk.Revit.ExtensibleStorage
+{
+	internal static class NamespaceMarker { }
+}

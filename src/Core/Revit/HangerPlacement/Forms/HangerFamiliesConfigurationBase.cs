@@ -108,7 +108,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
         private DevExpress.XtraEditors.GroupControl ClashColorGroupControl;
         private DevExpress.XtraEditors.GroupControl ClashViewGroupControl;
 
-        private protected List<HangerFamiliesConfigurationProfileBase> ConfigProfiles { get; set; }
+        private protected List<HangerFamiliesConfigurationProfileBase> Profiles { get; set; }
         private                   bool                            SkipValidation  { get; set; }
 
         private protected Dictionary<HardwareSize, string>      HangerSizeLookup          { get; }
@@ -153,7 +153,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             // profile being left.
             if (!e.Cancel)
             {
-                UpdateSelectedProfile();
+                SetProfileValuesFromControls();
             }
         }
 
@@ -165,30 +165,30 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             // When no profile matches, the controls are filled from a fresh default profile so
             // they do not keep values from the previous one.
             HangerFamiliesConfigurationProfileBase hangerFamiliesConfigurationProfileBase = TryGetSelectedProfileIndex(out var index)
-                ? ConfigProfiles[index]
-                : CreateDefaultProfile();
+                ? Profiles[index]
+                : GetDefaultProfile();
 
             ShowProfileInControls(hangerFamiliesConfigurationProfileBase);
-            OnProfileChanged(hangerFamiliesConfigurationProfileBase);
+            ApplyProfileToControls(hangerFamiliesConfigurationProfileBase);
         }
 
-        protected void UpdateSelectedProfile()
+        protected void SetProfileValuesFromControls()
         {
             // A new profile object is built from the controls and then swapped into the list in
             // place of the stored one, rather than changing the stored one.
-            HangerFamiliesConfigurationProfileBase hangerFamiliesConfigurationProfileBase = CaptureCurrentProfile();
+            HangerFamiliesConfigurationProfileBase hangerFamiliesConfigurationProfileBase = ReadProfileFromControls();
             ReadControlsIntoProfile(hangerFamiliesConfigurationProfileBase);
 
             // With no selected profile, the captured settings are dropped.
             if (TryGetSelectedProfileIndex(out var index) == false) return;
-            ConfigProfiles[index] = hangerFamiliesConfigurationProfileBase;
+            Profiles[index] = hangerFamiliesConfigurationProfileBase;
         }
 
         private void PopulateProfileNames(string profileName)
         {
             // Profile names are unique because of the check in OnProfileButtonClick, so no combo
             // item repeats.
-            var comboBoxItem = ConfigProfiles.Select(profile => profile.Name).ToArray();
+            var comboBoxItem = Profiles.Select(profile => profile.Name).ToArray();
 
             ProfileComboBoxEdit.Properties.Items.Clear();
             ProfileComboBoxEdit.Properties.Items.AddRange(comboBoxItem);
@@ -203,7 +203,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             var profileSelectedPredicate = new ProfileSelectedPredicate(this);
 
             // With no profile selected, only New can go ahead. Delete, Rename and Copy need an
-            // index into ConfigProfiles and return here.
+            // index into Profiles and return here.
             if (!TryGetSelectedProfileIndex(out profileSelectedPredicate.currentlySelectedProfileIndex))
             {
                 var ribbonItem = e!.Item;
@@ -219,7 +219,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             {
                 if (MessageDialog.Confirm(string.Format(SharedInstanceHolder066.Get(), ProfileGroupControl.Text), e.Item.Caption))
                 {
-                    ConfigProfiles.RemoveAt(profileSelectedPredicate.currentlySelectedProfileIndex);
+                    Profiles.RemoveAt(profileSelectedPredicate.currentlySelectedProfileIndex);
                     // The deleted profile's name is still in the combo text. Skipping validation
                     // stops the switch to an empty selection from checking or saving edits for a
                     // profile that no longer exists in the list.
@@ -276,7 +276,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
 
                 newName = newName.Trim();
 
-                if (!ConfigProfiles.Any(profile => profile.Name == newName)) break;
+                if (!Profiles.Any(profile => profile.Name == newName)) break;
                 MessageDialog.ShowWarning("This name is already taken. Please choose a different one.", string.Empty);
                 // The rejected name is offered again so the user can edit it instead of retyping.
                 inputBoxArgs.DefaultResponse = newName;
@@ -284,7 +284,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
 
             // Saving the current edits before add, rename or copy means a copy gets the unsaved
             // edits and a rename keeps them.
-            UpdateSelectedProfile();
+            SetProfileValuesFromControls();
             postProcessAction0(newName);
             // Selecting the new name raises the profile-changing and selection-changed handlers
             // again, which reload the controls from the chosen profile.
@@ -294,17 +294,17 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
         private bool TryGetSelectedProfileIndex(out int index)
         {
             // FindIndex gives -1 when nothing matches, so the result is false and index is -1.
-            index = ConfigProfiles.FindIndex(IsSelectedProfile);
+            index = Profiles.FindIndex(IsSelectedProfile);
             return index >= 0;
         }
 
-        private protected void LoadClashSettings(HangerFamiliesConfigurationDataBase inputProfileConfig)
+        private protected void SetConfiguration(HangerFamiliesConfigurationDataBase inputProfileConfig)
         {
             // FromHtml accepts forms such as "#FF0000" or a known colour name like "Red".
             ClashHighlightColorEdit.Color = ColorTranslator.FromHtml(inputProfileConfig.ClashHighlightColor);
 
             ComboBoxEdit comboBoxEdit = ClashViewComboBoxEdit;
-            string? clashView = inputProfileConfig.ClashView;
+            string? clashView = inputProfileConfig.ClashView3dName;
             string  text;
 
             // Only these three stored values are replaced with display text, so each must be a key
@@ -313,23 +313,33 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             if (clashView == @"{3D}" || clashView == @"{3d}" ||
                 clashView == @"{3daa9090-1a43-4975-a7be-c59fb49a9392}")
             {
-                text = ClashView3dSelections[inputProfileConfig.ClashView];
+                text = ClashView3dSelections[inputProfileConfig.ClashView3dName];
             }
             else
             {
-                text = inputProfileConfig.ClashView;
+                text = inputProfileConfig.ClashView3dName;
             }
 
             comboBoxEdit.Text = text;
         }
 
+        private protected void GetConfiguration(HangerFamiliesConfigurationDataBase outputProfileConfig)
+        {
+            outputProfileConfig.ClashHighlightColor = ColorTranslator.ToHtml(ClashHighlightColorEdit.Color);
+
+            // The reverse of SetConfiguration: a 3D view's display text goes back to its stored
+            // value, any other text is stored as it is.
+            string text = ClashViewComboBoxEdit.Text;
+            outputProfileConfig.ClashView3dName = ClashView3dSelections.FirstOrDefault(pair => pair.Value == text).Key ?? text;
+        }
+
         /// <summary>
-        /// The base returns null. Derived forms override this and CaptureCurrentProfile to supply
+        /// The base returns null. Derived forms override this and ReadProfileFromControls to supply
         /// their own profile type.
         /// </summary>
-        private protected virtual HangerFamiliesConfigurationProfileBase CreateDefaultProfile() => null;
+        private protected virtual HangerFamiliesConfigurationProfileBase GetDefaultProfile() => null;
 
-        private protected virtual HangerFamiliesConfigurationProfileBase CaptureCurrentProfile() => null;
+        private protected virtual HangerFamiliesConfigurationProfileBase ReadProfileFromControls() => null;
 
         private protected virtual void CopyProfileSettings(
             HangerFamiliesConfigurationProfileBase source,

@@ -1,4 +1,4 @@
-namespace alleBex.Core.Revit.UI
+namespace alleBex
 {
     /// <summary>
     /// Base of the rows that are written to and read back from a worksheet.

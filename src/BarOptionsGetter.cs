@@ -1,0 +1,9 @@
+using DevExpress.XtraBars;
+
+namespace alleBex
+{
+    internal static class BarOptionsGetter
+    {
+        internal static BarOptions Invoke(Bar bar) => bar.OptionsBar;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections;
+
+namespace alleBex
+{
+    internal static class BurrowHolder
+    {
+        internal static IEnumerator GetEnumeratorObject(IEnumerable enumerable) => enumerable.GetEnumerator();
+    }
+}

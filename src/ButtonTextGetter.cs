@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ButtonTextGetter
+    {
+        internal static string Invoke(FabricationServiceButton button) => button.Name;
+    }
+}

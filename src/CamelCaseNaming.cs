@@ -1,0 +1,13 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class CamelCaseNaming
+    {
+        internal static Parameter Invoke(Element element, BuiltInParameter parameter) => element.get_Parameter(parameter);
+        internal static Parameter GetParameter(Element element, BuiltInParameter parameter) => element.get_Parameter(parameter);
+        internal static Parameter GetFabricationParameter(Element element, BuiltInParameter parameter) => element.get_Parameter(parameter);
+        internal static Parameter LookupParameter(Element element, BuiltInParameter parameter) => element.get_Parameter(parameter);
+        internal static Parameter Call(Element element, BuiltInParameter parameter) => element.get_Parameter(parameter);
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class CharFromInt
+    {
+        internal static char Call(int value) => (char)value;
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class CheckEditValueWriter
+    {
+        internal static void SetChecked(CheckEdit checkEdit, bool value) => checkEdit.Checked = value;
+    }
+}

@@ -1,0 +1,9 @@
+using XTL.Nodes;
+
+namespace alleBex
+{
+    internal static class ConstantHolder077
+    {
+        internal static void SetChecked(TreeListNode node, bool check) => node.Checked = check;
+    }
+}

@@ -1,0 +1,13 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ConstantHolder632
+    {
+        internal static ElementId Invoke(Element element) => element.Id;
+        internal static ElementId GetId(Element element) => element.Id;
+        internal static ElementId Get(Element element) => element.Id;
+        internal static ElementId Apply(Element element) => element.Id;
+        internal static ElementId Call(Element element) => element.Id;
+    }
+}

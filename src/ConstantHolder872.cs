@@ -1,0 +1,9 @@
+using DevExpress.XtraVerticalGrid;
+
+namespace alleBex
+{
+    internal static class ConstantHolder872
+    {
+        internal static VGridControl Invoke(ElementPropertiesBase properties) => properties.PropertiesGridControl;
+    }
+}

@@ -1,6 +1,0 @@
-namespace alleBex.Core.Revit.RunAlignment
-{
-    internal static class RunAligner
-    {
-    }
-}

@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class CurveEvaluator
+    {
+        internal static XYZ Create(Curve curve, double parameter, bool normalized) => curve.Evaluate(parameter, normalized);
+        internal static XYZ Invoke(Curve curve, double parameter, bool normalized) => curve.Evaluate(parameter, normalized);
+    }
+}

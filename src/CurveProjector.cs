@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class CurveProjector
+    {
+        internal static IntersectionResult Get(Curve curve, XYZ point) => curve.Project(point);
+    }
+}

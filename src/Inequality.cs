@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class Inequality
+    {
+        internal static bool Run(Type left, Type right) => left != right;
+    }
+}

@@ -1,0 +1,11 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using db.Creation;
+
+namespace alleBex
+{
+    internal static class InstanceCreator
+    {
+        internal static FamilyInstance Invoke(Autodesk.Revit.Creation.Document creator, XYZ location, FamilySymbol symbol, Element host, Level level, StructuralType structuralType) => creator.NewFamilyInstance(location, symbol, host, level, structuralType);
+    }
+}

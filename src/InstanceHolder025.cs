@@ -1,0 +1,9 @@
+using alleBex.Core.Revit.Points;
+
+namespace alleBex
+{
+    internal static class InstanceHolder025
+    {
+        internal static void Invoke(PointGenerationData data, string name) => data.NextName = name;
+    }
+}

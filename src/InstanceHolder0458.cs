@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class InstanceHolder0458
+    {
+        internal static bool Invoke(Parameter parameter, ElementId value) => parameter.Set(value);
+        internal static bool Call(Parameter parameter, ElementId value) => parameter.Set(value);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace alleBex
+{
+    internal static class InstanceHolder0723
+    {
+        internal static void Invoke(TextBoxBase box, int length) => box.SelectionLength = length;
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace alleBex
+{
+    internal static class InstanceHolder0976
+    {
+        internal static void Invoke(object instance, Type type, string memberName, object[] arguments, string[] argumentNames, Type[] typeArguments) => NewLateBinding.LateSet(instance, type, memberName, arguments, argumentNames, typeArguments);
+    }
+}

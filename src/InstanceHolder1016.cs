@@ -1,0 +1,10 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace alleBex
+{
+    internal static class InstanceHolder1016
+    {
+        internal static void Set(object instance, Type type, string memberName, object[] arguments, string[] argumentNames, Type[] typeArguments, bool optimisticSet, bool rValueBase) => NewLateBinding.LateSetComplex(instance, type, memberName, arguments, argumentNames, typeArguments, optimisticSet, rValueBase);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace alleBex
+{
+    internal static class InstanceHolder1044
+    {
+        internal static DataSet Invoke() => new DataSet();
+    }
+}

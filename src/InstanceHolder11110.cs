@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace alleBex
+{
+    internal static class InstanceHolder11110
+    {
+        internal static void Invoke(TextBoxBase box, int start) => box.SelectionStart = start;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class InstanceHolder11211
+    {
+        internal static int Invoke(int? value) => value.GetValueOrDefault();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class InstanceHolder464
+    {
+        internal static FilteredElementCollector Create(FilteredElementCollector collector, Type type) => collector.OfClass(type);
+        internal static FilteredElementCollector Get(FilteredElementCollector collector, Type type) => collector.OfClass(type);
+    }
+}

@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Fabrication;
+
+namespace alleBex
+{
+    internal static class InstanceHolder632
+    {
+        internal static FabricationPartType GetPartType(FabricationPart part) => part.PartType;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class Int32TypeHandle
+    {
+        internal static RuntimeTypeHandle Handle() => typeof(int).TypeHandle;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class InvalidElementId
+    {
+        internal static ElementId Get() => ElementId.InvalidElementId;
+    }
+}

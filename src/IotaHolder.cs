@@ -1,0 +1,9 @@
+using alleBex.Electrical.Revit;
+
+namespace alleBex
+{
+    internal static class IotaHolder
+    {
+        internal static Application.ConfigurationFactory Invoke() => new Application.ConfigurationFactory();
+    }
+}

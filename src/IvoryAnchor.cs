@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class IvoryAnchor
+    {
+        internal static ConnectorManager Invoke(MEPModel model) => model.ConnectorManager;
+    }
+}
