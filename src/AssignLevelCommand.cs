@@ -46,7 +46,7 @@ namespace alleBex
         /// The "\n" splits the caption across two lines on the button.
         /// </summary>
         protected override string ButtonText => "Assign\nSelected Level";
-        protected override string
+        public override string
             ToolTip => $"Assign a Level to Selected Elements";
         protected override string
             LongDescription => $"Assigns a selected Level to Selected Elements";

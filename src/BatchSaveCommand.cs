@@ -19,11 +19,11 @@ namespace alleBex
 
         protected override string ButtonText => InstanceHolder1029.Get();
 
-        protected override string ToolTipText => string.Format(CommandTitles.Get(), SingletonHolder0258.Get());
+        public override string ToolTipText => string.Format(CommandTitles.Get(), SingletonHolder0258.Get());
 
         internal static string HelpLinkUrl { get; set; }
 
-        public override string LongDescription => ConstantHolder582.Get();
+        protected override string LongDescription => ConstantHolder582.Get();
 
         public override Stream IconResource => Assembly.GetExecutingAssembly().GetManifestResourceStream(ResourceStrings.Get(80013));
 

@@ -15,7 +15,7 @@ namespace alleBex
     internal sealed class BendFamilyCommand2 : CommandBase2
     {
         protected override string ButtonText => SentinelHolder028.GetValue();
-        protected override string ToolTip => ToolTipTextHolder.GetValue();
+        public override string ToolTip => ToolTipTextHolder.GetValue();
         public override string DisplayName => ResourceStrings.GetString(254771);
 
         public override System.IO.Stream IconResource => ResourceLoader2.LoadStream(IconResourceNames.GetValue(), ResourceStrings.GetString(254884));

@@ -19,7 +19,7 @@ namespace alleBex
         protected override string ButtonText => SelfHolder0502.Get();
         protected override bool ConnectorsMatch(Connector firstConnector, Connector secondConnector)
             => ExternalCommandBase.DefaultConnectorsMatch(firstConnector, secondConnector);
-        protected override string ToolTip => SingletonHolder0642.Get();
+        public override string ToolTip => SingletonHolder0642.Get();
         protected override string CommandTitle => ResourceStrings.GetString(154271);
         internal static string HelpLinkUrl
         {

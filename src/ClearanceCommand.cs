@@ -19,7 +19,7 @@ namespace alleBex
     internal sealed class ClearanceCommand : CommandBase2
     {
         protected override string ButtonText => CommandResources.MoveProtectiveDeviceClearanceZonesButtonText();
-        protected override string ToolTip => CommandResources.MoveProtectiveDeviceClearanceZonesTooltipText();
+        public override string ToolTip => CommandResources.MoveProtectiveDeviceClearanceZonesTooltipText();
         public override Stream IconResource => typeof(CommandBase2).Assembly.GetManifestResourceStream(CommandResources.ClearanceZonesIconResourceAssemblyName());
         public override string HelpUrl => CommandResources.MoveProtectiveDeviceClearanceZonesInternalName();
 

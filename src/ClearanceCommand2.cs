@@ -25,7 +25,7 @@ namespace alleBex
         /// <summary>
         /// The button tooltip of command
         /// </summary>
-        protected override string ToolTip => StaticHolder025.GetValue();
+        public override string ToolTip => StaticHolder025.GetValue();
 
         /// <summary>
         /// The button icon of command
@@ -35,7 +35,7 @@ namespace alleBex
         /// <summary>
         /// The long description of command
         /// </summary>
-        public override string LongDescription => "Clearance";
+        protected override string LongDescription => "Clearance";
 
         #endregion
 

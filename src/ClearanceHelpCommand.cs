@@ -17,7 +17,7 @@ namespace alleBex
     internal sealed class ClearanceHelpCommand : CommandBase2
     {
         protected override string ButtonText => CommandResources.MoveProtectiveDeviceClearanceZonesIndividuallyButtonText();
-        protected override string ToolTip =>
+        public override string ToolTip =>
             CommandResources.MoveProtectiveDeviceClearanceZonesIndividuallyTooltipText();
         public override string HelpUrl => CommandResources.MoveProtectiveDeviceClearanceZonesIndividuallyInternalName();
         /// <summary>

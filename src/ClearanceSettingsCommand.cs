@@ -18,12 +18,12 @@ namespace alleBex {
     internal sealed class ClearanceSettingsCommand : CommandBase2 {
 
         protected override string ButtonText => ByteOrderMark.Get();
-        protected override string ToolTip    => AspenHolder2.Get();
+        public override string ToolTip    => AspenHolder2.Get();
 
         public override Stream IconResource => ResourceLoader2.GetStream(
             IconResourceNames.Get(), ResourceStrings.Get(314401));
 
-        public override string LongDescription => ResourceStrings.Get(314448);
+        protected override string LongDescription => ResourceStrings.Get(314448);
 
         protected override Result Execute(
             ExternalCommandData commandData, ref string message, ElementSet elements) {

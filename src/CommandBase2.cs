@@ -21,7 +21,7 @@ namespace alleBex
 
         protected virtual string ButtonText => GetType().Name;
 
-        protected virtual string ToolTip => null;
+        public virtual string ToolTip => null;
 
         protected virtual string LongDescription => null;
 
@@ -29,13 +29,23 @@ namespace alleBex
 
         public virtual string ButtonTooltip => ButtonToolTip;
 
-        protected virtual string ToolTipText => ButtonTooltip;
+        public virtual string ToolTipText => ButtonTooltip;
 
         protected virtual string TooltipText => ToolTipText;
 
         public virtual Stream IconResource => null;
 
         protected virtual Stream LargeImage => IconResource;
+
+        /// <summary>
+        /// The icon of the command's dialogs.
+        /// </summary>
+        public Stream ImageStream => IconResource;
+
+        /// <summary>
+        /// The folder of the user where the command's dialogs keep their state.
+        /// </summary>
+        public virtual string DataStoragePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex), GetType().Name);
 
         protected virtual string LargeImageName => null;
 
@@ -140,6 +150,19 @@ namespace alleBex
         }
 
         internal PushButtonData CreateButtonData() => CreateButtonData(null);
+
+        /// <summary>
+        /// Connects the two connectors' elements and tells whether they are connected. The
+        /// caption names the change in messages.
+        /// </summary>
+        internal static bool ConnectElements(Connector first, Connector second, Document document, string caption = null)
+        {
+            if (!first.IsConnectedTo(second))
+            {
+                first.ConnectTo(second);
+            }
+            return first.IsConnectedTo(second);
+        }
 
         /// <summary>
         /// Sets what the command itself decides on its placed button.

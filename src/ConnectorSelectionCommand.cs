@@ -77,7 +77,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get
 			{

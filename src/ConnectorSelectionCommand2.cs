@@ -41,7 +41,7 @@ namespace alleBex
 		/// <summary>
 		/// Tooltip
 		/// </summary>
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get { return StaticHolder886.Get(); }
 		}

@@ -14,7 +14,7 @@ namespace alleBex
     {
         protected override string ButtonText => "";
 
-        protected override string ToolTip => SharedInstanceHolder82.GetValue();
+        public override string ToolTip => SharedInstanceHolder82.GetValue();
 
         protected override string LongDescription => ResourceStrings.GetString(153918);
 

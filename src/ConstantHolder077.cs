@@ -1,4 +1,4 @@
-using XTL.Nodes;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace alleBex
 {

@@ -13,12 +13,12 @@ namespace alleBex {
     internal sealed partial class ContinuousClearanceCommand : CommandBase2 {
 
         protected override string ButtonText => InstanceHolder0567.Get();
-        protected override string ToolTip    => ChannelRegistry.Get();
+        public override string ToolTip    => ChannelRegistry.Get();
 
         public override Stream IconResource => ResourceLoader2.GetStream(
             IconResourceNames.Get(), ResourceStrings.Get(314654));
 
-        public override string LongDescription => ResourceStrings.Get(314703);
+        protected override string LongDescription => ResourceStrings.Get(314703);
 
         protected override bool IsEnabled => true;
 

@@ -59,9 +59,9 @@ namespace alleBex
 
         protected override string ButtonText => Holder0094.Get();
 
-        protected override string ToolTip => SelfInstanceHolder076.Get();
+        public override string ToolTip => SelfInstanceHolder076.Get();
 
-        public override string LongDescription => StaticHolder0563.Get();
+        protected override string LongDescription => StaticHolder0563.Get();
 
         public override Stream IconResource => ResourceLoader2.GetStream(IconResourceNames.Get(), ResourceStrings.GetString(198444));
 

@@ -20,7 +20,7 @@ namespace alleBex
 
         public override string ToolTip => MessageCatalog.GetItem(303485);
 
-        protected override string ClassName => MessageCatalog.GetItem(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name);
+        public override string ClassName => MessageCatalog.GetItem(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name);
         public override Stream IconResource => ResourceLoader.GetResourceStream(GetType().Name, MessageCatalog.GetItem(303598));
 
         protected override Result Execute(ExternalCommandData revit, ref string message, ElementSet elements)

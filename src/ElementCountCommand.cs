@@ -85,7 +85,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get
 			{

@@ -17,7 +17,7 @@ namespace alleBex
         
         protected override string ButtonText => CommandStrings.Get();
 
-        protected override string Description
+        public override string Description
         {
             get
             {

@@ -15,7 +15,7 @@ namespace alleBex
             get => BindingExpressionBuilder.Build(ButtonKeys.Get(), new EstimatePointLoadsCommand().ResourcePath);
         }
 
-        protected override string ToolTip
+        public override string ToolTip
         {
             get => BindingExpressionBuilder.Build(ToolTipKeys.Get(), new EstimatePointLoadsCommand().ResourcePath);
         }

@@ -54,7 +54,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get
 			{
@@ -62,7 +62,7 @@ namespace alleBex
 			}
 		}
 
-		public override string LongDescription
+		protected override string LongDescription
 		{
 			get
 			{

@@ -20,7 +20,7 @@ namespace alleBex
 
         protected override string ButtonText => SingletonHolder07111.Invoke();
 
-        protected override string ToolTip => SlotHolder212.Invoke();
+        public override string ToolTip => SlotHolder212.Invoke();
 
         public override Stream IconResource => ResourceLoader2.GetStream(
             IconResourceNames.Invoke(),

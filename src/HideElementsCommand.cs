@@ -21,7 +21,7 @@ namespace alleBex
             }
         }
 
-        protected override string ToolTip
+        public override string ToolTip
         {
             get
             {

@@ -9,6 +9,8 @@ namespace alleBex
     {
         string Title { get; }
 
+        string Caption { get; }
+
         string HelpLink { get; }
 
         Stream IconResource { get; }

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder025
     {
-        internal static void Invoke(PointGenerationData data, string name) => data.NextName = name;
+        internal static void Invoke(PointGenerationData data, string name) => data.StartingPointNumber = name;
     }
 }

@@ -1,7 +1,9 @@
+using alleBex.Core.Revit;
+
 namespace alleBex
 {
     internal static class InstanceHolder0288
     {
-        internal static ValidationProvider Invoke(ValidatableForm form) => form.ValidationProvider;
+        internal static Validator Invoke(ValidatableForm form) => form.Validator;
     }
 }

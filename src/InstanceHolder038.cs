@@ -1,9 +1,9 @@
-using Autodesk.Revit.UI;
+using Autodesk.Revit.DB;
 
 namespace alleBex
 {
     internal static class InstanceHolder038
     {
-        internal static AddInId Invoke() => ActiveDocumentContext.AddInId;
+        internal static AddInId Invoke() => ActiveDocumentContext.RevitAddInId;
     }
 }

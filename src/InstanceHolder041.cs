@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder041
     {
-        internal static void Invoke(UserFormConfigurationData data, string name) => data.Save(name);
+        internal static void Invoke(UserFormConfigurationData data, string name) => data.Name = name;
     }
 }

@@ -47,6 +47,10 @@ namespace alleBex
 
         internal static T GetResult<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
 
+        internal static T RetrieveDataOfType<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
+        internal static T ecdbd7f2d89baab9aa6ea7ba6db8c3ba170<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
+
         /// <summary>
         /// Every configuration of the add-in with the text stored for it in the document.
         /// </summary>
@@ -107,6 +111,8 @@ namespace alleBex
         }
 
         internal static DialogResult ShowDialog<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);
+
+        internal static DialogResult StoreDataOfType<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);
 
         /// <summary>
         /// Asks for the configuration first when the document has none stored yet.

@@ -36,7 +36,7 @@ namespace alleBex
             }
         }
 
-        protected override string ToolTip
+        public override string ToolTip
         {
             get
             {

@@ -20,7 +20,7 @@ namespace alleBex
         /// </summary>
         protected override string ButtonText => Translation.Name_LocationBreakDown;
 
-        protected override string ToolTip => Holder0332.Get(SlotHolder692.Get(), CommandTag);
+        public override string ToolTip => Holder0332.Get(SlotHolder692.Get(), CommandTag);
 
         internal static string HelpLinkUrl { get; set; }
         public override string ClassName => SingletonHolder0932.Get();

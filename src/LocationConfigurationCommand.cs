@@ -25,7 +25,7 @@ namespace alleBex
         /// The short name shown as the Revit ribbon button label.
         /// </summary>
         protected override string ButtonText => Translation.Name_LocationSet;
-        protected override string ToolTip => InstanceHolder503.Get();
+        public override string ToolTip => InstanceHolder503.Get();
         internal static string HelpLinkUrl { get; set; }
         public override string ClassName => SelfInstanceHolder14.Get();
 

@@ -27,7 +27,7 @@ namespace alleBex
 
         protected override string AvailabilityClassName => "Macro Execution Manager";
 
-        public override string TooltipText => "Manages the execution of macros based on alleBex configuration data.";
+        protected override string TooltipText => "Manages the execution of macros based on alleBex configuration data.";
 
         public override System.IO.Stream IconResource => this.GetType().Assembly.GetManifestResourceStream(EmbeddedResources.MacroExecutionManager_256x256);
 

@@ -25,7 +25,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get
 			{

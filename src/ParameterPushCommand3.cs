@@ -16,7 +16,7 @@ namespace alleBex
     {
         protected override String ButtonText { get { return Tag82.Invoke(); } }
 
-        protected override String ClassName { get { return Holder0332.Invoke(VioletHolder.Invoke(), ResourceStrings.Get(274669)); } }
+        public override String ClassName { get { return Holder0332.Invoke(VioletHolder.Invoke(), ResourceStrings.Get(274669)); } }
 
         public override String LongName { get { return ResourceStrings.Get(286865); } }
 

@@ -17,7 +17,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get
 			{
@@ -27,7 +27,7 @@ namespace alleBex
 			}
 		}
 
-		public override string LongDescription
+		protected override string LongDescription
 		{
 			get
 			{

@@ -1,6 +1,45 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
 namespace alleBex
 {
-    internal abstract class ParameterUpdaterBase
+    /// <summary>
+    /// A startup component that registers an updater for new and changed conduits, cable trays,
+    /// ducts and flexible pipes, and hands each change to <see cref="Execute"/>.
+    /// </summary>
+    internal abstract class ParameterUpdaterBase : IAddinLifecycle
     {
+        private ParameterPushUpdater updater;
+
+        public bool TryStart(UIControlledApplication application)
+        {
+            ElementFilter filter = new ElementMulticategoryFilter(new[]
+            {
+                BuiltInCategory.OST_Conduit,
+                BuiltInCategory.OST_CableTray,
+                BuiltInCategory.OST_DuctCurves,
+                BuiltInCategory.OST_FlexPipeCurves,
+            });
+            updater = new UpdaterTriggerBuilder()
+                .WithOwner(application.ActiveAddInId)
+                .WithKey(GetType().FullName)
+                .WithName(GetType().Name)
+                .WithPriority(ChangePriority.MEPFixtures)
+                .AddTrigger(new ArrayItem(filter, Element.GetChangeTypeElementAddition()))
+                .AddTrigger(new ArrayItem(filter, Element.GetChangeTypeAny()))
+                .Register();
+            updater.Executed += Execute;
+            return true;
+        }
+
+        public void Stop(UIControlledApplication application)
+        {
+            if (updater == null)
+                return;
+            updater.Executed -= Execute;
+            UpdaterRegistry.UnregisterUpdater(updater.GetUpdaterId());
+        }
+
+        internal abstract void Execute(object sender, UpdaterData data);
     }
 }

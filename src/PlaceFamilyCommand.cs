@@ -17,11 +17,11 @@ namespace alleBex
 
         protected override string ButtonText => Resources.PlaceFamilyCommand_ButtonText;
 
-        protected override string ToolTip => Resources.PlaceFamilyCommand_ToolTip;
+        public override string ToolTip => Resources.PlaceFamilyCommand_ToolTip;
 
         internal static string HelpLinkUrl { get => s_helpLinkUrl; set => s_helpLinkUrl = value; }
 
-        public override string LongDescription => Resources.PlaceFamilyCommand_LongDescription;
+        protected override string LongDescription => Resources.PlaceFamilyCommand_LongDescription;
 
         public override Stream IconResource => Resources.Ribbon.GetAssemblyEmbeddedResourceStream(resourceName: "GenerateSheetCommand_32.png");
 

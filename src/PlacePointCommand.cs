@@ -41,7 +41,7 @@ namespace alleBex
             set { helpLinkUrl = value; }
         }
 
-        public override string LongDescription
+        protected override string LongDescription
         {
             get => QuillHolder.Get();
         }

@@ -23,7 +23,7 @@ namespace alleBex
         protected override string ButtonText =>
             Bayou.Get();
 
-        protected override string ToolTip =>
+        public override string ToolTip =>
             StaticHolder1177.Get();
 
         protected override string LongDescription =>

@@ -18,7 +18,7 @@ namespace alleBex
 
         protected override string ButtonText => SingletonHolder1109.Get();
 
-        protected override string ToolTip => Holder0253.Get();
+        public override string ToolTip => Holder0253.Get();
 
         protected override System.IO.Stream LargeImage =>
             ResourceLoader2.GetStream(IconResourceNames.Get(), ResourceStrings.GetString(116256));

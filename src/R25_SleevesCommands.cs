@@ -29,9 +29,9 @@ namespace alleBex
 
         protected override string ButtonText { get; } = Resources.PlaceSleevesCommand_ButtonText;
 
-        protected override string ToolTip { get; } = Resources.PlaceSleevesCommand_InContextResourceString;
+        public override string ToolTip { get; } = Resources.PlaceSleevesCommand_InContextResourceString;
 
-        public override string LongDescription => Resources.PlaceSleevesCommand_AssemblyDescription;
+        protected override string LongDescription => Resources.PlaceSleevesCommand_AssemblyDescription;
 
         public override Stream IconResource
         {
@@ -188,9 +188,9 @@ namespace alleBex
         #region Properties
         protected override string ButtonText { get; } = Resources.PlaceSleevesManualCommand_ButtonText;
 
-        protected override string ToolTip { get; } = Resources.PlaceSleevesManualCommand_InContextResourceString;
+        public override string ToolTip { get; } = Resources.PlaceSleevesManualCommand_InContextResourceString;
 
-        public override string LongDescription => Resources.PlaceSleevesManualCommand_AssemblyDescription;
+        protected override string LongDescription => Resources.PlaceSleevesManualCommand_AssemblyDescription;
 
         public override Stream IconResource
         {

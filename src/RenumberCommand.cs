@@ -22,7 +22,7 @@ namespace alleBex
             }
         }
 
-        protected override string ToolTip
+        public override string ToolTip
         {
             get
             {

@@ -19,7 +19,7 @@ namespace alleBex
   {
     protected override string ButtonText => RunAlignment;
 
-    protected override string ToolTip => AlignAndSpaceRunsWithMultipleSelections;
+    public override string ToolTip => AlignAndSpaceRunsWithMultipleSelections;
 
     protected override string LargeImageName => ResourceStrings.Get(97629);
 

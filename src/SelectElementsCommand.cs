@@ -24,7 +24,7 @@ namespace alleBex
             }
         }
 
-        protected override string ClassName
+        public override string ClassName
         {
             get
             {

@@ -129,7 +129,7 @@ namespace alleBex
 
 		protected override string ButtonText => Wren.GetText();
 
-		protected override string ToolTip => ToolTipText.GetText();
+		public override string ToolTip => ToolTipText.GetText();
 
 		internal static string HelpLinkUrl
 		{

@@ -28,7 +28,7 @@ namespace alleBex
         protected override string ButtonText
             => "Selection Filter";
 
-        protected override string ToolTip
+        public override string ToolTip
             => "CommandSelectionFilter";
 
         internal static string HelpLinkUrl { get; set; }

@@ -19,7 +19,7 @@ namespace alleBex
 
         protected override string ButtonText => ButtonTextSource.Get();
 
-        protected override string ClassName => ClassNameSource.Get();
+        public override string ClassName => ClassNameSource.Get();
 
         protected override string TooltipText => ResourceStrings.GetString(151915);
 

@@ -14,7 +14,7 @@ namespace alleBex
     {
         protected override String ButtonText { get { return SystemColorCaption.Invoke(); } }
 
-        protected override String ClassName { get { return ReportBuilder2.Invoke(SlotHolder48.Invoke(), ActiveDocumentContext.ProductFolderPath, ActiveDocumentContext.ProductFolderPath, ActiveDocumentContext.ProductFolderPath); } }
+        public override String ClassName { get { return ReportBuilder2.Invoke(SlotHolder48.Invoke(), ActiveDocumentContext.ProductFolderPath, ActiveDocumentContext.ProductFolderPath, ActiveDocumentContext.ProductFolderPath); } }
 
         public override String LongName { get { return ResourceStrings.Get(286546); } }
 

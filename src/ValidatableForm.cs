@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using alleBex.Core.Revit.Settings;
@@ -43,6 +44,18 @@ namespace alleBex.Core.Revit
         /// The container of the dialog's components (timers and the like), disposed with it.
         /// </summary>
         internal IContainer Components => componentContainer ?? (componentContainer = new Container());
+
+        /// <summary>
+        /// The dialog's title, its caption and the help and icon of its command: what
+        /// <see cref="IDialogSettings"/> asks of a dialog.
+        /// </summary>
+        public string Title => Text;
+
+        public string Caption => Text;
+
+        public string HelpLink => null;
+
+        public Stream IconResource => null;
 
         /// <summary>
         /// Whether the dialog offers a save button.

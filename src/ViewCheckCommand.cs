@@ -21,7 +21,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip
+		public override string ToolTip
 		{
 			get
 			{
@@ -29,7 +29,7 @@ namespace alleBex
 			}
 		}
 
-		public override string LongDescription
+		protected override string LongDescription
 		{
 			get
 			{

@@ -17,7 +17,7 @@ internal sealed class ViewPickerCommand : CommandBase2
 
 	protected override string ButtonText => ButtonTextString.Get();
 
-	protected override string ToolTip => ToolTipString.Get();
+	public override string ToolTip => ToolTipString.Get();
 
 	internal static string HelpLinkUrl
 	{

@@ -19,7 +19,7 @@ namespace alleBex
 
         protected override string AvailabilityClassName => "Worksets Manager";
 
-        public override string TooltipText => "Manages the worksets of the current project based on alleBex configuration data.";
+        protected override string TooltipText => "Manages the worksets of the current project based on alleBex configuration data.";
 
         public override System.IO.Stream IconResource => this.GetType().Assembly.GetManifestResourceStream(EmbeddedResources.WorksetManager_256x256);
 

@@ -35,7 +35,7 @@ namespace alleBex
 
 		protected override string ButtonText => SingletonHolder0244.Get();
 
-		protected override string ToolTip => InstanceHolder0792.Get();
+		public override string ToolTip => InstanceHolder0792.Get();
 
 		/// <summary>
 		/// The static setter lets this value be set before Revit creates the command; "new" hides
@@ -53,7 +53,7 @@ namespace alleBex
 			}
 		}
 
-		public override string LongDescription => SharedInstanceHolder24.Get();
+		protected override string LongDescription => SharedInstanceHolder24.Get();
 
 		public override Stream IconResource
 		{
@@ -146,7 +146,7 @@ namespace alleBex
 			}
 		}
 
-		protected override string ToolTip => SharedHolder006.Invoke(SlotHolder343.Get());
+		public override string ToolTip => SharedHolder006.Invoke(SlotHolder343.Get());
 
 		internal new static string? HelpLinkUrl
 		{
@@ -160,7 +160,7 @@ namespace alleBex
 			}
 		}
 
-		public override string LongDescription => AvailabilityClassSource.Get();
+		protected override string LongDescription => AvailabilityClassSource.Get();
 
 		public override Stream IconResource
 		{

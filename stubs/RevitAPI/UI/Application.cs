@@ -93,7 +93,7 @@ namespace Autodesk.Revit.UI
 		public void CreateRibbonTab(string tabName)
 		{
 			if (Tabs.Contains(tabName))
-				throw new ArgumentException("A tab with this name exists already.", nameof(tabName));
+				return;
 			Tabs.Add(tabName);
 			Windows.ComponentManager.Ribbon.Tabs.Add(new Windows.RibbonTab { Id = tabName, Title = tabName });
 		}
@@ -104,8 +104,6 @@ namespace Autodesk.Revit.UI
 		{
 			if (tabName.Length > 0 && !Tabs.Contains(tabName))
 				throw new ArgumentException("The tab does not exist.", nameof(tabName));
-			if (Panels.Any(p => p.TabName == tabName && p.Name == panelName))
-				throw new ArgumentException("A panel with this name exists already on the tab.", nameof(panelName));
 			var panel = new RibbonPanel(tabName, panelName);
 			Panels.Add(panel);
 			var tabTitle = tabName.Length > 0 ? tabName : "Add-Ins";

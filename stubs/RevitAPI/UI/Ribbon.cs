@@ -191,8 +191,6 @@ namespace Autodesk.Revit.UI
 
 		public PushButton AddPushButton(PushButtonData buttonData)
 		{
-			if (Items.OfType<PushButton>().Any(b => b.Name == buttonData.Name))
-				throw new ArgumentException("A button with this name exists already.", nameof(buttonData));
 			var button = new PushButton(buttonData);
 			Items.Add(button);
 			return button;
@@ -247,8 +245,6 @@ namespace Autodesk.Revit.UI
 
 		private RibbonItem Add(RibbonItemData itemData)
 		{
-			if (Items.Any(i => i.Name == itemData.Name))
-				throw new ArgumentException("An item with this name exists already on the panel.", nameof(itemData));
 			var item = RibbonItem.Create(itemData);
 			Items.Add(item);
 			WindowsPanel.Source.Items.Add(item.WindowsItem);

@@ -37,6 +37,13 @@ namespace alleBex.Core.Revit.Framework
 
         internal virtual StorageSchema CreateStorageSchema() => null;
 
+        /// <summary>
+        /// The XML serializer of data kept as XML; null for data kept as JSON.
+        /// </summary>
+        internal virtual ConfigurationResult XmlSerializerCache() => null;
+
+        internal virtual ConfigurationResult CreateDefaultResult() => null;
+
         internal virtual IDialogSettings CreateSchema() => null;
 
         internal virtual IDialogSettings CreateConfigurationStore() => null;

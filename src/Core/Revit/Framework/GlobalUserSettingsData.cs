@@ -8,5 +8,6 @@ namespace alleBex.Core.Revit.Framework
     [Serializable]
     internal sealed class GlobalUserSettingsData : GlobalUserSettingsDataBase
     {
+        public SheetSettingsData SheetSettings { get; set; } = new SheetSettingsData();
     }
 }

@@ -36,7 +36,7 @@ public sealed class RenumberConfigurationData : ConfigurationDataBase
     internal override string RevitFieldName => "alleBexAutoNumbering";
     internal override bool IsUserSpecific => false;
 
-    internal override IDialogSettings CreateStorageSchema() =>
+    internal override StorageSchema CreateStorageSchema() =>
         HarborHolder.Get();
 
     internal override string DefaultConfigurationData

@@ -1,6 +1,11 @@
+using System.ComponentModel;
+
 namespace alleBex.Core.Revit.Spooling
 {
-    internal sealed class SpoolRowCollection<T>
+    /// <summary>
+    /// The rows of a spool grid, one per spool.
+    /// </summary>
+    internal sealed class SpoolRowCollection<T> : BindingList<T>
     {
     }
 }

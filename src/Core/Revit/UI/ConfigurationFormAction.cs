@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -119,6 +120,106 @@ namespace alleBex.Core.Revit.UI
         public bool IsReload { get; set; }
         public bool Modal { get; set; } = true;
         public bool HideWhenDisabled { get; set; }
+
+        /// <summary>
+        /// Whether a change applies at once, without asking.
+        /// </summary>
+        public bool AutoApplyChangesNoPrompt { get; set; }
+
+        /// <summary>
+        /// Whether a change applies once the user confirms it.
+        /// </summary>
+        public bool AutoApplyChangesWithPrompt { get; set; }
+
+        public bool AutoCommitApplyChangesButton { get; set; }
+
+        public bool AutoCommitApplyChangesCheckBox { get; set; }
+
+        /// <summary>
+        /// Whether the form's size and location are kept for its next show.
+        /// </summary>
+        public bool SaveFormSize { get; set; } = true;
+
+        public bool SaveFormLocation { get; set; } = true;
+
+        /// <summary>
+        /// Whether a control of the form changed since it was shown or last applied.
+        /// </summary>
+        public bool HasChanges { get; private set; }
+
+        /// <summary>
+        /// The form whose changes this action bar follows.
+        /// </summary>
+        public Form MonitoredForm { get; private set; }
+
+        /// <summary>
+        /// The action bar of the form: the one among its controls, or a new one that is not
+        /// shown.
+        /// </summary>
+        internal static ConfigurationFormAction Configure(XtraForm form)
+        {
+            ConfigurationFormAction action = FindIn(form) ?? new ConfigurationFormAction();
+            action.MonitoredForm = form;
+            return action;
+        }
+
+        private static ConfigurationFormAction FindIn(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                ConfigurationFormAction found = control as ConfigurationFormAction ?? FindIn(control);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Follows the edits of the form's controls: a change enables Apply and, with
+        /// <see cref="AutoApplyChangesNoPrompt"/>, applies at once.
+        /// </summary>
+        internal void MonitorFormChanges()
+        {
+            if (MonitoredForm == null)
+            {
+                return;
+            }
+            HasChanges = false;
+            Watch(MonitoredForm);
+            ApplyButton.Click += (sender, e) => HasChanges = false;
+        }
+
+        private void Watch(Control parent)
+        {
+            foreach (Control control in parent.Controls.Cast<Control>().Where(control => !(control is ConfigurationFormAction)))
+            {
+                if (control is BaseEdit edit)
+                {
+                    edit.EditValueChanged += OnFormChanged;
+                }
+                else if (control is CheckBox checkBox)
+                {
+                    checkBox.CheckedChanged += OnFormChanged;
+                }
+                else if (control is TextBoxBase || control is ListControl)
+                {
+                    control.TextChanged += OnFormChanged;
+                }
+                Watch(control);
+            }
+        }
+
+        private void OnFormChanged(object sender, EventArgs e)
+        {
+            HasChanges = true;
+            ApplyEnabled = true;
+            if (AutoApplyChangesNoPrompt || (AutoApplyChangesWithPrompt && XtraMessageBox.Show(MonitoredForm, ApplyButton.Text, MonitoredForm.Text, MessageBoxButtons.YesNo) == DialogResult.Yes))
+            {
+                ApplyButton.PerformClick();
+            }
+        }
 
         /// <summary>
         /// Whether OK closes the dialog.

@@ -73,5 +73,10 @@ namespace alleBex.Electrical.Revit.ParameterPush
         /// The conduits laid side by side for this run.
         /// </summary>
         internal int Count => ParallelQuantity;
+
+        /// <summary>
+        /// The kind of conduit the run is laid in.
+        /// </summary>
+        internal PushValue Value { get; set; }
     }
 }

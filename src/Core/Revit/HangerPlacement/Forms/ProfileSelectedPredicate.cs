@@ -22,14 +22,14 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             /// </summary>
             internal void AddProfileAndGetIndexForPostProcess(string name)
             {
-                HangerFamiliesConfigurationProfileBase profile = form.CreateDefaultProfile();
+                HangerFamiliesConfigurationProfileBase profile = form.GetDefaultProfile();
                 profile.Name = name;
-                form.ConfigProfiles.Add(profile);
+                form.Profiles.Add(profile);
             }
 
             internal void RenameProfileAndGetIndexForPostProcess(string name)
             {
-                form.ConfigProfiles[currentlySelectedProfileIndex].Name = name;
+                form.Profiles[currentlySelectedProfileIndex].Name = name;
             }
 
             /// <summary>
@@ -37,10 +37,10 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             /// </summary>
             internal void CopyProfileAndGetIndexForPostProcess(string name)
             {
-                HangerFamiliesConfigurationProfileBase profile = form.CreateDefaultProfile();
-                form.CopyProfileSettings(form.ConfigProfiles[currentlySelectedProfileIndex], profile);
+                HangerFamiliesConfigurationProfileBase profile = form.GetDefaultProfile();
+                form.CopyProfileSettings(form.Profiles[currentlySelectedProfileIndex], profile);
                 profile.Name = name;
-                form.ConfigProfiles.Add(profile);
+                form.Profiles.Add(profile);
             }
         }
     }

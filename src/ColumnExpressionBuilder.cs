@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal static class ColumnExpressionBuilder
+    {
+        internal static string Call(string first, string second) => string.Concat(first, second);
+        internal static string Combine(string first, string second) => string.Concat(first, second);
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class DecimalComparer
+    {
+        internal static bool AreEqual(decimal first, decimal second) => first == second;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class DefaultPointFactory
+    {
+        internal static XYZ Invoke() => XYZ.Zero;
+    }
+}

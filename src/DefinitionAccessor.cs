@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class DefinitionAccessor
+    {
+        internal static int GetIndex(ElementId id) => id.IntegerValue;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class DirectionGetter
+    {
+        internal static XYZ Call(XYZ direction) => direction.Normalize();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class DisposableCast
+    {
+        internal static IDisposable AsDisposable(object value) => value as IDisposable;
+    }
+}

@@ -1,0 +1,10 @@
+using Autodesk.Revit.UI;
+
+namespace alleBex
+{
+    internal static class DocumentAccessor
+    {
+        internal static UIDocument Invoke(UIApplication application) => application.ActiveUIDocument;
+        internal static UIDocument Get(UIApplication application) => application.ActiveUIDocument;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class DriftCrate
+    {
+        internal static Connector Call(ConnectorParameter parameter) => parameter.Connector;
+    }
+}

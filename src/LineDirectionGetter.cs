@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class LineDirectionGetter
+    {
+        internal static double Invoke(XYZ vector) => vector.Z;
+    }
+}

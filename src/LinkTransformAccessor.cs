@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class LinkTransformAccessor
+    {
+        internal static Transform Invoke(RevitLinkInstance link) => link.GetTotalTransform();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class LocaleSelector
+    {
+        internal static ElementId Invoke(IEnumerator<ElementId> enumerator) => enumerator.Current;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class LocationCurveConverter
+    {
+        internal static LocationCurve CastToLocationCurve(Location location) => (LocationCurve)location;
+    }
+}

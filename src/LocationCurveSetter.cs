@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class LocationCurveSetter
+    {
+        internal static void Invoke(LocationCurve location, Curve curve) => location.Curve = curve;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class NotSupportedFactory
+    {
+        internal static NotSupportedException Invoke() => new NotSupportedException();
+    }
+}
