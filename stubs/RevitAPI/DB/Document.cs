@@ -34,6 +34,9 @@ namespace Autodesk.Revit.DB
 		public View ActiveView { get; set; }
 		public Family OwnerFamily { get; internal set; }
 		public PrintManager PrintManager => new PrintManager(this);
+		public Autodesk.Revit.ApplicationServices.Application Application { get; internal set; }
+		private Autodesk.Revit.Creation.Document create;
+		public Autodesk.Revit.Creation.Document Create => create ??= new Autodesk.Revit.Creation.Document(this);
 		public bool IsValidObject => true;
 		public Guid CreationGUID { get; } = Guid.NewGuid();
 		internal readonly List<Workset> Worksets = new List<Workset>();

@@ -187,6 +187,10 @@ namespace Autodesk.Revit.DB
 
 		public bool IsConnectedTo(Connector connector) => refs.Contains(connector);
 
+		/// <summary>The family's first connector is its primary one.</summary>
+		public MEPConnectorInfo GetMEPConnectorInfo() =>
+			Owner is FamilyInstance ? new MEPFamilyConnectorInfo(Owner.GetConnectorManager().Items.Min(c => c.Id) == Id) : null;
+
 		public ConnectorSet GetFabricationConnectorInfo() => AllRefs;
 
 		internal void Translate(XYZ translation) => origin = origin + translation;
@@ -219,6 +223,21 @@ namespace Autodesk.Revit.DB
 			}
 			return result;
 		}
+	}
+
+	public class MEPConnectorInfo
+	{
+		internal MEPConnectorInfo(bool isPrimary)
+		{
+			IsPrimary = isPrimary;
+		}
+
+		public bool IsPrimary { get; }
+	}
+
+	public class MEPFamilyConnectorInfo : MEPConnectorInfo
+	{
+		internal MEPFamilyConnectorInfo(bool isPrimary) : base(isPrimary) { }
 	}
 
 	public interface IConnector
@@ -355,6 +374,18 @@ namespace Autodesk.Revit.DB
 
 		public RoutingPreferenceManager RoutingPreferenceManager { get; } = new RoutingPreferenceManager();
 		public ConnectorProfileType Shape { get; internal set; } = ConnectorProfileType.Round;
+		public JunctionType PreferredJunctionType { get; set; }
+		public FamilySymbol Elbow { get; set; }
+		public FamilySymbol Tee { get; set; }
+		public FamilySymbol Cross { get; set; }
+		public FamilySymbol Transition { get; set; }
+		public FamilySymbol Union { get; set; }
+	}
+
+	public enum JunctionType
+	{
+		Tee = 0,
+		Tap = 1
 	}
 
 	public class RoutingPreferenceManager
@@ -391,7 +422,11 @@ namespace Autodesk.Revit.DB
 
 		public ConnectorManager ConnectorManager => Connectors;
 		public MEPSystem MEPSystem { get; internal set; }
-		public Level ReferenceLevel => Document?.GetElement(LevelId) as Level;
+		public Level ReferenceLevel
+		{
+			get => Document?.GetElement(LevelId) as Level;
+			set => LevelId = value.Id;
+		}
 
 		public double Diameter
 		{
@@ -445,6 +480,8 @@ namespace Autodesk.Revit.DB
 		public bool IsInPlace { get; internal set; }
 		public bool IsUserCreated => true;
 		public FamilyPlacementType FamilyPlacementType { get; internal set; }
+		/// <summary>The part type a fitting family declares.</summary>
+		internal PartType PartType { get; set; }
 		public ISet<ElementId> GetFamilySymbolIds() => new HashSet<ElementId>(SymbolIds);
 	}
 
@@ -531,7 +568,22 @@ namespace Autodesk.Revit.DB
 		public Element Host { get; internal set; }
 		public Reference HostFace { get; internal set; }
 		public double HostParameter { get; internal set; }
-		public MEPModel MEPModel => new MEPModel(this);
+		public MEPModel MEPModel
+		{
+			get
+			{
+				switch (Category?.BuiltInCategory)
+				{
+					case BuiltInCategory.OST_ConduitFitting:
+					case BuiltInCategory.OST_CableTrayFitting:
+					case BuiltInCategory.OST_DuctFitting:
+					case BuiltInCategory.OST_PipeFitting:
+						return new Mechanical.MechanicalFitting(this, Symbol?.Family?.PartType ?? PartType.Undefined);
+					default:
+						return new MEPModel(this);
+				}
+			}
+		}
 		public XYZ HandOrientation => handOrientation;
 		public XYZ FacingOrientation => facingOrientation;
 		public bool HandFlipped { get; private set; }

@@ -136,6 +136,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		public BuiltInParameter BuiltInParameter { get; }
+		/// <summary>The project or shared parameter's element, for a definition that is not built in.</summary>
+		internal ElementId ParameterElementId = ElementId.InvalidElementId;
+		public ElementId Id => BuiltInParameter != BuiltInParameter.INVALID ? new ElementId(BuiltInParameter) : ParameterElementId;
 		public bool VariesAcrossGroups { get; internal set; }
 		public bool Visible => true;
 	}

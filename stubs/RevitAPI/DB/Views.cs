@@ -177,6 +177,16 @@ namespace Autodesk.Revit.DB
 		private BoundingBoxXYZ sectionBox = new BoundingBoxXYZ();
 		public BoundingBoxXYZ GetSectionBox() => sectionBox;
 		public void SetSectionBox(BoundingBoxXYZ boundingBox) => sectionBox = boundingBox;
+		public bool IsLocked { get; private set; }
+		public bool CanBeLocked() => !IsPerspective && !IsLocked;
+
+		public void SaveOrientationAndLock()
+		{
+			if (!CanBeLocked())
+				throw new Exceptions.InvalidOperationException("The view cannot be locked.");
+			IsLocked = true;
+			Document?.Record(() => IsLocked = false);
+		}
 
 		public static View3D CreateIsometric(Document document, ElementId viewFamilyTypeId)
 		{
@@ -244,6 +254,7 @@ namespace Autodesk.Revit.DB
 		{
 			var schedule = document.AddElement(new ViewSchedule { ViewType = ViewType.Schedule });
 			schedule.Definition.CategoryId = categoryId;
+			schedule.Definition.Document = document;
 			return schedule;
 		}
 	}
@@ -339,6 +350,16 @@ namespace Autodesk.Revit.DB
 		public int FieldIndex => Definition.Fields.IndexOf(this);
 		public string GetName() => ColumnHeading;
 		public SchedulableField GetSchedulableField() => new SchedulableField(FieldType, ParameterId);
+		public bool HasSchedulableField => FieldType != ScheduleFieldType.Formula && FieldType != ScheduleFieldType.Percentage;
+
+		/// <summary>Counts, formulas and fields of numeric parameters can be totalled.</summary>
+		public bool CanTotal()
+		{
+			if (FieldType == ScheduleFieldType.Count || FieldType == ScheduleFieldType.Formula)
+				return true;
+			var parameter = Definition.Document?.Elements.SelectMany(e => e.ParameterList).FirstOrDefault(p => p.Id == ParameterId);
+			return parameter != null && (parameter.StorageType == StorageType.Double || parameter.StorageType == StorageType.Integer);
+		}
 	}
 
 	public class ScheduleFilter
@@ -413,8 +434,10 @@ namespace Autodesk.Revit.DB
 		private readonly List<ScheduleSortGroupField> sortGroupFields = new List<ScheduleSortGroupField>();
 		private int nextFieldId;
 
+		internal Document Document;
 		public ElementId CategoryId { get; internal set; } = ElementId.InvalidElementId;
 		public bool IsItemized { get; set; } = true;
+		public bool ShowHeaders { get; set; } = true;
 		public bool ShowGrandTotal { get; set; }
 		public int GetFieldCount() => Fields.Count;
 		public ScheduleField GetField(int index) => Fields[index];
@@ -438,6 +461,7 @@ namespace Autodesk.Revit.DB
 		public ScheduleFilter GetFilter(int index) => filters[index];
 		public IList<ScheduleFilter> GetFilters() => filters.ToList();
 		public void AddFilter(ScheduleFilter filter) => filters.Add(filter);
+		public void RemoveFilter(int index) => filters.RemoveAt(index);
 		public void SetFilters(IList<ScheduleFilter> newFilters)
 		{
 			filters.Clear();

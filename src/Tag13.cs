@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors.Repository;
+
+namespace alleBex
+{
+    internal static class Tag13
+    {
+        internal static RepositoryItemCheckEdit Call() => new RepositoryItemCheckEdit();
+    }
+}

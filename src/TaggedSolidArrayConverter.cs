@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace alleBex
+{
+    internal static class TaggedSolidArrayConverter
+    {
+        internal static T[] Invoke<T>(List<T> list) => list.ToArray();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB.Electrical;
+
+namespace alleBex
+{
+    internal static class ThemeHolder2
+    {
+        internal static string Evaluate(ref KeyValuePair<string, ConduitSizes> entry) => entry.Key;
+    }
+}

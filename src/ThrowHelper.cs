@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class ThrowHelper
+    {
+        internal static Exception Create(string message) => new InvalidOperationException(message);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class TypeArrayFactory
+    {
+        internal static Type[] CreateArray(int length) => new Type[length];
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class TypeIdText
+    {
+        internal static string Get(ForgeTypeId id) => id.TypeId;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class TypeResolver
+    {
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class UnmatchedBranchFactory
+    {
+        internal static Exception Invoke() => new InvalidOperationException();
+    }
+}

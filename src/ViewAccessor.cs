@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class ViewAccessor
+    {
+        internal static Autodesk.Revit.DB.View Get(ElementGeometry geometry) => geometry.View;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class WallCaster
+    {
+        internal static Wall TryCast(Element element) => element as Wall;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class WallFoundationCaster
+    {
+        internal static WallFoundation TryCast(Element element) => element as WallFoundation;
+    }
+}
