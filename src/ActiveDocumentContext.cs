@@ -50,7 +50,7 @@ namespace alleBex
         public static RevitApplication RevitApplication
         {
             get { return revitApplication; }
-            private set { revitApplication = value; }
+            internal set { revitApplication = value; }
         }
         public static UIApplication RevitUIApplication
         {
@@ -109,7 +109,7 @@ namespace alleBex
         public static bool IsCurrentlyPerformingWorksharingSync
         {
             get { return isCurrentlyPerformingWorksharingSync; }
-            private set { isCurrentlyPerformingWorksharingSync = value; }
+            internal set { isCurrentlyPerformingWorksharingSync = value; }
         }
         public static string InstallationPath => SingletonHolder73.Invoke();
         public static string RevitVersion
@@ -120,12 +120,12 @@ namespace alleBex
         public static string RevitVersionBuild
         {
             get { return revitVersionBuild; }
-            private set { revitVersionBuild = value; }
+            internal set { revitVersionBuild = value; }
         }
         public static string ExtensionName
         {
             get { return extensionName; }
-            private set { extensionName = value; }
+            internal set { extensionName = value; }
         }
         public static string ProductFolderPath => ProductFolderSource.Invoke();
         public static string ProductNameAbbr

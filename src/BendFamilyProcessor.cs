@@ -1,6 +1,6 @@
 using Talnelia.Autodesk.Revit.BuiltInFamilies;
 using Talnelia.Autodesk.Revit.BuiltInFamilies.Pipe.Conduit;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using alleBex.Electrical.Revit.SystemFamilies;

@@ -5,7 +5,7 @@ using torraVex.Resources.Code.DbProcessing.Snapshotting;
 using torraVex.Resources.Code.DbProcessing.Snapshotting.Models.Categories;
 using System;
 using System.Text;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 
 namespace alleBex
 {

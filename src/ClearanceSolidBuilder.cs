@@ -49,7 +49,7 @@ namespace alleBex
         /// Segments are chained through the ref plane. GetSolids receives the plane where the
         /// previous segment ended and leaves behind the plane the next segment must start from.
         /// </summary>
-        private abstract class ClearanceSegment
+        internal abstract class ClearanceSegment
         {
             internal abstract (Solid, SegmentKind)[] GetSolids(
               ElementClearance clearance,
@@ -79,13 +79,13 @@ namespace alleBex
             }
         }
 
-        private sealed partial class RunSegment : ClearanceSegment
+        internal sealed partial class RunSegment : ClearanceSegment
         {
             private readonly Element[] elements;
 
-            private readonly ConduitRun run;
+            internal readonly ConduitRun run;
 
-            private readonly OrderedCurveChain curves;
+            internal readonly OrderedCurveChain curves;
 
             public RunSegment(Element[] elements)
             {
@@ -487,11 +487,11 @@ namespace alleBex
             }
         }
 
-        private sealed partial class FittingSegment : ClearanceSegment
+        internal sealed partial class FittingSegment : ClearanceSegment
         {
             private readonly ElementId previousInRun;
 
-            private readonly ElementId nextInRun;
+            internal readonly ElementId nextInRun;
 
             private readonly Connector startConnector;
 
@@ -864,7 +864,7 @@ namespace alleBex
             }
         }
 
-        private enum SegmentKind
+        internal enum SegmentKind
         {
             Top = 0,
             Right = 1,

@@ -17,7 +17,7 @@ using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.DB.Analysis;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

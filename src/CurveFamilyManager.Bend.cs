@@ -1,6 +1,6 @@
 using System.Linq;
 using Autodesk.Revit.DB;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using alleBex.Electrical.Revit.SystemFamilies;
 
 namespace alleBex

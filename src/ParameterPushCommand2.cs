@@ -6,7 +6,7 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using DevExpress.XtraEditors;
 using alleBex.Electrical.Revit.ParameterPush;
 using alleBex.Electrical.Revit.ParameterPush.Forms;

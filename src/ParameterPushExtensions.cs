@@ -9,9 +9,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using alleBex.Core.Revit.Framework;
-using alleBex.Electrical.Revit.Application;
+using static alleBex.Electrical.Revit.Application;
 using alleBex.Electrical.Revit.ParameterPush;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 
 #endregion
 

@@ -1,4 +1,4 @@
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Macros;
 using Autodesk.Revit.UI;

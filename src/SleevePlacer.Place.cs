@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using alleBex.Core.Revit.Sleeves.Forms;

@@ -1,6 +1,6 @@
 using System;
 
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;

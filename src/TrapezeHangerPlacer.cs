@@ -1,7 +1,7 @@
 using Autodesk.Revit.Creation;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using alleBex.Core.Revit;
 using alleBex.Core.Revit.HangerPlacement;
 using alleBex.Core.Utilities;

@@ -100,6 +100,12 @@ namespace DevExpress.Utils.Drawing
 
         public void DrawRectangle(Pen pen, Rectangle rect) => Graphics.DrawRectangle(pen, rect);
 
+        public void DrawRectangle(Pen pen, RectangleF rect) => Graphics.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
+
+        public void DrawString(string text, Font font, Brush brush, RectangleF rect) => Graphics.DrawString(text, font, brush, rect);
+
+        public SizeF CalcTextSize(string text, Font font) => Graphics.MeasureString(text, font);
+
         public void DrawString(string text, Font font, Brush brush, Rectangle rect, StringFormat format) => Graphics.DrawString(text, font, brush, rect, format);
 
         public void DrawImage(Image image, Rectangle rect) => Graphics.DrawImage(image, rect);

@@ -170,6 +170,19 @@ namespace DevExpress.XtraSplashScreen
 
 namespace DevExpress.XtraEditors.Drawing
 {
+    /// <summary>Paints an editor; the editors here paint through their Windows Forms controls.</summary>
+    public class BaseEditPainter
+    {
+    }
+
+    public class ButtonEditPainter : BaseEditPainter
+    {
+    }
+
+    public class PopupContainerEditPainter : ButtonEditPainter
+    {
+    }
+
     /// <summary>What a hit test finds on an editor button.</summary>
     public class EditorButtonObjectInfoArgs
     {
@@ -230,5 +243,59 @@ namespace DevExpress.XtraEditors.ViewInfo
 
             return info;
         }
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public class ButtonEditViewInfo : BaseEditViewInfo
+    {
+        internal ButtonEditViewInfo(BaseEdit owner) : base(owner)
+        {
+        }
+    }
+
+    public class PopupContainerEditViewInfo : ButtonEditViewInfo
+    {
+        internal PopupContainerEditViewInfo(BaseEdit owner) : base(owner)
+        {
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Registrator
+{
+    /// <summary>An editor registered by name with its settings, view info and painter types.</summary>
+    public class EditorClassInfo
+    {
+        public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, DevExpress.XtraEditors.Drawing.BaseEditPainter painter, bool designTimeVisible)
+        {
+            Name = name;
+            EditorType = editorType;
+            RepositoryType = repositoryType;
+            ViewInfoType = viewInfoType;
+            Painter = painter;
+            DesignTimeVisible = designTimeVisible;
+        }
+
+        public string Name { get; }
+        public Type EditorType { get; }
+        public Type RepositoryType { get; }
+        public Type ViewInfoType { get; }
+        public DevExpress.XtraEditors.Drawing.BaseEditPainter Painter { get; }
+        public bool DesignTimeVisible { get; }
+    }
+
+    public class EditorClassInfoCollection : System.Collections.ObjectModel.Collection<EditorClassInfo>
+    {
+        public EditorClassInfo this[string name] => System.Linq.Enumerable.FirstOrDefault(this, info => info.Name == name);
+    }
+
+    /// <summary>The editors known by name.</summary>
+    public class EditorRegistrationInfo
+    {
+        public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
+
+        public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
     }
 }

@@ -9,6 +9,8 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
+    public enum MessageBeepSound { }
+
     public enum HorzAlignment { Default, Near, Center, Far }
 
     public enum VertAlignment { Default, Top, Center, Bottom }

@@ -532,9 +532,11 @@ namespace DevExpress.XtraEditors
             Item = item;
             Index = index;
             State = state;
+            Cache = new DevExpress.Utils.Drawing.GraphicsCache(graphics);
         }
 
         public Graphics Graphics { get; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
         public AppearanceObject Appearance { get; }
         public Rectangle Bounds { get; }
         public object Item { get; }

@@ -50,6 +50,10 @@ namespace DevExpress.XtraEditors.Repository
         public BaseEdit OwnerEdit { get; internal set; }
         public bool IsLoading => updates > 0;
 
+        /// <summary>The registered name of the editor these settings belong to.</summary>
+        public virtual string EditorTypeName =>
+            GetType().Name.StartsWith("RepositoryItem", StringComparison.Ordinal) ? GetType().Name.Substring("RepositoryItem".Length) : GetType().Name;
+
         public bool ReadOnly
         {
             get => readOnly;
@@ -140,7 +144,7 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 
         public int MaxLength
         {
@@ -483,7 +487,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public decimal Increment { get; set; } = 1m;
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit

@@ -1787,6 +1787,17 @@ namespace DevExpress.XtraEditors
             DefaultResponse = defaultResponse;
         }
 
+        public XtraInputBoxArgs(IWin32Window owner, string prompt, string caption, object defaultResponse, DialogResult[] buttons, Icon icon,
+            int defaultButtonIndex, DefaultBoolean allowHtmlText, MessageBeepSound beepSound)
+            : base(owner, prompt, caption, buttons, icon, defaultButtonIndex)
+        {
+            DefaultResponse = defaultResponse;
+            AllowHtmlText = allowHtmlText;
+            BeepSound = beepSound;
+        }
+
+        public MessageBeepSound BeepSound { get; set; }
+
         public string Prompt
         {
             get => Text;

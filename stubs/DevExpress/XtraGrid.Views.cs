@@ -50,7 +50,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsSelection : ColumnViewOptionsSelection
     {
         public GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
         public bool InvertSelection { get; set; }

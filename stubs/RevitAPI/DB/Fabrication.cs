@@ -2,6 +2,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Autodesk.Revit.DB.Fabrication;
+
+namespace Autodesk.Revit.DB.Fabrication
+{
+	public enum FabricationPartCompareType
+	{
+		Description = 0,
+		ManufacturerURL = 1,
+		ProductURL = 2
+	}
+}
 
 namespace Autodesk.Revit.DB
 {
@@ -11,13 +22,6 @@ namespace Autodesk.Revit.DB
 		Text = 1,
 		Integer = 2,
 		Real = 3
-	}
-
-	public enum FabricationPartCompareType
-	{
-		Description = 0,
-		ManufacturerURL = 1,
-		ProductURL = 2
 	}
 
 	public enum FabricationAncillaryType

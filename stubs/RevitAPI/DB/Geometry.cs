@@ -761,6 +761,20 @@ namespace Autodesk.Revit.DB
 		public abstract XYZ ComputeNormal(UV point);
 		public abstract XYZ Evaluate(UV params_);
 		public abstract IntersectionResult Project(XYZ point);
+		internal abstract Face CreateTransformed(Transform transform);
+
+		/// <summary>The point at (u, v) with the first derivatives along u and v and the normal.</summary>
+		public Transform ComputeDerivatives(UV point)
+		{
+			const double step = 1e-6;
+			var origin = Evaluate(point);
+			var t = Transform.Identity;
+			t.Origin = origin;
+			t.BasisX = (Evaluate(new UV(point.U + step, point.V)) - origin).Divide(step);
+			t.BasisY = (Evaluate(new UV(point.U, point.V + step)) - origin).Divide(step);
+			t.BasisZ = ComputeNormal(point);
+			return t;
+		}
 
 		public IList<CurveLoop> GetEdgesAsCurveLoops() =>
 			EdgeLoops.Items.Select(loop => CurveLoop.Create(loop.Items.Select(e => e.AsCurve()).ToList())).ToList();
@@ -809,6 +823,10 @@ namespace Autodesk.Revit.DB
 		public XYZ FaceNormal => XVector.CrossProduct(YVector);
 		public override XYZ ComputeNormal(UV point) => FaceNormal;
 		public override XYZ Evaluate(UV params_) => Origin + XVector * params_.U + YVector * params_.V;
+
+		internal override Face CreateTransformed(Transform transform) =>
+			new PlanarFace(transform.OfPoint(Origin), transform.OfVector(XVector), transform.OfVector(YVector),
+				EdgeLoops.Items[0].Items.Select(e => e.AsCurve().CreateTransformed(transform)).ToList()) { Reference = Reference };
 
 		public override IntersectionResult Project(XYZ point)
 		{
@@ -866,6 +884,19 @@ namespace Autodesk.Revit.DB
 				Min = new XYZ(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
 				Max = new XYZ(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z))
 			};
+		}
+	}
+
+	public static class SolidUtils
+	{
+		public static Solid CreateTransformed(Solid solid, Transform transform)
+		{
+			var result = new Solid { Volume = solid.Volume };
+			foreach (var face in solid.Faces.Items)
+				result.Faces.Items.Add(face.CreateTransformed(transform));
+			foreach (var edge in solid.Edges.Items)
+				result.Edges.Items.Add(new Edge(edge.AsCurve().CreateTransformed(transform)));
+			return result;
 		}
 	}
 

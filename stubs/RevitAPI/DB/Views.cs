@@ -331,6 +331,10 @@ namespace Autodesk.Revit.DB
 		public string GetName(Document document) => ParameterId.ToString();
 	}
 
+	public enum ScheduleHorizontalAlignment
+	{
+	}
+
 	public class ScheduleField
 	{
 		internal ScheduleField(ScheduleDefinition definition, ScheduleFieldId fieldId, SchedulableField schedulable)
@@ -346,6 +350,7 @@ namespace Autodesk.Revit.DB
 		public ScheduleFieldType FieldType { get; }
 		public ElementId ParameterId { get; }
 		public string ColumnHeading { get; set; } = string.Empty;
+		public ScheduleHorizontalAlignment HorizontalAlignment { get; set; }
 		public bool IsHidden { get; set; }
 		public int FieldIndex => Definition.Fields.IndexOf(this);
 		public string GetName() => ColumnHeading;

@@ -6,7 +6,7 @@
  * through the inverse transform and rounds them again. Each constructor creates StatusInfo before
  * any load, since a load ends by accepting changes on this record.
  */
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using Autodesk.Revit.DB;
 using alleBex.Core.Revit.UI;
 using System;

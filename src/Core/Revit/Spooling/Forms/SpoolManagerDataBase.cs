@@ -4,7 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Talnelia.Autodesk.Revit.PublicDefinitions;
+using static Talnelia.Autodesk.Revit.PublicDefinitions;
 using Autodesk.Revit.DB;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElementAccessor
+    {
+        internal static Element Get(ElementGeometry geometry) => geometry.element;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElementArrayFactory
+    {
+        internal static Element[] CreateElementArray(int length) => new Element[length];
+    }
+}

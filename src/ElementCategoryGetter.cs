@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElementCategoryGetter
+    {
+        internal static Category Invoke(Element element) => element.Category;
+    }
+}

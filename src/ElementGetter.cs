@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElementGetter
+    {
+        internal static Element Run(ElementPoint point) => point.Element;
+    }
+}

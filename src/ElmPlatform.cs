@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElmPlatform
+    {
+        internal static ScheduleSortOrder Invoke(ScheduleSortGroupField field) => field.SortOrder;
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class EnablementReader
+    {
+        internal static string Invoke(BaseControl control) => control.ToolTip;
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace alleBex
+{
+    internal static class ExceptionFactory
+    {
+        internal static NotSupportedException CreateNotSupported() => new NotSupportedException();
+        internal static InvalidOperationException Call(string message) => new InvalidOperationException(message);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Reflection;
+
+namespace alleBex
+{
+    internal static class ExtensionAssemblyHolder
+    {
+        internal static Assembly Invoke() => Assembly.GetExecutingAssembly();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class InstanceBox
+    {
+        internal static OrderedCurveChain Get(ClearanceSolidBuilder.RunSegment segment) => segment.curves;
+    }
+}
