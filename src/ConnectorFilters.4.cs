@@ -131,16 +131,16 @@ namespace alleBex
         {
             // The same dictionary instance is returned each time, so changes made by a caller are
             // seen by every other caller.
-            get { return ancillaryTypeNames; }
+            get { return fabricationAncillaryTypeNames; }
         }
         public static Dictionary<FabricationAncillaryUsageType, String> FabricationAncillaryUsageTypeLookup
         {
-            get { return ancillaryUsageTypeNames; }
+            get { return fabricationAncillaryUsageTypeNames; }
         }
 
         public static Dictionary<FabricationPartCompareType, String> FabricationPartCompareTypeLookup
         {
-            get { return partCompareTypeNames; }
+            get { return fabricationPartCompareTypeNames; }
         }
 
 

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class ControlLayoutResumer
     {
-        internal static void Resume(Control control) => control.ResumeLayout(false);
+        internal static void Resume(Control control) => control.PerformLayout();
     }
 }

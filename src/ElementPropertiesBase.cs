@@ -41,7 +41,7 @@ namespace alleBex
 
 		internal static SessionProperty<int> ProcessingTimeoutSeconds => timeoutSeconds;
 
-		protected ICollection<ElementId> SelectedElementIds
+		protected internal ICollection<ElementId> SelectedElementIds
 		{
 			get
 			{
@@ -53,7 +53,7 @@ namespace alleBex
 			}
 		}
 
-		private Stopwatch Stopwatch
+		internal Stopwatch Stopwatch
 		{
 			get
 			{
@@ -83,7 +83,7 @@ namespace alleBex
 
 		protected PanelControl ExecutionLimitationsReachedPanelControl { get; set; }
 
-		protected LabelControl ExecutionLimitationsReachedLabelControl { get; set; }
+		protected internal LabelControl ExecutionLimitationsReachedLabelControl { get; set; }
 
 		protected SimpleButton ExecuteWithoutLimitationSimpleButton { get; set; }
 

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class ElmPlatform
     {
-        internal static ScheduleSortOrder Invoke(ScheduleSortGroupField field) => field.SortOrder;
+        internal static bool Invoke(ScheduleSortGroupField field) => field.ShowBlankLine;
     }
 }

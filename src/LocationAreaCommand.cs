@@ -425,19 +425,19 @@ namespace alleBex
         /// Wraps one area family instance with its solid and bounding outline. It also tracks the
         /// area's containment links: candidate children, confirmed children and parents.
         /// </summary>
-        private sealed class SpatialElement : ElementWrapper
+        internal sealed class SpatialElement : ElementWrapper
         {
-            private readonly Autodesk.Revit.DB.Outline outline;
+            internal readonly Autodesk.Revit.DB.Outline outline;
 
             private readonly Autodesk.Revit.DB.Solid shape;
 
-            private readonly List<LocationAreaCommand.SpatialElement> potentialChildren;
+            internal readonly List<LocationAreaCommand.SpatialElement> potentialChildren;
 
             private readonly List<LocationAreaCommand.SpatialElement> children;
 
-            private readonly List<LocationAreaCommand.SpatialElement> parents;
+            internal readonly List<LocationAreaCommand.SpatialElement> parents;
 
-            private readonly double boundingBoxVolume;
+            internal readonly double boundingBoxVolume;
 
             private readonly double lengthTolerance;
 

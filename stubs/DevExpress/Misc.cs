@@ -114,6 +114,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public RowProperties Properties { get; } = new RowProperties();
         public VGridRows ChildRows { get; } = new VGridRows();
         public BaseRow ParentRow { get; internal set; }
+        public VGridControlBase Grid { get; internal set; }
         public bool Expanded { get; set; } = true;
         public bool Visible { get; set; } = true;
         public string Name { get; set; }
@@ -166,8 +167,12 @@ namespace DevExpress.XtraVerticalGrid
     using DevExpress.XtraVerticalGrid.Events;
     using DevExpress.XtraVerticalGrid.Rows;
 
+    public class VGridControlBase : Control
+    {
+    }
+
     /// <summary>A grid of an object's properties by category, over a PropertyGrid.</summary>
-    public class VGridControl : Control, ISupportInitialize
+    public class VGridControl : VGridControlBase, ISupportInitialize
     {
         private readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false, HelpVisible = false };
 
@@ -215,13 +220,13 @@ namespace DevExpress.XtraVerticalGrid
                 string category = property.Category ?? "";
                 if (!categories.TryGetValue(category, out CategoryRow categoryRow))
                 {
-                    categoryRow = new CategoryRow(category);
+                    categoryRow = new CategoryRow(category) { Grid = this };
                     categories[category] = categoryRow;
                     Rows.Add(categoryRow);
                     RowChanged?.Invoke(this, new RowChangedEventArgs(categoryRow, RowChangeTypeEnum.Add));
                 }
 
-                var row = new EditorRow { ParentRow = categoryRow };
+                var row = new EditorRow { ParentRow = categoryRow, Grid = this };
                 row.Properties.Caption = property.DisplayName;
                 row.Properties.FieldName = property.Name;
                 row.Properties.Value = property.GetValue(grid.SelectedObject);

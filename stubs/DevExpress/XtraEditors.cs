@@ -831,6 +831,9 @@ namespace DevExpress.XtraEditors
 
         public bool IsPopupOpen { get; protected set; }
 
+        /// <summary>The drop-downs here are tool strip drop-downs, not forms, so there is no popup form.</summary>
+        public DevExpress.XtraEditors.Popup.PopupBaseForm GetPopupEditForm() => null;
+
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly || !Properties.RaiseQueryPopUp(this)) return;
@@ -1688,15 +1691,22 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
+    /// <summary>The form a message or input box shows.</summary>
+    public class XtraMessageBoxForm : XtraForm
+    {
+    }
+
+    public delegate void XtraMessageShowingEventHandler(object sender, XtraMessageShowingArgs e);
+
     public class XtraMessageShowingArgs : EventArgs
     {
-        public XtraMessageShowingArgs(Form form, XtraMessageBoxArgs messageBoxArgs)
+        public XtraMessageShowingArgs(XtraMessageBoxForm form, XtraMessageBoxArgs messageBoxArgs)
         {
             Form = form;
             MessageBoxArgs = messageBoxArgs;
         }
 
-        public Form Form { get; }
+        public XtraMessageBoxForm Form { get; }
         public XtraMessageBoxArgs MessageBoxArgs { get; }
         public Control.ControlCollection Controls => Form.Controls;
         public Button[] Buttons => Form.Controls.OfType<Button>().ToArray();
@@ -1718,7 +1728,7 @@ namespace DevExpress.XtraEditors
             DefaultButtonIndex = defaultButtonIndex;
         }
 
-        public event EventHandler<XtraMessageShowingArgs> Showing;
+        public event XtraMessageShowingEventHandler Showing;
 
         public IWin32Window Owner { get; set; }
         public string Text { get; set; }
@@ -1729,7 +1739,7 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowHtmlText { get; set; }
         public int AutoCloseOptions { get; set; }
 
-        internal void RaiseShowing(Form form) => Showing?.Invoke(this, new XtraMessageShowingArgs(form, this));
+        internal void RaiseShowing(XtraMessageBoxForm form) => Showing?.Invoke(this, new XtraMessageShowingArgs(form, this));
     }
 
     /// <summary>Message boxes, shown with Windows Forms' MessageBox.</summary>
@@ -1810,7 +1820,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The form that an input box shows: a prompt, an editor and OK and Cancel.</summary>
-    public class XtraInputBoxForm : XtraForm
+    public class XtraInputBoxForm : XtraMessageBoxForm
     {
         public XtraInputBoxForm()
         {

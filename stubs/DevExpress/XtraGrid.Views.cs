@@ -33,6 +33,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupedColumns { get; set; }
         public bool ShowVertLines { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
+
+        public DefaultBoolean ShowVerticalLines
+        {
+            get => ShowVertLines ? DefaultBoolean.Default : DefaultBoolean.False;
+            set => ShowVertLines = value != DefaultBoolean.False;
+        }
+
+        public DefaultBoolean ShowHorizontalLines
+        {
+            get => ShowHorzLines ? DefaultBoolean.Default : DefaultBoolean.False;
+            set => ShowHorzLines = value != DefaultBoolean.False;
+        }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowDetailButtons { get; set; } = true;
@@ -206,6 +218,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class CustomRowCellEditEventArgs : EventArgs
     {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column) : this(rowHandle, column, column?.ColumnEdit)
+        {
+        }
+
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem)
         {
             RowHandle = rowHandle;

@@ -89,7 +89,7 @@ namespace DevExpress.XtraGrid
 
         public BaseView FocusedView => mainView;
 
-        public Collection<BaseView> ViewCollection { get; } = new Collection<BaseView>();
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
 
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 
@@ -274,11 +274,27 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>The views a grid holds.</summary>
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views)
+        {
+            foreach (BaseView view in views) Add(view);
+        }
+    }
+
     public class NavigatorCustomButtons : Collection<NavigatorCustomButton>
     {
         public void AddRange(NavigatorCustomButton[] buttons)
         {
             foreach (NavigatorCustomButton button in buttons) Add(button);
+        }
+
+        public NavigatorCustomButton Add()
+        {
+            var button = new NavigatorCustomButton();
+            Add(button);
+            return button;
         }
 
         public NavigatorCustomButton Add(int imageIndex, string hint)
@@ -543,6 +559,13 @@ namespace DevExpress.XtraGrid.Columns
         public void AddRange(GridColumn[] columns)
         {
             foreach (GridColumn column in columns) Add(column);
+        }
+
+        public GridColumn Add()
+        {
+            GridColumn column = view.CreateColumn();
+            Add(column);
+            return column;
         }
 
         public GridColumn AddField(string fieldName)
@@ -1398,7 +1421,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridColumn GetVisibleColumn(int visibleIndex) => VisibleColumns.ElementAtOrDefault(visibleIndex);
 
-        public IEnumerable<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        public IList<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
         internal DataGridViewColumn GridColumnOf(GridColumn column) =>
             Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
@@ -1665,5 +1688,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
             EndUpdate();
         }
+    }
+}
+
+namespace DevExpress.XtraGrid.Controls
+{
+    /// <summary>The find panel a grid shows above its rows.</summary>
+    public class FindControl : DevExpress.XtraEditors.XtraUserControl
+    {
     }
 }

@@ -13,6 +13,11 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
+    /// <summary>The find panel a tree list shows above its nodes.</summary>
+    public class FindControl : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+
     public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
 
     public enum DragNodesMode { None, Single, Multiple }

@@ -371,6 +371,23 @@ namespace Autodesk.Revit.DB
 		public static FilterRule CreateGreaterRule(ElementId parameter, int value) => Rule(parameter, p => p.AsInteger() > value);
 		public static FilterRule CreateLessRule(ElementId parameter, double value, double epsilon) => Rule(parameter, p => Compare(p, value, epsilon) < 0);
 		public static FilterRule CreateLessRule(ElementId parameter, int value) => Rule(parameter, p => p.AsInteger() < value);
+		public static FilterRule CreateEqualsRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => CompareText(p, value, caseSensitive) == 0);
+		public static FilterRule CreateNotEqualsRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => CompareText(p, value, caseSensitive) != 0);
+		public static FilterRule CreateContainsRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => Text(p).IndexOf(value, Comparison(caseSensitive)) >= 0);
+		public static FilterRule CreateNotContainsRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => Text(p).IndexOf(value, Comparison(caseSensitive)) < 0);
+		public static FilterRule CreateBeginsWithRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => Text(p).StartsWith(value, Comparison(caseSensitive)));
+		public static FilterRule CreateNotBeginsWithRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => !Text(p).StartsWith(value, Comparison(caseSensitive)));
+		public static FilterRule CreateEndsWithRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => Text(p).EndsWith(value, Comparison(caseSensitive)));
+		public static FilterRule CreateNotEndsWithRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => !Text(p).EndsWith(value, Comparison(caseSensitive)));
+		public static FilterRule CreateGreaterRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => CompareText(p, value, caseSensitive) > 0);
+		public static FilterRule CreateGreaterOrEqualRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => CompareText(p, value, caseSensitive) >= 0);
+		public static FilterRule CreateLessRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => CompareText(p, value, caseSensitive) < 0);
+		public static FilterRule CreateLessOrEqualRule(ElementId parameter, string value, bool caseSensitive) => Rule(parameter, p => CompareText(p, value, caseSensitive) <= 0);
+
+		private static string Text(Parameter p) => p.AsString() ?? p.AsValueString() ?? string.Empty;
+		private static StringComparison Comparison(bool caseSensitive) => caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+		private static int CompareText(Parameter p, string value, bool caseSensitive) => string.Compare(Text(p), value, Comparison(caseSensitive));
+
 		public static FilterRule CreateHasValueParameterRule(ElementId parameter) => Rule(parameter, p => p.HasValue);
 		public static FilterRule CreateHasNoValueParameterRule(ElementId parameter) => Rule(parameter, p => !p.HasValue);
 		public static FilterRule CreateSharedParameterApplicableRule(string parameterName) => new SharedParameterApplicableRule(parameterName);

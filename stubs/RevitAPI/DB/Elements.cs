@@ -940,6 +940,11 @@ namespace Autodesk.Revit.DB
 		public XYZ Orientation { get; internal set; } = XYZ.BasisY;
 	}
 
+	public class WallType : ElementType
+	{
+		internal WallType() { }
+	}
+
 	public class Floor : HostObject
 	{
 		internal Floor() { }
@@ -1111,8 +1116,42 @@ namespace Autodesk.Revit.DB
 			return result;
 		}
 
+		/// <summary>Copies view-specific elements from one view into another.</summary>
+		public static ICollection<ElementId> CopyElements(View sourceView, ICollection<ElementId> elementsToCopy, View destinationView, Transform additionalTransform, CopyPasteOptions options)
+		{
+			var result = new List<ElementId>();
+			foreach (var id in elementsToCopy)
+			{
+				var copy = destinationView.Document.CopyElement(sourceView.Document.GetElement(id));
+				copy.OwnerViewId = destinationView.Id;
+				if (additionalTransform != null)
+					copy.TransformBy(additionalTransform);
+				result.Add(copy.Id);
+			}
+			return result;
+		}
+
 		public static void MirrorElement(Document document, ElementId elementToMirror, Plane plane) =>
 			document.GetElement(elementToMirror)?.TransformBy(Transform.CreateReflection(plane));
+
+		/// <summary>Mirrors the elements, or copies of them when <paramref name="mirrorCopies"/> is set; returns the copies' ids.</summary>
+		public static IList<ElementId> MirrorElements(Document document, ICollection<ElementId> elementsToMirror, Plane plane, bool mirrorCopies)
+		{
+			var result = new List<ElementId>();
+			foreach (var id in elementsToMirror)
+			{
+				var element = document.GetElement(id);
+				if (element == null)
+					continue;
+				if (mirrorCopies)
+				{
+					element = document.CopyElement(element);
+					result.Add(element.Id);
+				}
+				element.TransformBy(Transform.CreateReflection(plane));
+			}
+			return result;
+		}
 	}
 
 	public class CopyPasteOptions

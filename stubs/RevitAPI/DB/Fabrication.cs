@@ -113,6 +113,14 @@ namespace Autodesk.Revit.DB
 		public FabricationCustomDataType GetPartCustomDataType(int customId) => customDataTypes.TryGetValue(customId, out var type) ? type : FabricationCustomDataType.NoType;
 		internal void SetPartCustomDataType(int customId, FabricationCustomDataType type) => customDataTypes[customId] = type;
 		internal readonly List<(int Id, ConnectorDomainType Domain, ConnectorProfileType Profile)> ConnectorDefinitions = new List<(int, ConnectorDomainType, ConnectorProfileType)>();
+		/// <summary>The names of the configuration's connectors by id.</summary>
+		internal readonly Dictionary<int, string> ConnectorNames = new Dictionary<int, string>();
+
+		public string GetFabricationConnectorName(int fabricationConnectorId) =>
+			ConnectorNames.TryGetValue(fabricationConnectorId, out var name) ? name : string.Empty;
+
+		public ConnectorDomainType GetFabricationConnectorDomain(int fabricationConnectorId) =>
+			ConnectorDefinitions.Where(d => d.Id == fabricationConnectorId).Select(d => d.Domain).FirstOrDefault();
 
 		public IList<int> GetConnectorDefinitions(ConnectorDomainType domain, ConnectorProfileType shape) =>
 			ConnectorDefinitions.Where(d => (domain == ConnectorDomainType.Undefined || d.Domain == domain) && d.Profile == shape).Select(d => d.Id).ToList();

@@ -662,6 +662,8 @@ namespace Autodesk.Revit.DB
 
 	public class BoundingBoxUV
 	{
+		public BoundingBoxUV() : this(0, 0, 0, 0) { }
+
 		public BoundingBoxUV(double minU, double minV, double maxU, double maxV)
 		{
 			Min = new UV(minU, minV);
@@ -776,6 +778,22 @@ namespace Autodesk.Revit.DB
 			return t;
 		}
 
+		/// <summary>Whether a point of the face's parameter space lies within its outer boundary.</summary>
+		public bool IsInside(UV point)
+		{
+			if (EdgeLoops.Size == 0)
+				return true;
+			var polygon = EdgeLoops.Items[0].Items.Select(e => Project(e.AsCurve().GetEndPoint(0)).UVPoint).ToList();
+			var inside = false;
+			for (int i = 0, j = polygon.Count - 1; i < polygon.Count; j = i++)
+			{
+				if ((polygon[i].V > point.V) != (polygon[j].V > point.V)
+					&& point.U < (polygon[j].U - polygon[i].U) * (point.V - polygon[i].V) / (polygon[j].V - polygon[i].V) + polygon[i].U)
+					inside = !inside;
+			}
+			return inside;
+		}
+
 		public IList<CurveLoop> GetEdgesAsCurveLoops() =>
 			EdgeLoops.Items.Select(loop => CurveLoop.Create(loop.Items.Select(e => e.AsCurve()).ToList())).ToList();
 
@@ -866,6 +884,26 @@ namespace Autodesk.Revit.DB
 		public double Volume { get; set; }
 		public double SurfaceArea => Faces.Items.Sum(f => f.Area);
 
+		/// <summary>An axis-aligned box between two corners, with its six faces and twelve edges.</summary>
+		internal static Solid Box(XYZ min, XYZ max)
+		{
+			var solid = new Solid();
+			var size = max - min;
+			solid.Volume = size.X * size.Y * size.Z;
+			XYZ Corner(int i) => new XYZ((i & 1) == 0 ? min.X : max.X, (i & 2) == 0 ? min.Y : max.Y, (i & 4) == 0 ? min.Z : max.Z);
+			foreach (var (p, q) in new[] { (0, 1), (2, 3), (4, 5), (6, 7), (0, 2), (1, 3), (4, 6), (5, 7), (0, 4), (1, 5), (2, 6), (3, 7) })
+				solid.Edges.Items.Add(new Edge(Line.CreateBound(Corner(p), Corner(q))));
+			PlanarFace Face(int a, int b, int c, int d)
+			{
+				var points = new[] { Corner(a), Corner(b), Corner(c), Corner(d) };
+				var loop = Enumerable.Range(0, 4).Select(i => (Curve)Line.CreateBound(points[i], points[(i + 1) % 4])).ToList();
+				return new PlanarFace(points[0], points[1] - points[0], points[3] - points[0], loop);
+			}
+			foreach (var face in new[] { Face(0, 2, 3, 1), Face(4, 5, 7, 6), Face(0, 1, 5, 4), Face(2, 6, 7, 3), Face(0, 4, 6, 2), Face(1, 3, 7, 5) })
+				solid.Faces.Items.Add(face);
+			return solid;
+		}
+
 		public XYZ ComputeCentroid()
 		{
 			var points = Edges.Items.Select(e => e.AsCurve().GetEndPoint(0)).ToList();
@@ -897,6 +935,38 @@ namespace Autodesk.Revit.DB
 			foreach (var edge in solid.Edges.Items)
 				result.Edges.Items.Add(new Edge(edge.AsCurve().CreateTransformed(transform)));
 			return result;
+		}
+	}
+
+	/// <summary>Boolean operations on solids, each solid taken as the box that bounds it.</summary>
+	public static class BooleanOperationsUtils
+	{
+		public static Solid ExecuteBooleanOperation(Solid solid0, Solid solid1, BooleanOperationsType booleanType)
+		{
+			var a = solid0.GetBoundingBox();
+			var b = solid1.GetBoundingBox();
+			var overlapMin = new XYZ(Math.Max(a.Min.X, b.Min.X), Math.Max(a.Min.Y, b.Min.Y), Math.Max(a.Min.Z, b.Min.Z));
+			var overlapMax = new XYZ(Math.Min(a.Max.X, b.Max.X), Math.Min(a.Max.Y, b.Max.Y), Math.Min(a.Max.Z, b.Max.Z));
+			var size = overlapMax - overlapMin;
+			var overlap = size.X > 0 && size.Y > 0 && size.Z > 0 ? size.X * size.Y * size.Z : 0.0;
+			switch (booleanType)
+			{
+				case BooleanOperationsType.Intersect:
+					return overlap > 0 ? Solid.Box(overlapMin, overlapMax) : new Solid();
+				case BooleanOperationsType.Union:
+				{
+					var union = Solid.Box(new XYZ(Math.Min(a.Min.X, b.Min.X), Math.Min(a.Min.Y, b.Min.Y), Math.Min(a.Min.Z, b.Min.Z)),
+						new XYZ(Math.Max(a.Max.X, b.Max.X), Math.Max(a.Max.Y, b.Max.Y), Math.Max(a.Max.Z, b.Max.Z)));
+					union.Volume = solid0.Volume + solid1.Volume - overlap;
+					return union;
+				}
+				default:
+				{
+					var difference = Solid.Box(a.Min, a.Max);
+					difference.Volume = solid0.Volume - overlap;
+					return difference;
+				}
+			}
 		}
 	}
 

@@ -136,9 +136,7 @@ namespace Autodesk.Revit.DB
 		}
 
 		public BuiltInParameter BuiltInParameter { get; }
-		/// <summary>The project or shared parameter's element, for a definition that is not built in.</summary>
-		internal ElementId ParameterElementId = ElementId.InvalidElementId;
-		public ElementId Id => BuiltInParameter != BuiltInParameter.INVALID ? new ElementId(BuiltInParameter) : ParameterElementId;
+		public new ElementId Id => BuiltInParameter != BuiltInParameter.INVALID ? new ElementId(BuiltInParameter) : base.Id;
 		public bool VariesAcrossGroups { get; internal set; }
 		public bool Visible => true;
 	}
@@ -270,6 +268,12 @@ namespace Autodesk.Revit.DB
 		public static bool operator !=(ForgeTypeId left, ForgeTypeId right) => !(left == right);
 	}
 
+	public static class LabelUtils
+	{
+		/// <summary>Built-in parameters are named by their enum names here.</summary>
+		public static string GetLabelFor(BuiltInParameter builtInParameter) => builtInParameter.ToString();
+	}
+
 	public static class SpecTypeId
 	{
 		private static ForgeTypeId Spec(string name) => new ForgeTypeId("autodesk.spec.aec:" + name);
@@ -287,6 +291,7 @@ namespace Autodesk.Revit.DB
 		public static ForgeTypeId HvacPressure => Spec("hvacPressure");
 		public static ForgeTypeId Length => Spec("length");
 		public static ForgeTypeId Mass => Spec("mass");
+		public static ForgeTypeId Number => Spec("number");
 		public static ForgeTypeId MassDensity => Spec("massDensity");
 		public static ForgeTypeId PipeDimension => Spec("pipeDimension");
 		public static ForgeTypeId PipeInsulationThickness => Spec("pipeInsulationThickness");

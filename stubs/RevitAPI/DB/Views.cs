@@ -70,6 +70,9 @@ namespace Autodesk.Revit.DB
 		public ViewType ViewType { get; internal set; }
 		public bool IsTemplate { get; internal set; }
 		public bool CanBePrinted => !IsTemplate && ViewType != ViewType.ProjectBrowser && ViewType != ViewType.SystemBrowser;
+		/// <summary>Whether the view shows its work plane.</summary>
+		internal bool WorkPlaneShown;
+		public void ShowActiveWorkPlane() => WorkPlaneShown = true;
 		public int Scale { get; set; } = 100;
 		public ViewDetailLevel DetailLevel { get; set; } = ViewDetailLevel.Coarse;
 		public XYZ Origin { get; internal set; } = XYZ.Zero;
@@ -329,6 +332,9 @@ namespace Autodesk.Revit.DB
 		public ScheduleFieldType FieldType { get; set; }
 		public ElementId ParameterId { get; set; }
 		public string GetName(Document document) => ParameterId.ToString();
+
+		public override bool Equals(object obj) => obj is SchedulableField other && other.FieldType == FieldType && other.ParameterId == ParameterId;
+		public override int GetHashCode() => ((int)FieldType * 397) ^ (ParameterId?.GetHashCode() ?? 0);
 	}
 
 	public enum ScheduleHorizontalAlignment
@@ -351,6 +357,7 @@ namespace Autodesk.Revit.DB
 		public ElementId ParameterId { get; }
 		public string ColumnHeading { get; set; } = string.Empty;
 		public ScheduleHorizontalAlignment HorizontalAlignment { get; set; }
+		public double GridColumnWidth { get; set; }
 		public bool IsHidden { get; set; }
 		public int FieldIndex => Definition.Fields.IndexOf(this);
 		public string GetName() => ColumnHeading;
@@ -429,6 +436,7 @@ namespace Autodesk.Revit.DB
 		public ScheduleSortOrder SortOrder { get; set; }
 		public bool ShowHeader { get; set; }
 		public bool ShowFooter { get; set; }
+		public bool ShowFooterTitle { get; set; }
 		public bool ShowBlankLine { get; set; }
 	}
 
@@ -443,6 +451,9 @@ namespace Autodesk.Revit.DB
 		public ElementId CategoryId { get; internal set; } = ElementId.InvalidElementId;
 		public bool IsItemized { get; set; } = true;
 		public bool ShowHeaders { get; set; } = true;
+		public bool ShowGrandTotalTitle { get; set; }
+		public bool ShowGrandTotalCount { get; set; }
+		public string GrandTotalTitle { get; set; } = string.Empty;
 		public bool ShowGrandTotal { get; set; }
 		public int GetFieldCount() => Fields.Count;
 		public ScheduleField GetField(int index) => Fields[index];
@@ -460,7 +471,18 @@ namespace Autodesk.Revit.DB
 
 		public void RemoveField(ScheduleFieldId fieldId) => Fields.RemoveAll(f => f.FieldId == fieldId);
 
-		public IList<SchedulableField> GetSchedulableFields() => new List<SchedulableField>();
+		/// <summary>Count and the parameters that the elements of the schedule's category carry.</summary>
+		public IList<SchedulableField> GetSchedulableFields()
+		{
+			var fields = new List<SchedulableField> { new SchedulableField(ScheduleFieldType.Count, ElementId.InvalidElementId) };
+			if (Document != null)
+				fields.AddRange(Document.Elements
+					.Where(e => CategoryId == ElementId.InvalidElementId || e.Category?.Id == CategoryId)
+					.SelectMany(e => e.ParameterList.Select(p => p.Id))
+					.Distinct()
+					.Select(id => new SchedulableField(ScheduleFieldType.Instance, id)));
+			return fields;
+		}
 
 		public int GetFilterCount() => filters.Count;
 		public ScheduleFilter GetFilter(int index) => filters[index];
@@ -509,7 +531,7 @@ namespace Autodesk.Revit.DB
 	{
 		internal ViewSheetSet() { }
 
-		public ViewSet Views { get; internal set; } = new ViewSet();
+		public ViewSet Views { get; set; } = new ViewSet();
 	}
 
 	public class ViewSheetSetting

@@ -54,6 +54,7 @@ namespace Autodesk.Revit.ApplicationServices
 		{
 			if (!OpenDocuments.Contains(document))
 				OpenDocuments.Add(document);
+			document.Application = this;
 		}
 
 		/// <summary>Opens a document; one open already under that path is given back.</summary>
@@ -66,6 +67,19 @@ namespace Autodesk.Revit.ApplicationServices
 			AddDocument(document);
 			RaiseDocumentOpened(document);
 			return document;
+		}
+
+		/// <summary>Writes the Atom entry of a family file: its title; a file without readable content names no categories or types.</summary>
+		public void ExtractPartAtomFromFamilyFile(string familyFilePath, string xmlFilePath)
+		{
+			if (!System.IO.File.Exists(familyFilePath))
+				throw new System.IO.FileNotFoundException("The family file does not exist.", familyFilePath);
+			System.Xml.Linq.XNamespace atom = "http://www.w3.org/2005/Atom";
+			System.Xml.Linq.XNamespace part = "urn:schemas-autodesk-com:partatom";
+			new System.Xml.Linq.XElement(atom + "entry",
+				new System.Xml.Linq.XAttribute(System.Xml.Linq.XNamespace.Xmlns + "A", part.NamespaceName),
+				new System.Xml.Linq.XElement(atom + "title", System.IO.Path.GetFileNameWithoutExtension(familyFilePath)),
+				new System.Xml.Linq.XElement(part + "family", new System.Xml.Linq.XAttribute("type", "user"))).Save(xmlFilePath);
 		}
 
 		public event EventHandler<ApplicationInitializedEventArgs> ApplicationInitialized;

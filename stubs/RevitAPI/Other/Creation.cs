@@ -1,5 +1,6 @@
 // Stand-in for Revit's API: only the members this add-in calls.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
@@ -17,7 +18,7 @@ namespace Autodesk.Revit.Creation
 	}
 
 	/// <summary>The creation calls of a document: each adds its element to the document.</summary>
-	public partial class Document
+	public class Document
 	{
 		private readonly DB.Document document;
 
@@ -47,6 +48,58 @@ namespace Autodesk.Revit.Creation
 			var instance = FamilyInstance.Place(document, symbol, location, referenceDirection, host, host?.LevelId);
 			instance.HostFace = reference;
 			return instance;
+		}
+
+		/// <summary>Places each instance of the batch; answers their ids.</summary>
+		public ICollection<ElementId> NewFamilyInstances2(List<FamilyInstanceCreationData> dataList) =>
+			dataList.Select(d => FamilyInstance.Place(document, d.Symbol, d.Location, d.ReferenceDirection, d.Host, d.Level?.Id ?? d.Host?.LevelId).Id).ToList();
+
+		public FamilyInstance NewElbowFitting(Connector connector1, Connector connector2) => NewFitting(t => t?.Elbow, connector1, connector2);
+
+		public FamilyInstance NewUnionFitting(Connector connector1, Connector connector2) => NewFitting(t => t?.Union, connector1, connector2);
+
+		public FamilyInstance NewTransitionFitting(Connector connector1, Connector connector2) => NewFitting(t => t?.Transition, connector1, connector2);
+
+		public FamilyInstance NewTeeFitting(Connector connector1, Connector connector2, Connector connector3) => NewFitting(t => t?.Tee, connector1, connector2, connector3);
+
+		public FamilyInstance NewCrossFitting(Connector connector1, Connector connector2, Connector connector3, Connector connector4) => NewFitting(t => t?.Cross, connector1, connector2, connector3, connector4);
+
+		/// <summary>
+		/// Places the fitting type that the first curve's type names where the connectors' lines meet, with one
+		/// connector facing each given connector, and joins them.
+		/// </summary>
+		private FamilyInstance NewFitting(Func<MEPCurveType, FamilySymbol> fittingOf, params Connector[] connectors)
+		{
+			var curveType = connectors.Select(c => document.GetElement(c.Owner.GetTypeId()) as MEPCurveType).FirstOrDefault(t => t != null);
+			var symbol = fittingOf(curveType);
+			if (symbol == null)
+				throw new Exceptions.InvalidOperationException("No fitting type is set for the connected curves.");
+			var location = MeetingPoint(connectors[0], connectors[1]);
+			var instance = FamilyInstance.Place(document, symbol, location, connectors[0].CoordinateSystem.BasisZ, null, connectors[0].Owner.LevelId);
+			instance.Connectors.Items.Clear();
+			foreach (var connector in connectors)
+			{
+				var fittingEnd = instance.Connectors.Add(connector.Domain, connector.Origin, connector.CoordinateSystem.BasisZ.Negate(), connector.Shape, connector.Radius);
+				fittingEnd.Width = connector.Width;
+				fittingEnd.Height = connector.Height;
+				fittingEnd.ConnectTo(connector);
+			}
+			return instance;
+		}
+
+		/// <summary>Where the lines through two connectors along their directions come closest; the midpoint when they are parallel.</summary>
+		private static XYZ MeetingPoint(Connector first, Connector second)
+		{
+			XYZ p = first.Origin, q = second.Origin;
+			XYZ u = first.CoordinateSystem.BasisZ, v = second.CoordinateSystem.BasisZ;
+			var w = p - q;
+			double a = u.DotProduct(u), b = u.DotProduct(v), c = v.DotProduct(v), d = u.DotProduct(w), e = v.DotProduct(w);
+			var denominator = a * c - b * b;
+			if (Math.Abs(denominator) < 1e-9)
+				return (p + q) / 2;
+			var s = (b * e - c * d) / denominator;
+			var t = (a * e - b * d) / denominator;
+			return ((p + u * s) + (q + v * t)) / 2;
 		}
 	}
 }

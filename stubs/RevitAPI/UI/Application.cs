@@ -88,7 +88,9 @@ namespace Autodesk.Revit.UI
 
 		internal readonly List<RibbonPanel> Panels = new List<RibbonPanel>();
 		internal readonly List<string> Tabs = new List<string>();
-		internal readonly Dictionary<DockablePaneId, (string Title, IDockablePaneProvider Provider, DockablePane Pane)> DockablePanes = new Dictionary<DockablePaneId, (string, IDockablePaneProvider, DockablePane)>();
+		/// <summary>The panes registered, in order; a repeated id is kept as its own entry.</summary>
+		internal readonly List<(DockablePaneId Id, string Title, IDockablePaneProvider Provider)> DockablePanes = new List<(DockablePaneId, string, IDockablePaneProvider)>();
+		private readonly Dictionary<IDockablePaneProvider, DockablePane> setUpPanes = new Dictionary<IDockablePaneProvider, DockablePane>();
 
 		public void CreateRibbonTab(string tabName)
 		{
@@ -98,15 +100,21 @@ namespace Autodesk.Revit.UI
 			Windows.ComponentManager.Ribbon.Tabs.Add(new Windows.RibbonTab { Id = tabName, Title = tabName });
 		}
 
-		public RibbonPanel CreateRibbonPanel(string panelName) => CreateRibbonPanel(string.Empty, panelName);
+		/// <summary>Adds a panel to the Add-Ins tab.</summary>
+		public RibbonPanel CreateRibbonPanel(string panelName) => AddPanel(null, panelName);
 
 		public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
 		{
-			if (tabName.Length > 0 && !Tabs.Contains(tabName))
+			if (!Tabs.Contains(tabName))
 				throw new ArgumentException("The tab does not exist.", nameof(tabName));
+			return AddPanel(tabName, panelName);
+		}
+
+		private RibbonPanel AddPanel(string tabName, string panelName)
+		{
 			var panel = new RibbonPanel(tabName, panelName);
 			Panels.Add(panel);
-			var tabTitle = tabName.Length > 0 ? tabName : "Add-Ins";
+			var tabTitle = tabName ?? "Add-Ins";
 			var tab = Windows.ComponentManager.Ribbon.Tabs.FirstOrDefault(t => t.Title == tabTitle);
 			if (tab == null)
 				Windows.ComponentManager.Ribbon.Tabs.Add(tab = new Windows.RibbonTab { Id = tabTitle, Title = tabTitle });
@@ -114,27 +122,27 @@ namespace Autodesk.Revit.UI
 			return panel;
 		}
 
-		public List<RibbonPanel> GetRibbonPanels() => GetRibbonPanels(string.Empty);
+		public List<RibbonPanel> GetRibbonPanels() => Panels.Where(p => p.TabName == null).ToList();
 
 		public List<RibbonPanel> GetRibbonPanels(string tabName) => Panels.Where(p => p.TabName == tabName).ToList();
 
-		public void RegisterDockablePane(DockablePaneId id, string title, IDockablePaneProvider provider)
-		{
-			if (DockablePanes.ContainsKey(id))
-				throw new ArgumentException("A dockable pane with this id is registered already.", nameof(id));
-			var data = new DockablePaneProviderData();
-			provider.SetupDockablePane(data);
-			DockablePanes[id] = (title, provider, new DockablePane(id, title, data));
-		}
+		/// <summary>Registers a pane; its provider sets it up when the pane is first asked for.</summary>
+		public void RegisterDockablePane(DockablePaneId id, string title, IDockablePaneProvider provider) => DockablePanes.Add((id, title, provider));
 
 		public DockablePane GetDockablePane(DockablePaneId id)
 		{
-			if (!DockablePanes.TryGetValue(id, out var entry))
+			var index = DockablePanes.FindIndex(p => Equals(p.Id, id));
+			if (index < 0)
 				throw new ArgumentException("No dockable pane has this id.", nameof(id));
-			return entry.Pane;
+			var entry = DockablePanes[index];
+			if (!setUpPanes.TryGetValue(entry.Provider, out var pane))
+			{
+				var data = new DockablePaneProviderData();
+				entry.Provider.SetupDockablePane(data);
+				setUpPanes[entry.Provider] = pane = new DockablePane(id, entry.Title, data);
+			}
+			return pane;
 		}
-
-		public static bool IsDockablePaneRegistered(DockablePaneId id) => false;
 
 		public event EventHandler<IdlingEventArgs> Idling;
 		public event EventHandler<ViewActivatingEventArgs> ViewActivating;
@@ -282,6 +290,5 @@ namespace Autodesk.Revit.UI
 
 		public ElementId ViewId { get; }
 
-		public void ZoomToFit() { }
 	}
 }

@@ -1,0 +1,11 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace alleBex
+{
+    internal static class ComInvoker
+    {
+        internal static object Get(object instance, Type type, string memberName, object[] arguments, string[] argumentNames, Type[] typeArguments, bool[] copyBack) =>
+            NewLateBinding.LateGet(instance, type, memberName, arguments, argumentNames, typeArguments, copyBack);
+    }
+}

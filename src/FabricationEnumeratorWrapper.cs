@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class FabricationEnumeratorWrapper
+    {
+        internal static IEnumerator<FabricationServiceButton> Invoke(IEnumerable<FabricationServiceButton> buttons) => buttons.GetEnumerator();
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class FamilySymbolCaster
+    {
+        internal static FamilySymbol Cast(Element element) => (FamilySymbol)element;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class FeedSaver
+    {
+        internal static string Invoke(CableRun run) => run.Feed;
+    }
+}

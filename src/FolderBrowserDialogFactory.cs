@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class FolderBrowserDialogFactory
+    {
+        internal static XtraFolderBrowserDialog Get() => new XtraFolderBrowserDialog();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class GaleStash
+    {
+        internal static CalculateGroupLoads.CachedDelegates Get() => new CalculateGroupLoads.CachedDelegates();
+    }
+}

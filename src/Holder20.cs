@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class Holder20
+    {
+        internal static FilteredElementCollector WherePasses(FilteredElementCollector collector, ElementFilter filter) => collector.WherePasses(filter);
+        internal static FilteredElementCollector Apply(FilteredElementCollector collector, ElementFilter filter) => collector.WherePasses(filter);
+    }
+}

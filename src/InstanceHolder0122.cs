@@ -1,0 +1,9 @@
+using alleBex.Electrical.Revit.SystemFamilies;
+
+namespace alleBex
+{
+    internal static class InstanceHolder0122
+    {
+        internal static double Get(BendFamilyConfigurationLookupItem item) => item.Radius;
+    }
+}

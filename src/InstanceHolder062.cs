@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class InstanceHolder062
+    {
+        internal static Transform Invoke(GeometryInstance instance) => instance.Transform;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class ItemDefaults
+    {
+        internal static readonly ComItem Value = null;
+    }
+}

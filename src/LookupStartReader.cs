@@ -1,0 +1,9 @@
+using alleBex.Electrical.Revit.SystemFamilies;
+
+namespace alleBex
+{
+    internal static class LookupStartReader
+    {
+        internal static double Get(BendFamilyConfigurationLookupItem item) => item.StartLength;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class ManualSecondOffset
+    {
+        internal static double Invoke(ManualSleeveParameters parameters) => parameters.SecondOffset;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class ManualSleeveDefault
+    {
+        internal static readonly ManualSleeveParameters Value = null;
+    }
+}

@@ -1,0 +1,10 @@
+using DevExpress.XtraVerticalGrid.Events;
+using DevExpress.XtraVerticalGrid.Rows;
+
+namespace alleBex
+{
+    internal static class MessageBroker
+    {
+        internal static BaseRow Call(RowChangedEventArgs e) => e.Row;
+    }
+}

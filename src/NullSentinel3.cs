@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class NullSentinel3
+    {
+        internal static readonly object Value = null;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class ObjectHolder
+    {
+        internal static readonly object ObjectValue = null;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class OriginSource
+    {
+        internal static readonly XYZ Value = null;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Diagnostics;
+
+namespace alleBex
+{
+    internal static class ProcessUtils
+    {
+        internal static Process StartProcessInfo(string fileName) => Process.Start(fileName);
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class PsiHolder2
+    {
+        internal static void Invoke(string extensionName) => ActiveDocumentContext.ExtensionName = extensionName;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class SelfHolder008
+    {
+        internal static ControlBindings.CachedDelegates Call() => new ControlBindings.CachedDelegates();
+    }
+}

@@ -1,0 +1,14 @@
+using Autodesk.Revit.UI;
+
+namespace alleBex
+{
+    internal static class SelfHolder0123
+    {
+        internal static UIDocument Get(UIApplication application) => application.ActiveUIDocument;
+        internal static UIDocument Call(UIApplication application) => application.ActiveUIDocument;
+        internal static UIDocument Invoke(UIApplication application) => application.ActiveUIDocument;
+        internal static UIDocument GetActiveUIDocument(UIApplication application) => application.ActiveUIDocument;
+        internal static UIDocument Run(UIApplication application) => application.ActiveUIDocument;
+        internal static UIDocument Apply(UIApplication application) => application.ActiveUIDocument;
+    }
+}

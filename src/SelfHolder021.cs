@@ -1,0 +1,9 @@
+using System.Text;
+
+namespace alleBex
+{
+    internal static class SelfHolder021
+    {
+        internal static StringBuilder Call() => new StringBuilder();
+    }
+}

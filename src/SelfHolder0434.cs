@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SelfHolder0434
+    {
+        internal static void Invoke(ScheduleField field, ScheduleHorizontalAlignment alignment) => field.HorizontalAlignment = alignment;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Drawing;
+using XE.ViewInfo;
+
+namespace alleBex
+{
+    internal static class SelfHolder059
+    {
+        internal static EditHitInfo Call(BaseEditViewInfo viewInfo, Point point) => viewInfo.CalcHitInfo(point);
+    }
+}

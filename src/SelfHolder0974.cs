@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class SelfHolder0974
+    {
+        internal static bool Call(Type first, Type second) => first == second;
+    }
+}

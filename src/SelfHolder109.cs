@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace alleBex
+{
+    internal static class SelfHolder109
+    {
+        internal static int Invoke(Size size) => size.Width;
+    }
+}

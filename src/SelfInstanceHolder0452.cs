@@ -1,0 +1,10 @@
+using DevExpress.XtraEditors;
+using XE.Popup;
+
+namespace alleBex
+{
+    internal static class SelfInstanceHolder0452
+    {
+        internal static PopupBaseForm Call(PopupBaseEdit edit) => edit.GetPopupEditForm();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace alleBex
+{
+    internal static class SelfInstanceHolder472
+    {
+        internal static float Invoke(Font font) => font.Size;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SentinelHolder077
+    {
+        internal static double Invoke(ScheduleField field) => field.GridColumnWidth;
+    }
+}

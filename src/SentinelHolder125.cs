@@ -1,0 +1,9 @@
+using Data.SqlClient;
+
+namespace alleBex
+{
+    internal static class SentinelHolder125
+    {
+        internal static object Call(SqlCommand command) => command.ExecuteScalar();
+    }
+}

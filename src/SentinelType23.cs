@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SentinelType23
+    {
+        internal static XYZ Invoke(Transform derivatives) => derivatives.BasisX;
+    }
+}

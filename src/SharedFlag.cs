@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class SharedFlag
+    {
+        internal static BaseEdit Call(XtraInputBoxArgs args) => args.Editor;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SharedHolder076
+    {
+        internal static bool Invoke(ScheduleDefinition definition) => definition.ShowGrandTotalCount;
+    }
+}

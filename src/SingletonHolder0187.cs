@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class SingletonHolder0187
+    {
+        internal static string Get(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
+    }
+}

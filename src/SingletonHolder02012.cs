@@ -1,0 +1,9 @@
+using Data.SqlClient;
+
+namespace alleBex
+{
+    internal static class SingletonHolder02012
+    {
+        internal static SqlParameterCollection Call(SqlCommand command) => command.Parameters;
+    }
+}

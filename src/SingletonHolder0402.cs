@@ -1,0 +1,9 @@
+using XVG.Events;
+
+namespace alleBex
+{
+    internal static class SingletonHolder0402
+    {
+        internal static RowChangeTypeEnum Call(RowChangedEventArgs e) => e.ChangeType;
+    }
+}

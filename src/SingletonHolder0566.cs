@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SingletonHolder0566
+    {
+        internal static XYZ Invoke(List<XYZ> points, int index) => points[index];
+    }
+}

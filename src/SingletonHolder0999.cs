@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SingletonHolder0999
+    {
+        internal static ElementId GetTypeId(Element element) => element.GetTypeId();
+    }
+}

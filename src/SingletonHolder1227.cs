@@ -1,0 +1,9 @@
+using System.Globalization;
+
+namespace alleBex
+{
+    internal static class SingletonHolder1227
+    {
+        internal static CultureInfo Invoke() => CultureInfo.InvariantCulture;
+    }
+}

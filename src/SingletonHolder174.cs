@@ -1,0 +1,10 @@
+using System.Data;
+using Data.SqlClient;
+
+namespace alleBex
+{
+    internal static class SingletonHolder174
+    {
+        internal static ConnectionState Call(SqlConnection connection) => connection.State;
+    }
+}

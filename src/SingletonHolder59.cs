@@ -1,0 +1,10 @@
+using DevExpress.XtraVerticalGrid;
+using XVG.Events;
+
+namespace alleBex
+{
+    internal static class SingletonHolder59
+    {
+        internal static void Call(VGridControl grid, RowChangedEventHandler handler) => grid.RowChanged += handler;
+    }
+}

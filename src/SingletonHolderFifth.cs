@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SingletonHolderFifth
+    {
+        internal static XYZ Invoke(Arc arc) => arc.Center;
+    }
+}

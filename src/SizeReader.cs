@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace alleBex
+{
+    internal static class SizeReader
+    {
+        internal static int Get(ref Size size) => size.Width;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SlopeSpec
+    {
+        internal static ForgeTypeId Get() => SpecTypeId.Slope;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace alleBex
+{
+    internal static class SlotHolder103
+    {
+        internal static bool Invoke(Control control) => control.InvokeRequired;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SlotHolder55
+    {
+        internal static void Invoke(ScheduleFilter filter) => filter.ClearValue();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class Ursa
+    {
+        internal static double Get(Electrical.Revit.SystemFamilies.BendFamilyConfigurationLookupItem item) => item.EndLength;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class WattageSpec
+    {
+        internal static ForgeTypeId Get() => SpecTypeId.Wattage;
+    }
+}
