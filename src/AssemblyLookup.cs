@@ -11,5 +11,6 @@ namespace alleBex
         internal static Type Invoke(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
         internal static Type Run(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
         internal static Type Resolve(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
+        internal static Type ResolveType(string typeName) => Type.GetType(typeName);
     }
 }

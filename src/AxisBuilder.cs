@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class AxisBuilder
     {
-        internal static Transform Call(XYZ origin) => Transform.CreateTranslation(origin);
+        internal static XYZ Call(XYZ direction) => direction.Normalize();
     }
 }

@@ -306,13 +306,13 @@ namespace alleBex
                             {
                                 state = -1;
                                 ConnectorPredicate predicate = new ConnectorPredicate();
-                                if (element == null || !ConnectorFilters.ec310ad493568371097e5cfb8963b14ad70(element, out predicate.First, out predicate.Second, view ?? ActiveDocumentContext.ec15528a64aff4dcaf6cd0597dd92593fc0))
+                                if (element == null || !ConnectorFilters.TryGetEndConnectors(element, out predicate.First, out predicate.Second, view ?? ActiveDocumentContext.ec15528a64aff4dcaf6cd0597dd92593fc0))
                                 {
                                     finished = true;
                                     return false;
                                 }
 
-                                IEnumerable<Connector> enumerable = ConnectorFilters.ecd7b70f03a3617a7ab15d4eb2af58e8c60(element, Array.Empty<ConnectorType>()).Where(predicate.IsSideMatch);
+                                IEnumerable<Connector> enumerable = ConnectorFilters.GetConnectors(element, Array.Empty<ConnectorType>()).Where(predicate.IsSideMatch);
                                 connectorEnumerator = enumerable.GetEnumerator();
                                 state = -3;
                                 break;

@@ -34,7 +34,7 @@ namespace alleBex
             // cached view; otherwise the line runs from the primary to the secondary origin.
             // Line.CreateBound throws if the two origins are closer than Revit's short-curve
             // tolerance.
-            if (!HasPrimaryLocation(element, out Connector primaryConnector, out Connector secondaryConnector, ViewCache.View))
+            if (!TryGetEndConnectors(element, out Connector primaryConnector, out Connector secondaryConnector, ViewCache.View))
             {
                 return null;
             }

@@ -435,6 +435,15 @@ namespace alleBex
         public static double ConvertAngle(double degrees) => ToRadians(degrees);
 
         public static double ConvertRadiansToDegrees(double radians) => ToDegrees(radians);
+
+        public static double RadiansToDegrees(double radians) => ToDegrees(radians);
+
+        public static double GetConnectorDiameter(this Connector connector) => GetHeight(connector);
+
+        public static double GetConnectorWidth(this Connector connector) => GetWidth(connector);
+
+        private static (SetComparisonResult, IntersectionResult[]) ToIntersectionTuple(SetComparisonResult result, IntersectionResultArray intersections) =>
+            (result, intersections?.Cast<IntersectionResult>().ToArray() ?? new IntersectionResult[0]);
         public static double Round(double value) => Math.Round(value, 6);
 
         public static XYZ Midpoint(XYZ point, XYZ other) => (point + other) / 2.0;
@@ -556,5 +565,67 @@ namespace alleBex
         public static ParameterElement TryGetParamElement(this Document document, string name) => FindParameterElement(document, name);
 
         public static double Value(this Parameter parameter) => GetValue<double>(parameter);
+        /// <summary>
+        /// The element's two end connectors, in the order its connector manager holds them.
+        /// </summary>
+        public static bool TryGetEndConnectors(this Element element, out Connector first, out Connector second, View view = null)
+        {
+            Connector[] ends = GetConnectors(element, ConnectorType.End).ToArray();
+            first = ends.Length > 0 ? ends[0] : null;
+            second = ends.Length > 1 ? ends[1] : null;
+            return second != null;
+        }
+
+        internal sealed partial class DelegateCache
+        {
+            public static Func<Parameter, ElementId> ParameterIdSelector;
+            public static Func<FilteredElementCollector, FilteredElementCollector> TypeScopeFilter;
+            public static Func<FilteredElementCollector, FilteredElementCollector> InstanceScopeFilter;
+
+            internal ElementId GetParameterId(Parameter parameter) => parameter.Id;
+
+            internal FilteredElementCollector FilterTypes(FilteredElementCollector collector) => collector.WhereElementIsElementType();
+
+            internal FilteredElementCollector FilterInstances(FilteredElementCollector collector) => collector.WhereElementIsNotElementType();
+
+            internal double GetXComponent(XYZ point) => point.X;
+
+            internal double GetYComponent(XYZ point) => point.Y;
+
+            internal double GetZComponent(XYZ point) => point.Z;
+
+            internal bool IsScheduleFieldHidden(ScheduleField field) => field.IsHidden;
+
+            internal bool IsFieldCalculated(ScheduleField field) => field.FieldType == ScheduleFieldType.Formula || field.FieldType == ScheduleFieldType.Percentage;
+
+            internal ElementId GetScheduleFieldId(ScheduleField field) => field.ParameterId;
+
+            internal ScheduleField PassThroughScheduleField(ScheduleField field) => field;
+
+            internal IEnumerable<XYZ> SelectPointPositions(ElementGeometry geometry) => geometry.GetAllPoints();
+
+            internal ElementId GetSheetInstanceId(ScheduleSheetInstance instance) => instance.Id;
+
+            internal bool IsListedCategory(BuiltInCategory category) => Enum.IsDefined(typeof(BuiltInCategory), category);
+
+            internal bool IsUsableCategory(BuiltInCategory category) => category != BuiltInCategory.INVALID;
+
+            internal bool IsFilterableCategory(BuiltInCategory category) => category != BuiltInCategory.INVALID;
+        }
+
+        /// <summary>
+        /// The delegate that runs a queued action, made once per binding type.
+        /// </summary>
+        private static class ActionCache<TBinding>
+        {
+            public static readonly Handlers ActionHandlers = new Handlers();
+
+            public static Action<Action> InvokeAction;
+
+            internal sealed class Handlers
+            {
+                internal void Invoke(Action action) => action();
+            }
+        }
     }
 }

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class ConstantHolder642
     {
-        internal static XYZ Invoke(Line line, int index) => line.GetEndPoint(index);
+        internal static XYZ Invoke(Curve curve, int index) => curve.GetEndPoint(index);
     }
 }

@@ -18,7 +18,7 @@ namespace alleBex
         /// store a method group once and reuse it instead of allocating a new delegate on each use.
         /// </summary>
         [Serializable]
-        internal sealed class CachedDelegates
+        internal sealed partial class CachedDelegates
         {
             public static Action StartupAction;
             public static Func<SplitContainerControl, SplitContainerControlData> SplitterDataFactory;

@@ -1,3 +1,4 @@
+using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
 namespace alleBex
@@ -6,5 +7,6 @@ namespace alleBex
     {
         internal static UIDocument Invoke(UIApplication application) => application.ActiveUIDocument;
         internal static UIDocument Get(UIApplication application) => application.ActiveUIDocument;
+        internal static Document Invoke(UpdaterData data) => data.GetDocument();
     }
 }

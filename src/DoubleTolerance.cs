@@ -15,7 +15,9 @@ namespace alleBex
 
         internal static bool AreClose(double value, double other, double? tolerance = null) => AreEqual(value, other, tolerance);
 
-        internal static bool IsBetween(double value, double bound, double otherBound, bool inclusive)
+        internal static bool AlmostEquals(this double value, double other, double tolerance) => AreEqual(value, other, tolerance);
+
+        internal static bool IsBetween(this double value, double bound, double otherBound, bool inclusive = true)
         {
             double min = Math.Min(bound, otherBound);
             double max = Math.Max(bound, otherBound);

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class ElementAccessor
     {
-        internal static Element Get(ElementGeometry geometry) => geometry.element;
+        internal static Element Get(ElementGeometry geometry) => geometry.Element;
     }
 }

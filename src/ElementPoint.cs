@@ -20,7 +20,7 @@ namespace alleBex
 			point = original.point;
 		}
 
-		private System.Type EqualityContract
+		internal System.Type EqualityContract
 		{
 			get
 			{

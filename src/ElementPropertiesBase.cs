@@ -77,15 +77,15 @@ namespace alleBex
 			}
 		}
 
-		protected VGridControl PropertiesGridControl { get; set; }
+		protected internal VGridControl PropertiesGridControl { get; set; }
 
 		protected LabelControl SelectionLabelControl { get; set; }
 
-		protected PanelControl ExecutionLimitationsReachedPanelControl { get; set; }
+		protected internal PanelControl ExecutionLimitationsReachedPanelControl { get; set; }
 
 		protected internal LabelControl ExecutionLimitationsReachedLabelControl { get; set; }
 
-		protected SimpleButton ExecuteWithoutLimitationSimpleButton { get; set; }
+		protected internal SimpleButton ExecuteWithoutLimitationSimpleButton { get; set; }
 
 		private static bool IgnoreLimitations
 		{

@@ -4,7 +4,7 @@ namespace alleBex
 {
     internal static class EndpointMath
     {
-        internal static XYZ Invoke(Line line, int index) => line.GetEndPoint(index);
-        internal static XYZ GetEndPoint(Line line, int index) => line.GetEndPoint(index);
+        internal static XYZ Invoke(Curve curve, int index) => curve.GetEndPoint(index);
+        internal static XYZ GetEndPoint(Curve curve, int index) => curve.GetEndPoint(index);
     }
 }

@@ -42,9 +42,9 @@ namespace alleBex
 
     private PopupContainerControl ItemsListContainer => this.itemsListContainer;
 
-    private ListBoxControl ItemsListBox => this.itemsListBox;
+    internal ListBoxControl ItemsListBox => this.itemsListBox;
 
-    private BindingList<string> ValidItems => this.validItems;
+    internal BindingList<string> ValidItems => this.validItems;
 
     private Match LastKnownItem
     {

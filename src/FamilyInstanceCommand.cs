@@ -101,7 +101,7 @@ namespace alleBex
             public List<ElementId> ElementIds;
         }
 
-        private enum ParameterKey
+        internal enum ParameterKey
         {
             First = 0,
             Second = 1,

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class FilterValueReader
     {
-        internal static int Invoke(ScheduleFilter filter) => filter.GetIntegerValue();
+        internal static ElementId Invoke(ScheduleFilter filter) => filter.GetElementIdValue();
     }
 }

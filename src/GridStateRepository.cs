@@ -68,7 +68,7 @@ namespace alleBex
         /// <summary>
         /// Initializes a new instance of the <see cref="GridStateRepository"/> class.
         /// </summary>
-        private GridStateRepository()
+        internal GridStateRepository()
         {
             // The list must exist before LoadStates fills it. Because Instance is a static
             // initializer, the files are read on first access.

@@ -45,13 +45,13 @@ namespace alleBex
 
         private protected override string ClassName => StaticHolder1125.Invoke();
 
-        private SeismicSupportConfigurationData PlacementInfo
+        internal SeismicSupportConfigurationData PlacementInfo
         {
             get { return placementInfo; }
             set { placementInfo = value; }
         }
 
-        private Level[] Levels
+        internal Level[] Levels
         {
             get { return levels; }
             set { levels = value; }

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class Holder1012
     {
-        internal static ScheduleFilter Create(ScheduleFieldId fieldId, ScheduleFilterType filterType, ElementId value) => new ScheduleFilter(fieldId, filterType, value);
+        internal static ScheduleFilter Create(ScheduleFieldId fieldId, ScheduleFilterType filterType, int value) => new ScheduleFilter(fieldId, filterType, value);
     }
 }

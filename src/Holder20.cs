@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
 namespace alleBex
@@ -6,5 +7,6 @@ namespace alleBex
     {
         internal static FilteredElementCollector WherePasses(FilteredElementCollector collector, ElementFilter filter) => collector.WherePasses(filter);
         internal static FilteredElementCollector Apply(FilteredElementCollector collector, ElementFilter filter) => collector.WherePasses(filter);
+        internal static ICollection<ElementId> Invoke(FilteredElementCollector collector) => collector.ToElementIds();
     }
 }

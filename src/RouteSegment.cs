@@ -72,7 +72,7 @@ namespace alleBex
             }
         }
 
-        private XYZ EndPoint
+        internal XYZ EndPoint
         {
             get
             {
@@ -80,7 +80,7 @@ namespace alleBex
             }
         }
 
-        private XYZ EndOutDirection
+        internal XYZ EndOutDirection
         {
             get
             {
@@ -88,7 +88,7 @@ namespace alleBex
             }
         }
 
-        private XYZ Side0OutDirection
+        internal XYZ Side0OutDirection
         {
             get
             {
@@ -96,7 +96,7 @@ namespace alleBex
             }
         }
 
-        private XYZ Side1OutDirection
+        internal XYZ Side1OutDirection
         {
             get
             {
@@ -104,7 +104,7 @@ namespace alleBex
             }
         }
 
-        private WireSegment Branch0
+        internal WireSegment Branch0
         {
             get
             {
@@ -116,7 +116,7 @@ namespace alleBex
             }
         }
 
-        private WireSegment Branch1
+        internal WireSegment Branch1
         {
             get
             {

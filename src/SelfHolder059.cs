@@ -1,5 +1,5 @@
 using System.Drawing;
-using XE.ViewInfo;
+using DevExpress.XtraEditors.ViewInfo;
 
 namespace alleBex
 {

@@ -4,7 +4,7 @@ namespace alleBex
 {
     internal static class SelfHolder1054
     {
-        internal static FilteredElementCollector CreateCollector(Document document) => new FilteredElementCollector(document);
+        internal static FilteredElementCollector CreateCollector(FilteredElementCollector collector) => collector.WhereElementIsNotElementType();
         internal static FilteredElementCollector Invoke(FilteredElementCollector collector) => collector.WhereElementIsNotElementType();
     }
 }

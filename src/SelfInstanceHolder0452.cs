@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using XE.Popup;
+using DevExpress.XtraEditors.Popup;
 
 namespace alleBex
 {

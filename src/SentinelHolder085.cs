@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors.Controls;
-using XE.Drawing;
+using DevExpress.XtraEditors.Drawing;
 
 namespace alleBex
 {

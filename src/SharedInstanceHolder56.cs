@@ -1,5 +1,5 @@
+using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using XE.Mask;
 
 namespace alleBex
 {

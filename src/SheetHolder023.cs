@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SheetHolder023
     {
-        internal static Element Get(Document document, Reference reference) => document.GetElement(reference);
+        internal static SketchPlane Get(Document document, Reference reference) => SketchPlane.Create(document, reference);
     }
 }

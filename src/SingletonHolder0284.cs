@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SingletonHolder0284
     {
-        internal static ChangeType Create() => Element.GetChangeTypeElementDeletion();
+        internal static AddInId Create() => ActiveDocumentContext.RevitAddInId;
     }
 }

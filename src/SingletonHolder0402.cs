@@ -1,4 +1,4 @@
-using XVG.Events;
+using DevExpress.XtraVerticalGrid.Events;
 
 namespace alleBex
 {

@@ -1,4 +1,4 @@
-using Data.SqlClient;
+using System.Data.SqlClient;
 
 namespace alleBex
 {

@@ -1,5 +1,5 @@
 using System.Data;
-using Data.SqlClient;
+using System.Data.SqlClient;
 
 namespace alleBex
 {

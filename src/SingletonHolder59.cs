@@ -1,5 +1,5 @@
 using DevExpress.XtraVerticalGrid;
-using XVG.Events;
+using DevExpress.XtraVerticalGrid.Events;
 
 namespace alleBex
 {

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SingletonHolder932
     {
-        internal static int Call(RadioGroupItemCollection items, RadioGroupItem item) => items.Add(item);
+        internal static void Call(RadioGroupItemCollection items, RadioGroupItem item) => items.Add(item);
     }
 }

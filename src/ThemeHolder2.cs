@@ -5,6 +5,6 @@ namespace alleBex
 {
     internal static class ThemeHolder2
     {
-        internal static string Evaluate(ref KeyValuePair<string, ConduitSizes> entry) => entry.Key;
+        internal static ConduitSizes Evaluate(ref KeyValuePair<string, ConduitSizes> entry) => entry.Value;
     }
 }

@@ -1,4 +1,4 @@
-using System.Threading;
+using System;
 
 namespace alleBex
 {
@@ -8,5 +8,6 @@ namespace alleBex
         internal static int Get() => Environment.CurrentManagedThreadId;
         internal static int Current() => Environment.CurrentManagedThreadId;
         internal static int Invoke() => Environment.CurrentManagedThreadId;
+        internal static int ecba29fe325bd10ea72a42ee8b30aed8440() => Environment.CurrentManagedThreadId;
     }
 }

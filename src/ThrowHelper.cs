@@ -5,5 +5,6 @@ namespace alleBex
     internal static class ThrowHelper
     {
         internal static Exception Create(string message) => new InvalidOperationException(message);
+        internal static Exception Invoke(string message) => new InvalidOperationException(message);
     }
 }

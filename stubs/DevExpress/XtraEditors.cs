@@ -1370,6 +1370,17 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
         }
 
+        /// <summary>The bounds of an item's radio button within the group.</summary>
+        public Rectangle GetItemRectangle(int index)
+        {
+            if (index < 0 || index >= Properties.Items.Count) return Rectangle.Empty;
+            RadioButton button = panel.Controls.OfType<RadioButton>().FirstOrDefault(b => b.Tag == Properties.Items[index]);
+            if (button == null) return Rectangle.Empty;
+            Rectangle bounds = button.Bounds;
+            bounds.Offset(panel.Location);
+            return bounds;
+        }
+
         private void BuildItems()
         {
             panel.SuspendLayout();
@@ -1604,41 +1615,73 @@ namespace DevExpress.XtraEditors
 
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
-    /// <summary>Two panels with a splitter between them, over a SplitContainer.</summary>
-    public class SplitContainerControl : SplitContainer
+    /// <summary>One of the two panels of a SplitContainerControl.</summary>
+    public class SplitGroupPanel : Panel, ISupportInitialize
     {
+        private BorderStyles borderStyle;
+
+        public new BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+
+        public void BeginInit() => SuspendLayout();
+
+        public void EndInit() => ResumeLayout(false);
+    }
+
+    /// <summary>Two panels with a splitter between them, over a SplitContainer.</summary>
+    public class SplitContainerControl : Control, ISupportInitialize
+    {
+        private readonly SplitContainer container = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
         private SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         private SplitPanelVisibility panelVisibility;
+        private int splitterPosition;
 
         public SplitContainerControl()
         {
-            Orientation = Orientation.Vertical;
+            Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            container.Panel1.Controls.Add(Panel1);
+            container.Panel2.Controls.Add(Panel2);
+            Controls.Add(container);
         }
+
+        public SplitGroupPanel Panel1 { get; }
+
+        public SplitGroupPanel Panel2 { get; }
 
         /// <summary>True when the panels stand side by side.</summary>
         public bool Horizontal
         {
-            get => Orientation == Orientation.Vertical;
-            set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
+            get => container.Orientation == Orientation.Vertical;
+            set => container.Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
         }
 
-        public new SplitFixedPanel FixedPanel
+        public SplitFixedPanel FixedPanel
         {
             get => fixedPanel;
             set
             {
                 fixedPanel = value;
-                base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 :
+                container.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 :
                     value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None;
             }
         }
 
+        /// <summary>The splitter's distance from the first panel's edge; kept until the control is large enough to take it.</summary>
         public int SplitterPosition
         {
-            get => SplitterDistance;
+            get => splitterPosition > 0 ? splitterPosition : container.SplitterDistance;
             set
             {
-                if (value > 0) SplitterDistance = value;
+                splitterPosition = value;
+                ApplySplitterPosition();
             }
         }
 
@@ -1648,14 +1691,35 @@ namespace DevExpress.XtraEditors
             set
             {
                 panelVisibility = value;
-                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
+                container.Panel1Collapsed = value == SplitPanelVisibility.Panel2;
+                container.Panel2Collapsed = value == SplitPanelVisibility.Panel1;
             }
         }
 
         public bool ShowCaption { get; set; }
 
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+
+        public void BeginInit() => SuspendLayout();
+
+        public void EndInit()
+        {
+            ResumeLayout(false);
+            ApplySplitterPosition();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            ApplySplitterPosition();
+        }
+
+        private void ApplySplitterPosition()
+        {
+            int extent = Horizontal ? container.Width : container.Height;
+            if (splitterPosition > container.Panel1MinSize && splitterPosition < extent - container.Panel2MinSize - container.SplitterWidth)
+                container.SplitterDistance = splitterPosition;
+        }
     }
 
     /// <summary>A form.</summary>

@@ -47,7 +47,9 @@ namespace DevExpress.XtraGrid
         /// <summary>The Windows Forms grid that shows the rows.</summary>
         public DataGridView Grid { get; }
 
-        public event EventHandler DataSourceChanged2;
+        public event EventHandler DataSourceChanged;
+
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
 
         public object DataSource
         {
@@ -141,7 +143,7 @@ namespace DevExpress.XtraGrid
         protected virtual void OnDataSourceChanged()
         {
             mainView?.OnDataSourceChanged();
-            DataSourceChanged2?.Invoke(this, EventArgs.Empty);
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -359,7 +361,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public bool AllowMove { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool AllowSize { get; set; } = true;

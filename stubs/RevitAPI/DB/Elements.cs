@@ -902,6 +902,12 @@ namespace Autodesk.Revit.DB
 	public class DimensionType : ElementType
 	{
 		internal DimensionType() { }
+
+		public DimensionStyleType StyleType { get; internal set; }
+	}
+
+	public enum DimensionStyleType
+	{
 	}
 
 	public class Group : Element
@@ -943,6 +949,8 @@ namespace Autodesk.Revit.DB
 	public class WallType : ElementType
 	{
 		internal WallType() { }
+
+		public double Width { get; internal set; }
 	}
 
 	public class Floor : HostObject

@@ -610,7 +610,12 @@ namespace Autodesk.Revit.DB
 				IsBound ? GetEndParameter(0) : 0, IsBound ? GetEndParameter(1) : 2 * Math.PI, IsBound);
 	}
 
-	public class Plane : GeometryObject
+	public abstract class Surface : GeometryObject
+	{
+		public abstract void Project(XYZ point, out UV uv, out double distance);
+	}
+
+	public class Plane : Surface
 	{
 		private Plane(XYZ origin, XYZ xVec, XYZ yVec)
 		{
@@ -641,7 +646,7 @@ namespace Autodesk.Revit.DB
 			return new Plane(point1, x, n.CrossProduct(x));
 		}
 
-		public void Project(XYZ point, out UV uv, out double distance)
+		public override void Project(XYZ point, out UV uv, out double distance)
 		{
 			var v = point - Origin;
 			uv = new UV(v.DotProduct(XVec), v.DotProduct(YVec));
@@ -764,6 +769,7 @@ namespace Autodesk.Revit.DB
 		public abstract XYZ Evaluate(UV params_);
 		public abstract IntersectionResult Project(XYZ point);
 		internal abstract Face CreateTransformed(Transform transform);
+		public abstract Surface GetSurface();
 
 		/// <summary>The point at (u, v) with the first derivatives along u and v and the normal.</summary>
 		public Transform ComputeDerivatives(UV point)
@@ -776,6 +782,15 @@ namespace Autodesk.Revit.DB
 			t.BasisY = (Evaluate(new UV(point.U, point.V + step)) - origin).Divide(step);
 			t.BasisZ = ComputeNormal(point);
 			return t;
+		}
+
+		/// <summary>The bounds of the face's outer boundary in its parameter space.</summary>
+		public BoundingBoxUV GetBoundingBox()
+		{
+			if (EdgeLoops.Size == 0)
+				return new BoundingBoxUV();
+			var points = EdgeLoops.Items[0].Items.SelectMany(e => e.Tessellate()).Select(p => Project(p).UVPoint).ToList();
+			return new BoundingBoxUV(points.Min(p => p.U), points.Min(p => p.V), points.Max(p => p.U), points.Max(p => p.V));
 		}
 
 		/// <summary>Whether a point of the face's parameter space lies within its outer boundary.</summary>
@@ -841,6 +856,8 @@ namespace Autodesk.Revit.DB
 		public XYZ FaceNormal => XVector.CrossProduct(YVector);
 		public override XYZ ComputeNormal(UV point) => FaceNormal;
 		public override XYZ Evaluate(UV params_) => Origin + XVector * params_.U + YVector * params_.V;
+
+		public override Surface GetSurface() => Plane.CreateByOriginAndBasis(Origin, XVector, YVector);
 
 		internal override Face CreateTransformed(Transform transform) =>
 			new PlanarFace(transform.OfPoint(Origin), transform.OfVector(XVector), transform.OfVector(YVector),
@@ -1021,6 +1038,13 @@ namespace Autodesk.Revit.DB
 		public bool IncludeNonVisibleObjects { get; set; }
 		public ViewDetailLevel DetailLevel { get; set; }
 		public View View { get; set; }
+	}
+
+	/// <summary>How solids are written to DWG.</summary>
+	public enum SolidGeometry
+	{
+		Polymesh = 0,
+		ACIS = 1
 	}
 
 	public enum BooleanOperationsType

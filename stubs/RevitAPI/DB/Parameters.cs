@@ -302,6 +302,7 @@ namespace Autodesk.Revit.DB
 		public static ForgeTypeId Time => Spec("time");
 		public static ForgeTypeId Volume => Spec("volume");
 		public static ForgeTypeId Wattage => Spec("wattage");
+		public static ForgeTypeId WireDiameter => Spec("wireDiameter");
 	}
 
 	public enum UnitType

@@ -341,6 +341,14 @@ namespace Autodesk.Revit.DB
 	{
 	}
 
+	public enum ScheduleHeadingOrientation
+	{
+	}
+
+	public enum ScheduleFieldDisplayType
+	{
+	}
+
 	public class ScheduleField
 	{
 		internal ScheduleField(ScheduleDefinition definition, ScheduleFieldId fieldId, SchedulableField schedulable)
@@ -357,7 +365,11 @@ namespace Autodesk.Revit.DB
 		public ElementId ParameterId { get; }
 		public string ColumnHeading { get; set; } = string.Empty;
 		public ScheduleHorizontalAlignment HorizontalAlignment { get; set; }
+		public ScheduleHeadingOrientation HeadingOrientation { get; set; }
+		public ScheduleFieldDisplayType DisplayType { get; set; }
 		public double GridColumnWidth { get; set; }
+		public double SheetColumnWidth { get; set; }
+		public bool IsCalculatedField => FieldType == ScheduleFieldType.Formula || FieldType == ScheduleFieldType.Percentage;
 		public bool IsHidden { get; set; }
 		public int FieldIndex => Definition.Fields.IndexOf(this);
 		public string GetName() => ColumnHeading;
@@ -412,6 +424,7 @@ namespace Autodesk.Revit.DB
 		public bool IsIntegerValue => Value is int;
 		public bool IsElementIdValue => Value is ElementId;
 		public bool IsNullValue => Value == null;
+		public void ClearValue() => Value = null;
 		public string GetStringValue() => Value as string;
 		public double GetDoubleValue() => Value is double d ? d : 0;
 		public int GetIntegerValue() => Value is int i ? i : 0;
@@ -437,6 +450,7 @@ namespace Autodesk.Revit.DB
 		public bool ShowHeader { get; set; }
 		public bool ShowFooter { get; set; }
 		public bool ShowFooterTitle { get; set; }
+		public bool ShowFooterCount { get; set; }
 		public bool ShowBlankLine { get; set; }
 	}
 
@@ -453,6 +467,8 @@ namespace Autodesk.Revit.DB
 		public bool ShowHeaders { get; set; } = true;
 		public bool ShowGrandTotalTitle { get; set; }
 		public bool ShowGrandTotalCount { get; set; }
+		public bool ShowTitle { get; set; } = true;
+		public bool IncludeLinkedFiles { get; set; }
 		public string GrandTotalTitle { get; set; } = string.Empty;
 		public bool ShowGrandTotal { get; set; }
 		public int GetFieldCount() => Fields.Count;
@@ -468,6 +484,13 @@ namespace Autodesk.Revit.DB
 		}
 
 		public ScheduleField AddField(ScheduleFieldType fieldType, ElementId parameterId) => AddField(new SchedulableField(fieldType, parameterId));
+
+		public ScheduleField InsertField(ScheduleFieldType fieldType, ElementId parameterId, int index)
+		{
+			var field = new ScheduleField(this, new ScheduleFieldId(nextFieldId++), new SchedulableField(fieldType, parameterId));
+			Fields.Insert(index, field);
+			return field;
+		}
 
 		public void RemoveField(ScheduleFieldId fieldId) => Fields.RemoveAll(f => f.FieldId == fieldId);
 

@@ -24,7 +24,3 @@ namespace Autodesk.Revit.DB.Fabrication
 	internal static class NamespaceMarker { }
 }
 
-namespace Autodesk.Revit.ExtensibleStorage
-{
-	internal static class NamespaceMarker { }
-}

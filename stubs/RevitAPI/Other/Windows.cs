@@ -12,6 +12,9 @@ namespace Autodesk.Windows
 
 	public class RibbonControl
 	{
+		/// <summary>The dispatcher of the thread that made the ribbon.</summary>
+		public System.Windows.Threading.Dispatcher Dispatcher { get; } = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+
 		public ObservableCollection<RibbonTab> Tabs { get; } = new ObservableCollection<RibbonTab>();
 	}
 

@@ -8,6 +8,13 @@ namespace alleBex.Core.Revit.FamilyBrowser {
 
     internal sealed partial class FamilyBrowserControl : EventData
     {
+        private void resetGroupingHyperlinkLabelControl_Click(object sender, EventArgs e)
+        {
+            SubCategoryGroupCheckButton.Checked = false;
+            CategoryGroupCheckButton.Checked = false;
+            LibraryGroupCheckButton.Checked = false;
+            ManufacturerGroupCheckButton.Checked = false;
+        }
     }
 
     [Serializable]

@@ -53,7 +53,7 @@ namespace alleBex.Core.Revit.Integration.Forms
             this.PowerShellScriptRepositoryItemButtonEdit = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.FieldParameterRepositoryItemComboBoxEdit = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.PowerShellNoticeLabelControl = new DevExpress.XtraEditors.LabelControl();
-            this.ConfigurationFormAction = new alleBex.Core.Revit.Integration.FormActionControl();
+            this.ConfigurationFormAction = new alleBex.Core.Revit.UI.ConfigurationFormAction();
             this.ProfilesGroupControl = new DevExpress.XtraEditors.GroupControl();
             this.FabAncillaryProcessingNoticeLabelControl = new DevExpress.XtraEditors.LabelControl();
             this.ModifyDataProfileNoticeLabelControl = new DevExpress.XtraEditors.LabelControl();
@@ -478,5 +478,71 @@ namespace alleBex.Core.Revit.Integration.Forms
             this.PerformLayout();
 
         }
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private DevExpress.XtraEditors.SplitContainerControl ProfilesSplitContainerControl;
+        private DevExpress.XtraBars.StandaloneBarDockControl ProfilesBarDockControl;
+        private DevExpress.XtraBars.BarManager BarManager;
+        private DevExpress.XtraBars.Bar MainMenuBar;
+        private DevExpress.XtraBars.BarButtonItem ImportBarButtonItem;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraGrid.GridControl ProfilesGridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView ProfilesGridView;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileNameGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileDescriptionGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit ProfileDescriptionRepositoryItemMemoExEdit;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileSelectionFilterGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ProfileSelectionFilterEditButton;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileDirectionGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileLimitToFeaturesGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit ProfileLimitToFeaturesRepositoryItemCheckedComboBoxEdit;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileSelectionScope;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileExpansionOptionsGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit ProfileExpansionOptionsCheckedComboBoxEdit;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileColumnSelectionListGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit ProfileColumnSelectionListRepositoryItemLookUpEdit;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileGroupGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn ProfileSubGroupGridColumn;
+        private DevExpress.XtraEditors.GroupControl FieldsGroupControl;
+        private DevExpress.XtraGrid.GridControl FieldsGridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView FieldsGridView;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldOrderGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldColumnNameGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox FieldColumnNamesRepositoryItemComboBox;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldDescriptionGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldParameterGridColumn;
+        private ItemCollection FieldParameterRepositoryItemDynamicNameEdit;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldSpecialParameterGridColumn;
+        private ItemCollection FieldSpecialParameterRepositoryItemDynamicNameEdit;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldUseDisplayValueGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldDataTypeGridColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn FieldPowerShellScriptGridColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit PowerShellScriptRepositoryItemButtonEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox FieldParameterRepositoryItemComboBoxEdit;
+        private DevExpress.XtraEditors.LabelControl PowerShellNoticeLabelControl;
+        private alleBex.Core.Revit.UI.ConfigurationFormAction ConfigurationFormAction;
+        private DevExpress.XtraEditors.GroupControl ProfilesGroupControl;
+        private DevExpress.XtraEditors.LabelControl FabAncillaryProcessingNoticeLabelControl;
+        private DevExpress.XtraEditors.LabelControl ModifyDataProfileNoticeLabelControl;
     }
 }

@@ -111,6 +111,8 @@ namespace alleBex.Core.Revit.Sleeves.Forms
             this.IncrementWidthValueRepositoryItemComboBox = new RepositoryItemComboBox();
             this.BoxOutFamilyTypeNamesComponent = new FamilyTypeEditor( this.components );
             this.SleeveFamilyTypeNamesComponent = new FamilyTypeEditor( this.components );
+            this.ImperialLabel = new LabelControl();
+            this.MetricLabel = new LabelControl();
             ( (System.ComponentModel.ISupportInitialize)( this.TabControl ) ).BeginInit();
             this.TabControl.SuspendLayout();
             this.SleevesTabPage.SuspendLayout();
@@ -645,6 +647,14 @@ namespace alleBex.Core.Revit.Sleeves.Forms
             this.SleeveFamilyTypeNamesComponent.FormatNameGridColumn = this.SleevesSleeveTypeGridColumn;
             this.SleeveFamilyTypeNamesComponent.FormatNameComboBoxRepositoryItem = this.SleevesTypeRepositoryItemComboBox;
             // 
+            // ImperialLabel
+            // 
+            this.ImperialLabel.Name = "ImperialLabel";
+            // 
+            // MetricLabel
+            // 
+            this.MetricLabel.Name = "MetricLabel";
+            // 
             // SleevesConfigurationDialog
             // 
             resources.ApplyResources( this, "$this" );
@@ -699,5 +709,76 @@ namespace alleBex.Core.Revit.Sleeves.Forms
             ( (System.ComponentModel.ISupportInitialize)( this.SleeveFamilyTypeNamesComponent ) ).EndInit();
             this.ResumeLayout( false );
         }
+
+        private alleBex.Core.Revit.UI.ConfigurationFormAction ConfigurationFormAction;
+        private XtraTabControl TabControl;
+        private XtraTabPage SleevesTabPage;
+        private GridControl SleevesGridControl;
+        private BandedGridView SleevesGridView;
+        private GridBand SleevesSelectionGridBand;
+        private BandedGridColumn SleevesSelectionFilterNameGridColumn;
+        private GridBand SleevesHostGridBand;
+        private BandedGridColumn SleevesHostFilterNameGridColumn;
+        private GridBand SleevesSleeveGridBand;
+        private BandedGridColumn SleevesSleeveFamilyFilePathGridColumn;
+        private RepositoryItemButtonEdit SleevesFamilyFilePathRepositoryItemButtonEdit;
+        private BandedGridColumn SleevesSleeveFamilyGridColumn;
+        private RepositoryItemComboBox SleevesFamilyRepositoryItemComboBox;
+        private BandedGridColumn SleevesSleeveTypeGridColumn;
+        private RepositoryItemComboBox SleevesTypeRepositoryItemComboBox;
+        private GridBand SleevesOversizingGridBand;
+        private BandedGridColumn SleevesIncrementWidthByOptionGridColumn;
+        private RepositoryItemComboBox SleevesIncrementWidthByOptionRepositoryItemComboBox;
+        private BandedGridColumn SleevesIncrementWidthValueGridColumn;
+        private RepositoryItemTextEdit SleevesIncrementWidthRepositoryItemTextEdit;
+        private BandedGridColumn SleevesIncrementLengthValueGridColumn;
+        private BandedGridColumn SleevesEvaluateInsulationGridColumn;
+        private RepositoryItemCheckEdit SleevesEvaluateInsulationRepositoryItemCheckEdit;
+        private GridBand SleevesBlankBand1;
+        private BandedGridColumn SleevesConvertToBoxOutColumn;
+        private RepositoryItemComboBox SleevesConvertToBoxOutComboBox;
+        private RepositoryItemComboBox SleevesHostFamilyRepositoryItemComboBox;
+        private RepositoryItemComboBox IncrementWidthRepositoryItemComboBox;
+        private RepositoryItemGridLookUpEdit SleevesHostTypeGridLookupRepositoryItem;
+        private GridView repositoryItemGridLookUpEdit1View;
+        private XtraTabPage BoxOutTabPage;
+        private GridControl BoxOutGridControl;
+        private BandedGridView BoxOutGridView;
+        private GridBand BoxesBlank1GridBand;
+        private BandedGridColumn BoxesRuleNameGridColumn;
+        private GridBand BoxesBoxOutGridBand;
+        private BandedGridColumn BoxesLoadedFilePathGridColumn;
+        private RepositoryItemButtonEdit BoxesLoadedFilePathButtonEdit;
+        private BandedGridColumn BoxesBoxOutFamilyGridColumn;
+        private RepositoryItemComboBox BoxesBoxOutFamilyComboBoxRepositoryItem;
+        private BandedGridColumn BoxesBoxOutTypeGridColumn;
+        private RepositoryItemComboBox BoxesBoxOutTypeComboBoxRepositoryItem;
+        private GridBand BoxesBlank2GridBand;
+        private BandedGridColumn BoxesAssociationMethodGridColumn;
+        private BandedGridColumn BoxesAssociationValueGridColumn;
+        private GridBand BoxesOversizingGridBand;
+        private BandedGridColumn BoxesIncrementHeightValueGridColumn;
+        private BandedGridColumn BoxesIncrementWidthValueGridColumn;
+        private BandedGridColumn BoxesLengthExtensionValueGridColumn;
+        private BandedGridColumn BoxesEvaluateInsulationGridColumn;
+        private RepositoryItemCheckEdit BoxesEvaluateInsulationRepositoryItemCheckEdit;
+        private XtraTabPage SettingsTabPage;
+        private GroupControl PlacementViewGroupControl;
+        private ComboBoxEdit PlacementViewComboBoxEdit;
+        private CheckEdit PlaceAlignmentLocksCheckEdit;
+        private GroupControl StatusGroupControl;
+        private ComboBoxEdit StatusOnPlacementComboBoxEdit;
+        private LabelControl StatusOnPlacementLabelControl;
+        private GroupControl SourceInfoGroupControl;
+        private CheckEdit UseSourceElementLevelCheckEdit;
+        private GroupControl LinkedModelsGroupControl;
+        private DevExpress.XtraEditors.CheckedListBoxControl LinkedModelsCheckedListBoxControl;
+        private CheckEdit IncludePrimaryModelAsSourceCheckEdit;
+        private DevExpress.XtraBars.Bar bar1;
+        private RepositoryItemComboBox IncrementWidthValueRepositoryItemComboBox;
+        private FamilyTypeEditor BoxOutFamilyTypeNamesComponent;
+        private FamilyTypeEditor SleeveFamilyTypeNamesComponent;
+        private LabelControl ImperialLabel;
+        private LabelControl MetricLabel;
     }
 }

@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace alleBex
+{
+    internal static class InstanceHolder11610
+    {
+        internal static int Invoke(Size size) => size.Width;
+    }
+}

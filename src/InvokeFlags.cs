@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class InvokeFlags
+    {
+        internal static readonly bool[] Value = null;
+    }
+}

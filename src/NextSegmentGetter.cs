@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class NextSegmentGetter
+    {
+        internal static WireSegment Invoke(WireSegment segment) => segment.NextSegment;
+    }
+}

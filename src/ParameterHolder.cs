@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ParameterHolder
+    {
+        internal static readonly Parameter ParameterValue = null;
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class PearlAnchor
+    {
+        internal static RadioGroup Invoke() => new RadioGroup();
+    }
+}

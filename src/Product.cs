@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class Product
+    {
+        internal static string Version => ActiveDocumentContext.ExtensionVersion;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class RequestDocumentGetter
+    {
+        internal static Document Invoke(FamilyLoadRequest request) => request.Document;
+    }
+}

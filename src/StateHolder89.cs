@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class StateHolder89
+    {
+        internal static CurveLoop Get(List<Curve> curves) => CurveLoop.Create(curves);
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraVerticalGrid.Rows;
+
+namespace alleBex
+{
+    internal static class StaticHolder0035
+    {
+        internal static string Call(RowProperties properties) => properties.Caption;
+    }
+}

@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class StaticHolder0264
+    {
+        internal static XtraOpenFileDialog Get() => new XtraOpenFileDialog();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class StaticHolder039
+    {
+        internal static PlanarFace Invoke(IEnumerator<PlanarFace> enumerator) => enumerator.Current;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class StaticHolder0718
+    {
+        internal static ElementId Invoke(ScheduleField field) => field.ParameterId;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class StaticHolder375
+    {
+        internal static void Invoke(Action action) => action();
+    }
+}

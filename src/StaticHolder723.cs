@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class StaticHolder723
+    {
+        internal static bool Invoke(ScheduleField field) => field.IsCalculatedField;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
+
+namespace alleBex
+{
+    internal static class StaticHolder882
+    {
+        internal static void Call(Selection selection, ICollection<ElementId> ids) => selection.SetElementIds(ids);
+        internal static void Invoke(Selection selection, ICollection<ElementId> ids) => selection.SetElementIds(ids);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Text;
+
+namespace alleBex
+{
+    internal static class StringBuilders
+    {
+        internal static StringBuilder Run() => new StringBuilder();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class Tuner
+    {
+        internal static int Invoke(object value) => Convert.ToInt32(value);
+    }
+}
