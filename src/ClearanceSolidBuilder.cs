@@ -81,7 +81,7 @@ namespace alleBex
 
         internal sealed partial class RunSegment : ClearanceSegment
         {
-            private readonly Element[] elements;
+            internal readonly Element[] elements;
 
             internal readonly ConduitRun run;
 
@@ -493,7 +493,7 @@ namespace alleBex
 
             internal readonly ElementId nextInRun;
 
-            private readonly Connector startConnector;
+            internal readonly Connector startConnector;
 
             private readonly Connector endConnector;
 

@@ -268,6 +268,25 @@ namespace alleBex
                 : element.Parameters.Cast<Parameter>().FirstOrDefault(p => p.Id == parameterId);
         }
 
+        public static bool GetBuiltInParameter(ElementId parameterId, out BuiltInParameter builtInParameter) => TryGetBuiltInParameter(parameterId, out builtInParameter);
+
+        public static string GetLabel(BuiltInParameter builtInParameter) => LabelUtils.GetLabelFor(builtInParameter);
+
+        public static ItemGroup GetParameterGroup(this Definition definition) => ItemGroup.FromParameterType(definition.ParameterType);
+
+        public static UnitTypeMap GetDataType(this Definition definition) => UnitTypeMap.FromForgeTypeId(definition.GetDataType());
+
+        /// <summary>
+        /// The value as the document's units show it for this specification.
+        /// </summary>
+        public static string CompareSizeValue(double value, Document document, ForgeTypeId specification, bool forEditing) =>
+            UnitFormatUtils.Format(document.GetUnits(), specification, value, forEditing);
+
+        public static string CompareSizeValue(double value, Document document, UnitTypeMap specification, bool forEditing) =>
+            CompareSizeValue(value, document, specification.RevitUnit, forEditing);
+
+        public static ItemGroup GetItemGroup(this Definition definition) => GetParameterGroup(definition);
+
         public static BuiltInParameter ToBuiltInParameter(int value) => (BuiltInParameter)value;
 
         public static bool TryGetBuiltInParameter(ElementId parameterId, out BuiltInParameter builtInParameter)
@@ -303,6 +322,8 @@ namespace alleBex
             }
         }
 
+        public static TransactionStatus InTransaction(this Document document, string name, Action action) => RunInTransaction(document, name, action);
+
         public static TransactionStatus RunTransaction(this Document document, string name, Action action) => RunInTransaction(document, name, action);
 
         public static TransactionStatus PerformTransaction(this Document document, string name, Action action) => RunInTransaction(document, name, action);
@@ -328,6 +349,9 @@ namespace alleBex
                 return group.Assimilate();
             }
         }
+
+        public static void ResetGraphicOverrides(this View view, IEnumerable<Element> elements, Action<Element> resolver = null, bool selectable = false, bool postResolver = false) =>
+            ClearGraphicOverrides(view, elements, resolver, selectable, postResolver);
 
         public static void ClearSelection(this Selection selection) => selection.SetElementIds(new List<ElementId>());
 
@@ -363,6 +387,20 @@ namespace alleBex
 
         public static string GetName(this Connector connector) => connector?.Description;
 
+        private static int GetConnectorStatus(Connector connector) => DelegateCache.Instance.GetConnectorStatus(connector);
+
+        private static int GetConnectorFlags(Connector connector) => DelegateCache.Instance.GetConnectorFlags(connector);
+
+        public static Curve GetLocationCurve(this Element element, View view = null) => (element?.Location as LocationCurve)?.Curve;
+
+        public static string GetConnectorName(this Connector connector) => GetName(connector);
+
+        public static Connector FindOppositeConnector(this Element element, Connector connector, View view = null)
+        {
+            TryGetEndConnectors(element, out Connector first, out Connector second, view);
+            return first != null && first.Id == connector.Id ? second : first;
+        }
+
         public static Element GetOwner(this Connector connector) => connector?.Owner;
 
         public static Element GetConnectorOwner(this Connector connector) => connector?.Owner;
@@ -382,11 +420,22 @@ namespace alleBex
 
         public static bool IsConnected(this Connector connector) => connector != null && connector.IsConnected;
 
+        public static bool IsConnected(this Element element, Element other) => GetConnectedElements(element).Any(e => e.Id == other.Id);
+
         public static bool IsAttached(this Connector connector) => IsConnected(connector);
 
         public static bool IsRectangular(this Connector connector) => connector.Shape == ConnectorProfileType.Rectangular;
 
         public static Connector GetConnectorById(this Element element, int id) => GetConnectors(element).FirstOrDefault(c => c.Id == id);
+
+        /// <summary>
+        /// The connector's coordinate system, its origin and its direction (the system's Z axis).
+        /// </summary>
+        public static (Transform, XYZ, XYZ) GetCoordinateSystem(this Connector connector) =>
+            (connector.CoordinateSystem, connector.Origin, connector.CoordinateSystem.BasisZ);
+
+        public static bool ContainsUv(this BoundingBoxUV box, UV point) =>
+            point.U >= box.Min.U && point.U <= box.Max.U && point.V >= box.Min.V && point.V <= box.Max.V;
 
         public static bool IsAtPoint(this Connector connector, XYZ point) => connector.Origin.IsAlmostEqualTo(point);
 
@@ -395,6 +444,10 @@ namespace alleBex
         public static BuiltInCategory GetBuiltInCategory(this Element element) => GetBuiltInCategory(element?.Category);
 
         public static BuiltInCategory GetCategory(this Element element) => GetBuiltInCategory(element);
+
+        public static T FindElementByName<T>(this Document document, string name, Func<T, bool> predicate = null, bool ignoreCase = false) where T : Element =>
+            new FilteredElementCollector(document).OfClass(typeof(T)).Cast<T>()
+                .FirstOrDefault(e => string.Equals(e.Name, name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) && (predicate == null || predicate(e)));
 
         public static string GetFamilyName(this Element element) => (element as FamilyInstance)?.Symbol.FamilyName ?? (element as ElementType)?.FamilyName;
 

@@ -46,7 +46,7 @@ namespace alleBex
         private sealed class DoubleAccessor<T>
         {
             public Func<T, double> Getter;
-            public DataType Context;
+            public UnitTypeMap Context;
             public Action<T, double> Setter;
 
             internal object GetValue(object item)
@@ -177,7 +177,7 @@ namespace alleBex
         private sealed class RevitTextEditFactory
         {
             public Document Document;
-            public DataType Context;
+            public UnitTypeMap Context;
 
             internal RepositoryItemTextEdit CreateTextEdit()
             {
@@ -205,7 +205,7 @@ namespace alleBex
         {
             public GridColumn Column;
             public Document Document;
-            public DataType Context;
+            public UnitTypeMap Context;
 
             internal void OnFilterPopupPrepare(object sender, FilterPopupExcelPrepareTemplateEventArgs e)
             {
@@ -251,7 +251,7 @@ namespace alleBex
         private sealed class EditValueConverter
         {
             public Document Document;
-            public DataType Context;
+            public UnitTypeMap Context;
 
             internal object FormatValue(object value)
             {

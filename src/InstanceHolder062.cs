@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder062
     {
-        internal static Transform Invoke(GeometryInstance instance) => instance.Transform;
+        internal static Transform Invoke(Transform transform) => transform.Inverse;
     }
 }

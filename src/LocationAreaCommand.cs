@@ -433,7 +433,7 @@ namespace alleBex
 
             internal readonly List<LocationAreaCommand.SpatialElement> potentialChildren;
 
-            private readonly List<LocationAreaCommand.SpatialElement> children;
+            internal readonly List<LocationAreaCommand.SpatialElement> children;
 
             internal readonly List<LocationAreaCommand.SpatialElement> parents;
 

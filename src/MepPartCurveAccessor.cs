@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class MepPartCurveAccessor
     {
-        internal static Line Get(MepPart part) => part.Line;
+        internal static LocationCurve Get(MepPart part) => part.Element.Location as LocationCurve;
     }
 }

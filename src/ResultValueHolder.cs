@@ -1,10 +1,7 @@
-using Autodesk.Revit.UI;
-
 namespace alleBex
 {
-    // The first commit hides these values; they are not recovered: every member yields its type's default.
     internal static class ResultValueHolder
     {
-        internal static readonly Result Result = default(Result);
+        internal static readonly ResultValue Result = null;
     }
 }

@@ -846,6 +846,22 @@ namespace Autodesk.Revit.DB
 
 		public static SketchPlane Create(Document document, Plane plane) => document.AddElement(new SketchPlane { plane = plane });
 
+		/// <summary>A sketch plane on the plane of a referenced reference plane, sketch plane or level.</summary>
+		public static SketchPlane Create(Document document, Reference planarReference)
+		{
+			switch (document.GetElement(planarReference))
+			{
+				case ReferencePlane referencePlane:
+					return Create(document, referencePlane.GetPlane());
+				case SketchPlane sketchPlane:
+					return Create(document, sketchPlane.GetPlane());
+				case Level level:
+					return Create(document, level.Id);
+				default:
+					throw new ArgumentException("The reference is not to a plane.", nameof(planarReference));
+			}
+		}
+
 		public static SketchPlane Create(Document document, ElementId levelId)
 		{
 			var level = document.GetElement(levelId) as Level;

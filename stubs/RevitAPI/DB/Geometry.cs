@@ -955,6 +955,124 @@ namespace Autodesk.Revit.DB
 		}
 	}
 
+	public class SolidOptions
+	{
+		public SolidOptions(ElementId materialId, ElementId graphicsStyleId)
+		{
+			MaterialId = materialId;
+			GraphicsStyleId = graphicsStyleId;
+		}
+
+		public ElementId MaterialId { get; set; }
+		public ElementId GraphicsStyleId { get; set; }
+	}
+
+	public class VertexPair
+	{
+		public VertexPair(int vertexIndexInFirstLoop, int vertexIndexInSecondLoop)
+		{
+			VertexIndexInFirstLoop = vertexIndexInFirstLoop;
+			VertexIndexInSecondLoop = vertexIndexInSecondLoop;
+		}
+
+		public int VertexIndexInFirstLoop { get; }
+		public int VertexIndexInSecondLoop { get; }
+	}
+
+	public static class GeometryCreationUtilities
+	{
+		public static Solid CreateBlendGeometry(CurveLoop firstLoop, CurveLoop secondLoop, ICollection<VertexPair> vertexPairs) =>
+			CreateBlendGeometry(firstLoop, secondLoop, vertexPairs, null);
+
+		/// <summary>A solid between two loops: their caps, a side face between each pair of matched edges, and its volume.</summary>
+		public static Solid CreateBlendGeometry(CurveLoop firstLoop, CurveLoop secondLoop, ICollection<VertexPair> vertexPairs, SolidOptions solidOptions)
+		{
+			var a = firstLoop.Select(c => c.GetEndPoint(0)).ToList();
+			var second = secondLoop.Select(c => c.GetEndPoint(0)).ToList();
+			if (a.Count < 3 || a.Count != second.Count)
+				throw new ArgumentException("The loops must have the same number of vertices.");
+			var shift = vertexPairs?.FirstOrDefault() is VertexPair pair ? pair.VertexIndexInSecondLoop - pair.VertexIndexInFirstLoop : 0;
+			var n = a.Count;
+			var b = Enumerable.Range(0, n).Select(i => second[((i + shift) % n + n) % n]).ToList();
+			var solid = new Solid();
+			foreach (var curve in firstLoop.Concat(secondLoop))
+				solid.Edges.Items.Add(new Edge(curve));
+			for (var i = 0; i < n; i++)
+				solid.Edges.Items.Add(new Edge(Line.CreateBound(a[i], b[i])));
+			solid.Faces.Items.Add(Cap(a, firstLoop));
+			solid.Faces.Items.Add(Cap(b, secondLoop));
+			var volume = 0.0;
+			for (var i = 1; i < n - 1; i++)
+			{
+				volume += a[0].DotProduct(a[i].CrossProduct(a[i + 1]));
+				volume += b[0].DotProduct(b[i + 1].CrossProduct(b[i]));
+			}
+			for (var i = 0; i < n; i++)
+			{
+				var j = (i + 1) % n;
+				volume += a[j].DotProduct(a[i].CrossProduct(b[i]));
+				volume += a[j].DotProduct(b[i].CrossProduct(b[j]));
+				var x = a[j] - a[i];
+				var up = b[i] - a[i];
+				var y = up - x.Normalize() * x.Normalize().DotProduct(up);
+				solid.Faces.Items.Add(new PlanarFace(a[i], x, y.IsZeroLength() ? b[j] - a[j] : y,
+					new List<Curve> { Line.CreateBound(a[i], a[j]), Line.CreateBound(a[j], b[j]), Line.CreateBound(b[j], b[i]), Line.CreateBound(b[i], a[i]) }));
+			}
+			solid.Volume = Math.Abs(volume) / 6;
+			return solid;
+		}
+
+		/// <summary>
+		/// Sweeps the profile loops along the path: the profiles lie at the attachment point and are carried, turned with
+		/// the path's direction, along each step of the tessellated path; each step is a blend, and inner loops take away.
+		/// </summary>
+		public static Solid CreateSweptGeometry(CurveLoop sweepPath, int pathAttachmentCrvIdx, double pathAttachmentParam, IList<CurveLoop> profileLoops, SolidOptions solidOptions)
+		{
+			var curves = sweepPath.ToList();
+			var attachCurve = curves[pathAttachmentCrvIdx];
+			var attach = attachCurve.Evaluate(pathAttachmentParam, false);
+			var attachTangent = attachCurve.ComputeDerivatives(pathAttachmentParam, false).BasisX.Normalize();
+			var points = new List<XYZ>();
+			foreach (var point in curves.SelectMany(c => c.Tessellate()))
+				if (points.Count == 0 || !points[points.Count - 1].IsAlmostEqualTo(point))
+					points.Add(point);
+			var solid = new Solid();
+			for (var loopIndex = 0; loopIndex < profileLoops.Count; loopIndex++)
+			{
+				var profile = profileLoops[loopIndex].Select(c => c.GetEndPoint(0)).ToList();
+				CurveLoop Place(int k, int segment)
+				{
+					var tangent = (points[segment + 1] - points[segment]).Normalize();
+					var axis = attachTangent.CrossProduct(tangent);
+					var angle = attachTangent.AngleTo(tangent);
+					var turn = axis.IsZeroLength() ? (angle > 1 ? Transform.CreateRotation(Perpendicular(attachTangent), angle) : Transform.Identity) : Transform.CreateRotation(axis, angle);
+					var placed = profile.Select(p => turn.OfVector(p - attach) + points[k]).ToList();
+					return CurveLoop.Create(Enumerable.Range(0, placed.Count).Select(i => (Curve)Line.CreateBound(placed[i], placed[(i + 1) % placed.Count])).ToList());
+				}
+				for (var k = 0; k < points.Count - 1; k++)
+				{
+					var step = CreateBlendGeometry(Place(k, k), Place(k + 1, k), null, solidOptions);
+					solid.Volume += loopIndex == 0 ? step.Volume : -step.Volume;
+					if (loopIndex == 0)
+					{
+						solid.Faces.Items.AddRange(step.Faces.Items);
+						solid.Edges.Items.AddRange(step.Edges.Items);
+					}
+				}
+			}
+			return solid;
+		}
+
+		private static XYZ Perpendicular(XYZ vector) => (Math.Abs(vector.Z) < 0.9 ? XYZ.BasisZ : XYZ.BasisX).CrossProduct(vector).Normalize();
+
+		private static PlanarFace Cap(IList<XYZ> points, CurveLoop loop)
+		{
+			var x = points[1] - points[0];
+			var normal = x.CrossProduct(points[2] - points[0]);
+			return new PlanarFace(points[0], x, normal.CrossProduct(x), loop.ToList());
+		}
+	}
+
 	/// <summary>Boolean operations on solids, each solid taken as the box that bounds it.</summary>
 	public static class BooleanOperationsUtils
 	{

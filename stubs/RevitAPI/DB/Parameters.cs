@@ -272,6 +272,13 @@ namespace Autodesk.Revit.DB
 	{
 		/// <summary>Built-in parameters are named by their enum names here.</summary>
 		public static string GetLabelFor(BuiltInParameter builtInParameter) => builtInParameter.ToString();
+
+		/// <summary>Categories are named by their enum names without the OST_ prefix, as the document's categories are.</summary>
+		public static string GetLabelFor(BuiltInCategory builtInCategory)
+		{
+			var name = builtInCategory.ToString();
+			return name.StartsWith("OST_", System.StringComparison.Ordinal) ? name.Substring(4) : name;
+		}
 	}
 
 	public static class SpecTypeId
@@ -440,6 +447,10 @@ namespace Autodesk.Revit.DB
 	{
 		public static string Format(Units units, ForgeTypeId specTypeId, double value, bool forEditing) =>
 			value.ToString("0.###", CultureInfo.CurrentCulture);
+
+		/// <summary>Reads back what Format writes.</summary>
+		public static bool TryParse(Units units, ForgeTypeId specTypeId, string stringToParse, out double value) =>
+			double.TryParse(stringToParse, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out value);
 	}
 
 	public class Units

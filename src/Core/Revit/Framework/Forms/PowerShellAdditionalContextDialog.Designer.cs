@@ -12,6 +12,7 @@ namespace alleBex.Core.Revit.Framework.Forms
         private void InitializeComponent()
         {
             var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(PowerShellAdditionalContextDialog));
+            this.DefaultToolTipController = new global::DevExpress.Utils.ToolTipController(this.components);
             this.ConfigurationFormAction = new global::alleBex.Core.Revit.UI.ConfigurationFormAction();
             this.LinkedModelsCheckEdit = new global::DevExpress.XtraEditors.CheckEdit();
             this.NestedElementsCheckEdit = new global::DevExpress.XtraEditors.CheckEdit();
@@ -302,6 +303,7 @@ namespace alleBex.Core.Revit.Framework.Forms
         /// Required designer variable.
         /// </summary>
         private global::System.ComponentModel.IContainer components = null;
+        private global::DevExpress.Utils.ToolTipController DefaultToolTipController;
 
         private global::alleBex.Core.Revit.UI.ConfigurationFormAction ConfigurationFormAction;
 

@@ -11,6 +11,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
+            DefaultToolTipController = new DevExpress.Utils.ToolTipController(components);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HangerFamiliesConfigurationBase));
             ConfigurationFormAction = new alleBex.Core.Revit.UI.ConfigurationFormAction();
             BarManager = new DevExpress.XtraBars.BarManager(components);
@@ -1233,5 +1234,6 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
         }
 
         #endregion
+        private DevExpress.Utils.ToolTipController DefaultToolTipController;
     }
 }

@@ -11,6 +11,7 @@ namespace alleBex.Core.Revit.Points.Forms
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
+        private DevExpress.Utils.ToolTipController DefaultToolTipController;
         private DevExpress.XtraEditors.LabelControl HostLabelControl;
         private alleBex.Core.Revit.UI.ConfigurationFormAction ConfigurationFormAction;
         private DevExpress.XtraEditors.LabelControl DescriptionLabel;
@@ -215,6 +216,7 @@ namespace alleBex.Core.Revit.Points.Forms
         private void InitializeComponent()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(PlacePointDialog));
+            this.DefaultToolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.HostLabelControl = new DevExpress.XtraEditors.LabelControl();
             this.DescriptionLabel = new DevExpress.XtraEditors.LabelControl();
             this.ConfigurationFormAction = new alleBex.Core.Revit.UI.ConfigurationFormAction();

@@ -13,6 +13,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.DefaultToolTipController = new DevExpress.Utils.ToolTipController(this.components);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectionFilterDesigner));
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

@@ -443,12 +443,12 @@ internal sealed partial class UserSelectionOverlay : XtraForm
         if (elementIds.Count - elementIds.Count(SelectedElementIds.Contains) > 0)
         {
             elementIds.ForEach(AddSelectedElementId);
-            ConnectorFilters.OverrideGraphics(view, elements, SelectionSettings.Current.HighlightColor, null, 0, true, false, false);
+            ConnectorFilters.ApplySolidFillOverrides(view, elements, SelectionSettings.Current.HighlightColor, null, 0, true, false, false);
         }
         else
         {
             elementIds.ForEach(RemoveSelectedElementId);
-            ConnectorFilters.ResetGraphics(view, elements, null, true, false);
+            ConnectorFilters.ClearGraphicOverrides(view, elements, null, true, false);
         }
 
         ConnectorFilters.ClearSelection(ActiveDocumentContext.UIDocument.Selection);

@@ -29,6 +29,7 @@ namespace alleBex.Electrical.Revit.RunAlignment.Forms
     internal sealed class AlignmentSettingsDialog : ValidatableForm
     {
         private System.ComponentModel.IContainer components;
+        private DevExpress.Utils.ToolTipController DefaultToolTipController;
 
         private LabelControl EdgeToEdgeGapLabelControl;
         private ConfigurationFormAction ConfigurationFormAction;
@@ -209,6 +210,7 @@ namespace alleBex.Electrical.Revit.RunAlignment.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlignmentSettingsDialog));
+            DefaultToolTipController = new DevExpress.Utils.ToolTipController(components);
             EdgeToEdgeGapLabelControl = new LabelControl();
             EdgeToEdgeGroupControl = new GroupControl();
             EdgeToEdgeRoundingLabelControl = new LabelControl();
@@ -584,32 +586,32 @@ namespace alleBex.Electrical.Revit.RunAlignment.Forms
 
         private void SetOffsetToolTip(BaseControl control)
         {
-            ControlBinder.ApplyToolTip(control, FieldToolTipController, OffsetCheckEdit, new[] { OffsetCheckEdit.Text });
+            ControlBinder.ApplyToolTip(control, DefaultToolTipController, OffsetCheckEdit, new[] { OffsetCheckEdit.Text });
         }
 
         private void SetEdgeToEdgeGapToolTip(BaseControl control)
         {
-            ControlBinder.ApplyToolTip(control, FieldToolTipController, EdgeToEdgeGapLabelControl, Array.Empty<string>());
+            ControlBinder.ApplyToolTip(control, DefaultToolTipController, EdgeToEdgeGapLabelControl, Array.Empty<string>());
         }
 
         private void SetEdgeToEdgeToolTip(BaseControl control)
         {
-            ControlBinder.ApplyToolTip(control, FieldToolTipController, control, new[] { EdgeToEdgeCheckEdit.Text });
+            ControlBinder.ApplyToolTip(control, DefaultToolTipController, control, new[] { EdgeToEdgeCheckEdit.Text });
         }
 
         private void SetSpacingToolTip(BaseControl control)
         {
-            ControlBinder.ApplyToolTip(control, FieldToolTipController, SpacingLabelControl, Array.Empty<string>());
+            ControlBinder.ApplyToolTip(control, DefaultToolTipController, SpacingLabelControl, Array.Empty<string>());
         }
 
         private void SetCenterToCenterRoundingToolTip(BaseControl control)
         {
-            ControlBinder.ApplyToolTip(control, FieldToolTipController, CenterToCenterRoundingLabelControl, Array.Empty<string>());
+            ControlBinder.ApplyToolTip(control, DefaultToolTipController, CenterToCenterRoundingLabelControl, Array.Empty<string>());
         }
 
         private void SetCenterToCenterPaddingToolTip(BaseControl control)
         {
-            ControlBinder.ApplyToolTip(control, FieldToolTipController, CenterToCenterPaddingLabelControl, Array.Empty<string>());
+            ControlBinder.ApplyToolTip(control, DefaultToolTipController, CenterToCenterPaddingLabelControl, Array.Empty<string>());
         }
 
         private void OffsetCheckEdit_CheckedChanged(object sender, EventArgs e)

@@ -10,7 +10,7 @@ namespace alleBex
 {
     [Transaction(TransactionMode.Manual)]
     [Regeneration(RegenerationOption.Manual)]
-    internal sealed class EstimatePointLoadsCommand : CommandBase2
+    internal sealed class ToolCommand6 : CommandBase2
     {
 
         public static string HelpLinkUrl { get; set; }

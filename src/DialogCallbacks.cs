@@ -14,7 +14,7 @@ namespace alleBex;
 /// </summary>
 [Regeneration(RegenerationOption.Manual)]
 [Transaction(TransactionMode.Manual)]
-internal sealed class NotificationCommand() : RibbonCommandBase()
+internal sealed class DialogCallbacks() : RibbonCommandBase()
 {
     /// <summary>
     /// Static, so one URL is shared by every instance of this command.

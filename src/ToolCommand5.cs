@@ -8,16 +8,16 @@ namespace alleBex
 {
     [Transaction(TransactionMode.Manual)]
     [Regeneration(RegenerationOption.Manual)]
-    internal sealed class EstimatePointLoadsCommand2 : CommandBase2
+    internal sealed class ToolCommand5 : CommandBase2
     {
         protected override string ButtonText
         {
-            get => BindingExpressionBuilder.Build(ButtonKeys.Get(), new EstimatePointLoadsCommand().ResourcePath);
+            get => BindingExpressionBuilder.Build(ButtonKeys.Get(), new ToolCommand6().ResourcePath);
         }
 
         public override string ToolTip
         {
-            get => BindingExpressionBuilder.Build(ToolTipKeys.Get(), new EstimatePointLoadsCommand().ResourcePath);
+            get => BindingExpressionBuilder.Build(ToolTipKeys.Get(), new ToolCommand6().ResourcePath);
         }
 
         public static string HelpLinkUrl { get; set; }

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StartSaver
+    {
+        internal static string Invoke(CableRun run) => run.Start;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class TypeSaver
+    {
+        internal static string Invoke(CableRun run) => run.Type;
+    }
+}
