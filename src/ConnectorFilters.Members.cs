@@ -46,9 +46,9 @@ namespace alleBex
         private const ParameterScope KindScopes = ParameterScope.BuiltIn | ParameterScope.Shared;
 
         /// <summary>
-        /// Looks the parameter up on the instance, then on its type. Instance and Type in the scope
-        /// choose where to look (neither: both); BuiltIn and Shared choose which kinds count (neither:
-        /// every kind).
+        /// Looks the parameter up on the instance, then on its type (a type element is its own type).
+        /// Instance and Type in the scope choose where to look (neither: both); BuiltIn and Shared
+        /// choose which kinds count (neither: every kind).
         /// </summary>
         public static bool TryGetParameter(this Element element, string name, out Parameter parameter, ParameterScope scope = ParameterScope.All)
         {
@@ -58,11 +58,12 @@ namespace alleBex
                 return false;
             }
             bool anyWhere = (scope & WhereScopes) == 0;
-            if (anyWhere || (scope & ParameterScope.Instance) != 0)
+            bool isType = element is ElementType;
+            if (anyWhere || (scope & ParameterScope.Instance) != 0 || isType && (scope & ParameterScope.Type) != 0)
             {
                 parameter = element.GetParameters(name).FirstOrDefault(p => IsOfKind(p, scope));
             }
-            if (parameter == null && (anyWhere || (scope & ParameterScope.Type) != 0) && !(element is ElementType))
+            if (parameter == null && (anyWhere || (scope & ParameterScope.Type) != 0) && !isType)
             {
                 Element type = element.Document?.GetElement(element.GetTypeId());
                 parameter = type?.GetParameters(name).FirstOrDefault(p => IsOfKind(p, scope));
@@ -285,6 +286,22 @@ namespace alleBex
         public static string CompareSizeValue(double value, Document document, UnitTypeMap specification, bool forEditing) =>
             CompareSizeValue(value, document, specification.RevitUnit, forEditing);
 
+        /// <summary>
+        /// Reads text written in the document's units for this specification; text that does not
+        /// read gives 0.
+        /// </summary>
+        public static double ParseSizeValue(string text, Document document, ForgeTypeId specification)
+        {
+            UnitFormatUtils.TryParse(document.GetUnits(), specification, text, out double value);
+            return value;
+        }
+
+        public static double ParseSizeValue(string text, Document document, UnitTypeMap specification) => ParseSizeValue(text, document, specification.RevitUnit);
+
+        public static double ParseLength(string text, Document document, ForgeTypeId specification) => ParseSizeValue(text, document, specification);
+
+        public static double ParseLength(string text, Document document, UnitTypeMap specification) => ParseSizeValue(text, document, specification.RevitUnit);
+
         public static ItemGroup GetItemGroup(this Definition definition) => GetParameterGroup(definition);
 
         public static BuiltInParameter ToBuiltInParameter(int value) => (BuiltInParameter)value;
@@ -441,9 +458,13 @@ namespace alleBex
 
         public static BuiltInCategory GetBuiltInCategory(this Category category) => category != null ? (BuiltInCategory)category.Id.IntegerValue : BuiltInCategory.INVALID;
 
+        public static BuiltInCategory ToBuiltInCategory(this Category category) => GetBuiltInCategory(category);
+
         public static BuiltInCategory GetBuiltInCategory(this Element element) => GetBuiltInCategory(element?.Category);
 
         public static BuiltInCategory GetCategory(this Element element) => GetBuiltInCategory(element);
+
+        public static string GetCategoryName(this BuiltInCategory category) => LabelUtils.GetLabelFor(category);
 
         public static T FindElementByName<T>(this Document document, string name, Func<T, bool> predicate = null, bool ignoreCase = false) where T : Element =>
             new FilteredElementCollector(document).OfClass(typeof(T)).Cast<T>()

@@ -26,7 +26,7 @@ namespace alleBex
         /// <summary>
         /// The name of the member the selector reads.
         /// </summary>
-        internal static string GetPropertyName<T, TValue>(T item, Expression<Func<T, TValue>> selector) => GetMember(selector).Name;
+        internal static string GetPropertyName<T, TValue>(this T item, Expression<Func<T, TValue>> selector) => GetMember(selector).Name;
 
         /// <summary>
         /// The member's DisplayName, or its name when it has none.

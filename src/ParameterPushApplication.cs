@@ -89,7 +89,7 @@ namespace alleBex
             // The first stored entry whose provider value equals the runtime data's value counts
             // as the previous entry. Later duplicates are ignored.
             var previousData = SingletonHolder0784.Get(PushData).FirstOrDefault(item =>
-                StringEquality.Invoke(global::ParameterValueProvider.Get(item), global::ParameterValueProvider.Get(parameterPushRuntimeData)));
+                StringEquality.Invoke(ParameterValueProvider.Get(item), ParameterValueProvider.Get(parameterPushRuntimeData)));
 
             // The process state carries over from the previous entry. Without a match it falls
             // back to the StateCodes default.

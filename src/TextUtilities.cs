@@ -15,6 +15,10 @@ namespace alleBex
 
         internal static bool IsNullEmptyOrWhiteSpace(string text) => string.IsNullOrWhiteSpace(text);
 
+        internal static bool HasNoValue(this string text) => string.IsNullOrEmpty(text);
+
+        internal static bool EmptyAfterTrim(this string text) => string.IsNullOrWhiteSpace(text);
+
         internal static bool HasText(string text) => !string.IsNullOrWhiteSpace(text);
 
         internal static bool Check(string text) => !string.IsNullOrWhiteSpace(text);

@@ -98,6 +98,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         private LabelControl ExpansionOptionsNoteLabelControl;
         private CheckEdit IgnoreLinksCheckEdit;
         private GroupControl FilterOptionsGroupControl;
+        private DevExpress.Utils.ToolTipController DefaultToolTipController;
 
         private static SessionProperty<bool> HideUnselectedCategories { get; } = new SessionProperty<bool>("TrueHideUnselectedCategories", StateCodes.GetConstant(7276) != 0, StateCodes.GetConstant(7280) != 0, null, null);
 

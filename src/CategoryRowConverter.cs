@@ -1,0 +1,9 @@
+using DevExpress.XtraVerticalGrid.Rows;
+
+namespace alleBex
+{
+    internal static class CategoryRowConverter
+    {
+        internal static CategoryRow CastToCategoryRow(BaseRow row) => (CategoryRow)row;
+    }
+}

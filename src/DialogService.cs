@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using alleBex.Core.Revit.Framework;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class DialogService
+    {
+        internal static DialogResult ShowSettingsDialog<T>(Document document) where T : ConfigurationDataBase, new() => JsonDeserializer.ShowDialog<T>(document);
+    }
+}

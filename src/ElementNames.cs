@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElementNames
+    {
+        internal static string GetName(Element element) => element.Name;
+    }
+}
