@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Document = Autodesk.Revit.DB.Document;
+using View = Autodesk.Revit.DB.View;
 using RevitApplication = Autodesk.Revit.ApplicationServices.Application;
 
 
@@ -40,12 +41,12 @@ namespace alleBex
         public static AddInId RevitAddInId
         {
             get { return revitAddInId; }
-            private set { revitAddInId = value; }
+            internal set { revitAddInId = value; }
         }
         public static UIControlledApplication RevitUIControlledApplication
         {
             get { return revitUIControlledApplication; }
-            private set { revitUIControlledApplication = value; }
+            internal set { revitUIControlledApplication = value; }
         }
         public static RevitApplication RevitApplication
         {
@@ -55,7 +56,7 @@ namespace alleBex
         public static UIApplication RevitUIApplication
         {
             get { return revitUIApplication; }
-            private set { revitUIApplication = value; }
+            internal set { revitUIApplication = value; }
         }
         public static IWin32Window MainWindowHandle
         {
@@ -141,12 +142,12 @@ namespace alleBex
         public static string ExtensionVersion
         {
             get { return extensionVersion; }
-            private set { extensionVersion = value; }
+            internal set { extensionVersion = value; }
         }
         public static string ExtensionFile
         {
             get { return extensionFile; }
-            private set { extensionFile = value; }
+            internal set { extensionFile = value; }
         }
         public static string CurrentUserName
         {

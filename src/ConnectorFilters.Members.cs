@@ -470,6 +470,16 @@ namespace alleBex
             new FilteredElementCollector(document).OfClass(typeof(T)).Cast<T>()
                 .FirstOrDefault(e => string.Equals(e.Name, name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) && (predicate == null || predicate(e)));
 
+        public static string GetElementCategory(this Element element) => element?.Category?.Name;
+
+        public static CategoryType GetCategoryKind(this Element element) => element.Category?.CategoryType ?? CategoryType.Invalid;
+
+        /// <summary>
+        /// Each material's id by its name; where names repeat, the first material keeps the name.
+        /// </summary>
+        public static Dictionary<string, ElementId> GetMaterialIdsByName(this Document document) =>
+            new FilteredElementCollector(document).OfClass(typeof(Material)).GroupBy(e => e.Name).ToDictionary(g => g.Key, g => g.First().Id);
+
         public static string GetFamilyName(this Element element) => (element as FamilyInstance)?.Symbol.FamilyName ?? (element as ElementType)?.FamilyName;
 
         public static string GetTypeName(this Element element) => element is ElementType ? element.Name : element?.Document?.GetElement(element.GetTypeId())?.Name;
@@ -648,6 +658,46 @@ namespace alleBex
             first = ends.Length > 0 ? ends[0] : null;
             second = ends.Length > 1 ? ends[1] : null;
             return second != null;
+        }
+
+        /// <summary>
+        /// Each button of the configuration's services (only the service with this id, unless it is
+        /// 0) with its service id and group index.
+        /// </summary>
+        public static IEnumerable<(int, int, FabricationServiceButton)> GetButtonEntries(FabricationConfiguration configuration, int serviceId) =>
+            new FabricationButtonEnumerator(-2) { Configuration = configuration, Index = serviceId };
+
+        public static IEnumerable<(int, int, FabricationServiceButton)> GetServiceButtons(FabricationConfiguration configuration, int serviceId) =>
+            GetButtonEntries(configuration, serviceId);
+
+        private sealed partial class FabricationButtonEnumerator
+        {
+            private int state;
+            private (int, int, FabricationServiceButton) current;
+            private readonly int initialThreadId;
+            private FabricationConfiguration configuration;
+            public FabricationConfiguration Configuration;
+            private int mode;
+            public int Index;
+            private IEnumerator<FabricationService> serviceEnumerator;
+            private FabricationService currentService;
+            private int outerCount;
+            private int buttonIndex;
+            private int innerIndex;
+
+            public FabricationButtonEnumerator(int state)
+            {
+                this.state = state;
+                initialThreadId = Environment.CurrentManagedThreadId;
+            }
+
+            void IDisposable.Dispose()
+            {
+                if (state == -3 || state == 1)
+                {
+                    ReleaseEnumerator();
+                }
+            }
         }
 
         internal sealed partial class DelegateCache

@@ -93,10 +93,6 @@ namespace alleBex.Revit.Services
 {
 }
 
-namespace alleBex.RevitApplication
-{
-}
-
 namespace alleBex.Services.ErrorHandling
 {
 }

@@ -53,6 +53,8 @@ namespace alleBex
         public static IEnumerable<(TSource, TResult)> SelectManyPairs<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, IEnumerable<TResult>> selector) =>
             source.SelectMany(item => selector(item).Select(result => (item, result)));
 
+        public static IEnumerable<T> ec6da8eae51303f689534836aaf9e7b0ad0<T>(IEnumerable<T> source) => source;
+
         public static HashSet<T> ToHashSet<T>(IEnumerable<T> source) => new HashSet<T>(source);
 
         public static void ReplaceWith<T>(this ICollection<T> target, IEnumerable<T> items)

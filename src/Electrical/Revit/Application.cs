@@ -39,7 +39,7 @@ namespace alleBex.Electrical.Revit
         /// </summary>
         protected override string ProductName => RetryPolicy3.Invoke();
 
-        internal static GlobalUserSettingsData UserSettingsData { get; private set; }
+        internal static GlobalUserSettingsData UserSettingsData { get; set; }
 
         #endregion Properties
 

@@ -73,6 +73,9 @@ namespace Autodesk.Revit.DB
 		public string GetConditionName(int condition) => ConditionNames[condition];
 		public bool IsStraight { get; internal set; }
 		public bool IsAHanger { get; internal set; }
+		/// <summary>The part types the button's conditions make.</summary>
+		internal readonly List<ElementId> PartTypeIds = new List<ElementId>();
+		public bool ContainsFabricationPartType(FabricationPartType partType) => partType != null && PartTypeIds.Contains(partType.Id);
 		public bool IsValid() => true;
 	}
 
@@ -89,6 +92,7 @@ namespace Autodesk.Revit.DB
 		public int ServiceId { get; }
 		public string Name { get; }
 		public int PaletteCount => 1;
+		public int GroupCount => PaletteCount;
 		public int GetButtonCount(int palette) => Buttons.Count;
 		public FabricationServiceButton GetButton(int palette, int index) => Buttons[index];
 		public bool IsValid() => true;

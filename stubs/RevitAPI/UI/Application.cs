@@ -226,6 +226,11 @@ namespace Autodesk.Revit.UI
 		public UIApplication Application { get; }
 		public Selection.Selection Selection { get; }
 
+		/// <summary>The element types whose placement was asked for, in order; Revit starts each placement after the command ends.</summary>
+		internal readonly List<ElementType> PlacementRequests = new List<ElementType>();
+
+		public void PostRequestForElementTypePlacement(ElementType elementType) => PlacementRequests.Add(elementType);
+
 		public View ActiveView
 		{
 			get => Document.ActiveView;

@@ -9,7 +9,6 @@ using alleBex.Core.Library;
 using alleBex.Core.Revit.SelectionFilter;
 using alleBex.Core.Revit.Utilities.Filters;
 using alleBex.Core.Revit.Utilities.Utilities;
-using alleBex.RevitApplication;
 using ExportSourceFilter = alleBex.Core.Revit.Utilities.Utilities.ExportSourceFilter;
 
 namespace alleBex.Core.Revit.Utilities.Forms

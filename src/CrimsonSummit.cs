@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class CrimsonSummit
+    {
+        internal static void Invoke(string file) => ActiveDocumentContext.ExtensionFile = file;
+    }
+}

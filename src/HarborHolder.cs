@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class HarborHolder
+    {
+        internal static StorageSchema Get() => new StorageSchema();
+    }
+}

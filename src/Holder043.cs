@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+
+namespace alleBex
+{
+    internal static class Holder043
+    {
+        internal static void Call() => RuntimeHelpers.EnsureSufficientExecutionStack();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StartupToken
+    {
+        internal static object Invoke() => new object();
+    }
+}

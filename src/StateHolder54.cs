@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StateHolder54
+    {
+        internal static SleeveBuilder.DelegateCache Invoke() => new SleeveBuilder.DelegateCache();
+    }
+}
