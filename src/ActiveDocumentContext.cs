@@ -72,7 +72,7 @@ namespace alleBex
         public static EventHub DocumentManager
         {
             get { return documentManager; }
-            private set { documentManager = value; }
+            internal set { documentManager = value; }
         }
 
 
@@ -94,7 +94,7 @@ namespace alleBex
             }
 
             var documentWindowHandle = mainWindowHandles
-                .FirstOrDefault(candidateHandle => PathMarker2.Call(window, candidateHandle) > 0);
+                .FirstOrDefault(candidateHandle => WindowTitleLength.Call(window, candidateHandle) > 0);
 
             if (SingletonHolder0065.Invoke(documentWindowHandle, IntPtr.Zero))
             {
@@ -107,6 +107,8 @@ namespace alleBex
             => ActiveUIDocument is UIDocument uiDocument ? SelfHolder063.Invoke(uiDocument) : null;
         public static UIDocument ActiveUIDocument
             => StaticHolder061.Invoke() is UIApplication uiApp ? SelfHolder0123.Call(uiApp) : null;
+        public static Document Document => ActiveDocument;
+        public static Document Current => ActiveDocument;
         public static bool IsCurrentlyPerformingWorksharingSync
         {
             get { return isCurrentlyPerformingWorksharingSync; }
@@ -116,7 +118,7 @@ namespace alleBex
         public static string RevitVersion
         {
             get { return revitVersion; }
-            private set { revitVersion = value; }
+            internal set { revitVersion = value; }
         }
         public static string RevitVersionBuild
         {
@@ -157,10 +159,10 @@ namespace alleBex
         public static string UserConfigurationDataPath
         {
             get { return userConfigurationDataPath; }
-            private set { userConfigurationDataPath = value; }
+            internal set { userConfigurationDataPath = value; }
         }
         public static string ExtensionFolderPath => ExtensionFolderSource.Invoke(SharedHolder016.Invoke());
-        private static Dictionary<string, string> ExpansionPathMarkers => expansionPathMarkers;
+        internal static Dictionary<string, string> ExpansionPathMarkers => expansionPathMarkers;
         public static string ExpandPathMarkers(string path)
         {
             if (path == null) path = "";
@@ -197,7 +199,7 @@ namespace alleBex
                 });
             return path;
         }
-        private static bool IsInitialized
+        internal static bool IsInitialized
         {
             get { return isInitialized; }
             set { isInitialized = value; }
@@ -257,11 +259,11 @@ namespace alleBex
             });
             EventHub startedHub = SingletonHolder0014.Invoke();
             FamilyRecord[] startedKinds = FamilyRecordArrayFactory.NewFamilyRecordArray(1);
-            startedKinds[0] = FamilyRecord.WorksharingStarted;
+            startedKinds[0] = FamilyRecord.SynchronizingWithCentral;
             startedHub.ForKinds(startedKinds).Subscribe(args => InstanceHolderFour.Invoke(true));
             EventHub endedHub = SingletonHolder0014.Invoke();
             FamilyRecord[] endedKinds = FamilyRecordArrayFactory.NewFamilyRecordArray(1);
-            endedKinds[0] = FamilyRecord.WorksharingEnded;
+            endedKinds[0] = FamilyRecord.SynchronizedWithCentral;
             IDisposable endedSubscription =
                 endedHub.ForKinds(endedKinds)
                     .Subscribe(args => InstanceHolderFour.Invoke(false));

@@ -1,8 +1,7 @@
 namespace alleBex
 {
-    // The first commit hides this value; it is not recovered: every key yields its type's default.
     internal static class CacheWarmer2
     {
-        internal static string Invoke() => "";
+        internal static string Invoke() => ActiveDocumentContext.UserConfigurationDataPath;
     }
 }

@@ -6,7 +6,7 @@ namespace alleBex
   internal class ShortNullableConverter
   {
     internal static short? ToNullableShort(
-      ValueHolder2 value)
+      Newtonsoft.Json.Linq.JToken value)
     {
       return (short?) value;
     }

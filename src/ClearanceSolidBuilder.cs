@@ -11,13 +11,13 @@ namespace alleBex
     {
         private readonly Element[] elements;
 
-        private readonly ElementClearance clearance;
+        private readonly ClearanceSettings clearance;
 
         private readonly ClearanceSegment[] segments;
 
         private Element[] Elements => elements;
 
-        private ElementClearance Clearance => clearance;
+        private ClearanceSettings Clearance => clearance;
 
         private ClearanceSegment[] Segments => segments;
 
@@ -52,7 +52,7 @@ namespace alleBex
         internal abstract class ClearanceSegment
         {
             internal abstract (Solid, SegmentKind)[] GetSolids(
-              ElementClearance clearance,
+              ClearanceSettings clearance,
               ref Plane plane);
 
             internal abstract XYZ StartPoint();
@@ -122,7 +122,7 @@ namespace alleBex
             /// outgoing plane is the end plane of the first strip that got that far.
             /// </summary>
             internal override (Solid, SegmentKind)[] GetSolids(
-              ElementClearance clearance,
+              ClearanceSettings clearance,
               ref Plane plane)
             {
                 RunSegmentState state = new RunSegmentState();
@@ -250,7 +250,7 @@ namespace alleBex
 
                 public RunSegment Owner;
 
-                public ElementClearance Clearance2;
+                public ClearanceSettings Clearance2;
 
                 public Plane LastPlane;
 
@@ -577,7 +577,7 @@ namespace alleBex
             /// reducing fitting tapers.
             /// </summary>
             internal override (Solid, SegmentKind)[] GetSolids(
-              ElementClearance clearance,
+              ClearanceSettings clearance,
               ref Plane plane)
             {
                 FittingState state = default;
@@ -750,7 +750,7 @@ namespace alleBex
 
                 public Plane OtherEndPlane;
 
-                public ElementClearance Clearance3;
+                public ClearanceSettings Clearance3;
             }
 
             private struct TaggedSolidState
@@ -830,6 +830,42 @@ namespace alleBex
             }
 
             Solid IEnumerator<Solid>.Current => current;
+
+            private bool started;
+
+            /// <summary>
+            /// Asks each segment in turn for its solids, handing it the plane the previous segment
+            /// ended on; the first segment starts on the plane across its own start point.
+            /// </summary>
+            bool IEnumerator.MoveNext()
+            {
+                if (!started)
+                {
+                    started = true;
+                    segments = Owner.Segments;
+                    segmentIndex = 0;
+                    if (segments != null && segments.Length > 0)
+                    {
+                        XYZ start = segments[0].StartPoint();
+                        plane = Plane.CreateByNormalAndOrigin((segments[0].EndPoint() - start).Normalize(), start);
+                    }
+                }
+
+                while (taggedSolids == null || solidIndex >= taggedSolids.Length)
+                {
+                    if (segments == null || segmentIndex >= segments.Length)
+                    {
+                        current = null;
+                        return false;
+                    }
+
+                    taggedSolids = segments[segmentIndex++].GetSolids(Owner.Clearance, ref plane);
+                    solidIndex = 0;
+                }
+
+                current = taggedSolids[solidIndex++].Item1;
+                return true;
+            }
 
             /// <summary>
             /// Enumeration cannot restart. Call GetSolids again for a new pass.

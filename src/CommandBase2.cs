@@ -79,6 +79,18 @@ namespace alleBex
 
         public virtual string CommandTitle => Title;
 
+        public virtual string WindowTitle => Title;
+
+        public virtual string TitleAssembly => Title;
+
+        public virtual string Name => Title;
+
+        public virtual string ViewName => Title;
+
+        public virtual string PromptMessage => Title;
+
+        public virtual string Value => Title;
+
         public virtual string LongName => Title;
 
         public virtual string Description => LongDescription;

@@ -264,7 +264,7 @@ namespace alleBex
             /// The one instance whose methods the cached delegates are bound to. It is created
             /// once, when the type is first used.
             /// </summary>
-            public static readonly DelegateCache Instance = ReadOnlyStub.Create();
+            public static readonly DelegateCache Instance = new DelegateCache();
 
             internal ElementCategoryFilter CreateCategoryFilter(BuiltInCategory category)
             {

@@ -88,7 +88,7 @@ namespace alleBex
 
 			internal bool IsSolidFillPattern(FillPatternElement fillPattern)
 			{
-				return (int)VisitTag.Invoke(Marker5.Invoke(fillPattern)) == StateCodes.GetInt32(137660);
+				return (int)FillPatternTargetOf.Invoke(FillPatternOf.Invoke(fillPattern)) == StateCodes.GetInt32(137660);
 			}
 
 			internal string GetFillPatternName(FillPatternElement fillPattern)
@@ -296,7 +296,7 @@ namespace alleBex
 
 			internal int GetFabricationServiceId(FabricationService service)
 			{
-				return ReadOnlyProbe.Invoke(service);
+				return FabricationServiceIdOf.Invoke(service);
 			}
 
 			internal string GetFabricationServiceName(FabricationService service)

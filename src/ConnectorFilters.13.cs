@@ -49,7 +49,7 @@ namespace alleBex
             internal bool IsWithinTolerance(ConduitSize conduitSize)
             {
                 return StringEquality.Call(
-                    CompareSizeValue(ScoreFallback.Invoke(conduitSize), Document, DefaultTolerance.Call(), StateCodes.GetInt(137912) != 0),
+                    CompareSizeValue(ConduitNominalDiameter.Invoke(conduitSize), Document, DefaultTolerance.Call(), StateCodes.GetInt(137912) != 0),
                     CompareSizeValue(Tolerance, Document, DefaultTolerance.Call(), StateCodes.GetInt(137916) != 0));
             }
         }
@@ -246,7 +246,7 @@ namespace alleBex
 
             internal bool HasMatchingValue(int condition)
             {
-                return TextUtilities.AreEqual(UnitScore.Invoke(Button, condition), Parent.Value);
+                return TextUtilities.AreEqual(ButtonConditionName.Invoke(Button, condition), Parent.Value);
             }
 
             internal (FabricationServiceButton, int) PairWithCondition(int condition)

@@ -193,7 +193,7 @@ namespace alleBex
                 {
                     value = "";
                 }
-                StringBuilder result = InstanceHolderB2.Invoke(builder, key, value);
+                StringBuilder result = PairAppender.Invoke(builder, key, value);
             }
         }
 

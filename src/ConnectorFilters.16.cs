@@ -306,7 +306,7 @@ namespace alleBex
                             {
                                 state = -1;
                                 ConnectorPredicate predicate = new ConnectorPredicate();
-                                if (element == null || !ConnectorFilters.TryGetEndConnectors(element, out predicate.First, out predicate.Second, view ?? ActiveDocumentContext.ec15528a64aff4dcaf6cd0597dd92593fc0))
+                                if (element == null || !ConnectorFilters.TryGetEndConnectors(element, out predicate.First, out predicate.Second, view ?? ActiveDocumentContext.ActiveView))
                                 {
                                     finished = true;
                                     return false;

@@ -70,6 +70,17 @@ namespace alleBex
             /// Applies stored placement to the form. The originals are read first because they are
             /// needed as the fallback below.
             /// </summary>
+            internal void RestoreSplitContainers()
+            {
+                foreach (DevExpress.XtraEditors.SplitContainerControl splitter in global::System.Linq.Enumerable.OfType<DevExpress.XtraEditors.SplitContainerControl>((global::System.Collections.IEnumerable)ControlExtensions.GetChildControls(this.Form, StateCodes.GetConstant(118388) != 0)))
+                {
+                    alleBex.Core.Revit.Framework.SplitContainerControlData data = global::System.Linq.Enumerable.FirstOrDefault(this.ConfigData.SplitContainers, stored => stored.Name == splitter.Name);
+                    if (data != null)
+                    {
+                        splitter.SplitterPosition = data.SplitterPosition;
+                    }
+                }
+            }
             internal void RestoreFormPlacement()
             {
                 global::System.Drawing.Size originalSize = SingletonHolder0184.Invoke(this.Form);

@@ -266,7 +266,7 @@ namespace alleBex
 
             internal void OnMessageShowing(object sender, DevExpress.XtraEditors.XtraMessageShowingArgs e)
             {
-                ControlBindings.ApplyMessageFormStyle((DevExpress.XtraEditors.XtraForm)MessageFormAccessor.GetForm(e), ImageStream, Caption, StateCodes.GetValue(118508) != 0);
+                ControlBindings.ShowForm((DevExpress.XtraEditors.XtraForm)MessageFormAccessor.GetForm(e), ImageStream, Caption, StateCodes.GetValue(118508) != 0);
             }
 
             internal bool HasMatchingValue(System.Collections.Generic.KeyValuePair<TKey, string> pair)

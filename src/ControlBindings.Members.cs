@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 namespace alleBex
 {
@@ -13,6 +14,12 @@ namespace alleBex
             public static Action<CheckEdit> OtherCheckBoxAction;
             public static Func<CheckEdit, bool> CheckBoxPredicate;
             public static Func<Control, bool> EditorControlFilter;
+            public static Func<EditorButton, bool> EditorButtonFilter;
+
+            /// <summary>
+            /// The editor's ellipsis button, the one that opens its dialog.
+            /// </summary>
+            internal bool IsTargetButton(EditorButton button) => button.Kind == ButtonPredefines.Ellipsis;
 
             /// <summary>
             /// Unchecks a check box of the group other than the one just checked.

@@ -5,7 +5,7 @@ namespace alleBex
   internal class DoubleConverter
   {
     internal static double ToDouble(
-      ValueHolder2 value)
+      Newtonsoft.Json.Linq.JToken value)
     {
       return (double) value;
     }
@@ -13,7 +13,7 @@ namespace alleBex
   internal class UShortConverter
   {
     internal static ushort ToUShort(
-      ValueHolder2 value)
+      Newtonsoft.Json.Linq.JToken value)
     {
       return (ushort) value;
     }

@@ -6,7 +6,7 @@ namespace alleBex
   internal sealed class DateTimeOffsetReader
   {
     internal static DateTimeOffset? GetDateTimeOffset(
-      ValueHolder2 value)
+      Newtonsoft.Json.Linq.JToken value)
     {
       return (DateTimeOffset?) value;
     }

@@ -13,7 +13,6 @@ using alleBex.Core.Revit.Electrical;
 using alleBex.Core.Revit.ElectricalCircuit;
 using alleBex.Core.Revit.External;
 using alleBex.Core.Revit.Services;
-using alleBex.Core.Revit.Services.Creator;
 using alleBex.Core.Revit.Settings;
 using alleBex.Core.Settings;
 using alleBex.Forms;

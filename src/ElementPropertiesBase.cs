@@ -65,7 +65,7 @@ namespace alleBex
 			}
 		}
 
-		private double TimeLimit
+		internal double TimeLimit
 		{
 			get
 			{
@@ -79,7 +79,7 @@ namespace alleBex
 
 		protected internal VGridControl PropertiesGridControl { get; set; }
 
-		protected LabelControl SelectionLabelControl { get; set; }
+		protected internal LabelControl SelectionLabelControl { get; set; }
 
 		protected internal PanelControl ExecutionLimitationsReachedPanelControl { get; set; }
 
@@ -87,7 +87,7 @@ namespace alleBex
 
 		protected internal SimpleButton ExecuteWithoutLimitationSimpleButton { get; set; }
 
-		private static bool IgnoreLimitations
+		internal static bool IgnoreLimitations
 		{
 			get
 			{
@@ -120,7 +120,7 @@ namespace alleBex
 			InstanceHolder0211.Invoke(this, Estuary3.Invoke());
 			Tag16.Call(TranslationCatalog.Invoke(this), "");
 			Tag16.Call(ButtonGetter.Invoke(this), TemplateRenderer.Invoke());
-			Tag16.Call(InstanceHolder0806.Invoke(this), Holder0332.Invoke(Holder0214.Invoke(), new DialogCommand().Value));
+			Tag16.Call(InstanceHolder0806.Invoke(this), Holder0332.Invoke(Holder0214.Invoke(), InstanceHolder562.Invoke().Value));
 			CheckedSetter.Call(ConstantHolder121.Invoke(this), StateCodes.GetConstant(24124) != 0);
 			ColorPalette4.Call(ConstantHolder872.Invoke(this), StateCodes.GetConstant(24128) != 0);
 			StaticHolder1153.Call(SingletonHolder1238.Call(ConstantHolder872.Invoke(this)), StateCodes.GetConstant(24132));
@@ -268,7 +268,7 @@ namespace alleBex
 			return StateCodes.GetConstant(24184) != 0;
 		}
 
-		private static Dictionary<string, bool> SectionExpansionSettings => sectionExpansionSettings;
+		internal static Dictionary<string, bool> SectionExpansionSettings => sectionExpansionSettings;
 
 		private string GetSectionKey(CategoryRow categoryRow)
 		{

@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using alleBex.Properties;
 
 namespace alleBex
 {

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using alleBex.Properties;
 
 namespace alleBex
 {

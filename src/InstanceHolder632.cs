@@ -6,5 +6,6 @@ namespace alleBex
     internal static class InstanceHolder632
     {
         internal static FabricationPartType GetPartType(FabricationPart part) => part.PartType;
+        internal static PartType GetPartType(Autodesk.Revit.DB.Mechanical.MechanicalFitting fitting) => fitting.PartType;
     }
 }

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder864
     {
-        internal static Point Call(ref Point point) => point;
+        internal static int Call(ref Point point) => point.Y;
     }
 }

@@ -439,7 +439,7 @@ namespace alleBex
 
             internal readonly double boundingBoxVolume;
 
-            private readonly double lengthTolerance;
+            internal readonly double lengthTolerance;
 
             private string inceptionId;
 

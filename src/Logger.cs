@@ -162,6 +162,14 @@ namespace alleBex
             WriteEntry(logLevel: LogLevel.Fatal, fmtMessage: fmtMessage);
         }
 
+        public void Trace(string fmtMessage) => LogDebug(fmtMessage);
+
+        public void Debug(string fmtMessage) => LogDebug(fmtMessage);
+
+        public void Info(string fmtMessage) => LogInfo(fmtMessage);
+
+        public void Error(Exception ex) => LogError(ex);
+
         /// <summary>
         /// Cast to int as flag keys, Debug 0 through Fatal 4.
         /// </summary>

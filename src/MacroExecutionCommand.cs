@@ -41,11 +41,11 @@ namespace alleBex
 
         private static IEnumerable<MacroModule> GetMacroModules(ParameterSyncDataRule.MacroSources macroSource, Document doc)
         {
-            // Global sources map to application-level macros; every other source maps to
+            // Application sources map to application-level macros; every other source maps to
             // document-level macros.
-            MacroLevel desiredLevel = macroSource == ParameterSyncDataRule.MacroSources.Global ? MacroLevel.Application : MacroLevel.Document;
+            MacroLevel desiredLevel = macroSource == ParameterSyncDataRule.MacroSources.Application ? MacroLevel.Application : MacroLevel.Document;
 
-            IEnumerable<MacroModule> macroModules = macroSource == ParameterSyncDataRule.MacroSources.Global ? MacroManager.GetMacroManager(doc.Application) : MacroManager.GetMacroManager(doc);
+            IEnumerable<MacroModule> macroModules = macroSource == ParameterSyncDataRule.MacroSources.Application ? MacroManager.GetMacroManager(doc.Application) : MacroManager.GetMacroManager(doc);
             // The managers are filtered again by level so that only modules of the requested level
             // are returned. The query is lazy and runs again on each enumeration.
             return macroModules.Where(module => module.GetMacroLevel() == desiredLevel);
@@ -60,6 +60,16 @@ namespace alleBex
             // gives "Tools.Run". They are sorted with the default string comparer. A module
             // without macros adds nothing.
             return macroInfos.OrderBy(x => x);
+        }
+
+        /// <summary>
+        /// Finds the macro by its "Module.Macro" name among the source's modules, or null.
+        /// </summary>
+        internal static Macro FindMacro(ParameterSyncDataRule.MacroSources macroSource, Document doc, string macroName)
+        {
+            return GetMacroModules(macroSource, doc)
+                .SelectMany(module => module.Where(m => module.Name + "." + m.Name == macroName))
+                .FirstOrDefault();
         }
     }
 }

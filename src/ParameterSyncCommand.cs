@@ -7,7 +7,6 @@ using Autodesk.Revit.DB;
 using alleBex.Core.Revit.CommandAvailability;
 using alleBex.Core.Revit.ParameterSync;
 using alleBex.Core.Revit.ParameterSync.Forms;
-using alleBex.Properties;
 
 namespace alleBex
 {

@@ -140,14 +140,14 @@ namespace alleBex
             {
                 HashSet<Guid> worksetGuids = WorksetManagerCommand.GetWorksets(document).Select(workset => workset.UniqueId).ToHashSet();
                 // Workset rules are only included for workshared documents. A rule whose target is
-                // not one of this document's worksets has its TargetValue replaced with an empty
-                // GUID, and that change is made on the rule object itself. TargetValue must parse
+                // not one of this document's worksets has its DestinationParameter replaced with an empty
+                // GUID, and that change is made on the rule object itself. DestinationParameter must parse
                 // as a GUID or the Guid constructor throws.
                 parameterSyncDataRules = parameterSyncDataRules.Concat(JsonDeserializer.FromDocument<WorksetManagerData>(document).Rules.Where(matchesEnabledState).Do(rule =>
                 {
-                    if (!worksetGuids.Contains(new Guid(rule.TargetValue)))
+                    if (!worksetGuids.Contains(new Guid(rule.DestinationParameter)))
                     {
-                        rule.TargetValue = Guid.Empty.ToString();
+                        rule.DestinationParameter = Guid.Empty.ToString();
                     }
                 }));
             }
@@ -236,10 +236,10 @@ namespace alleBex
                             // next element tries again.
                             if (!MacroLookup.ContainsKey(parameterSyncDataRule.Name))
                             {
-                                Macro macro = MacroExecutionCommand.FindMacro(parameterSyncDataRule.MacroModuleName, element.Document, parameterSyncDataRule.TargetValue);
+                                Macro macro = MacroExecutionCommand.FindMacro(parameterSyncDataRule.MacroSource, element.Document, parameterSyncDataRule.DestinationParameter);
                                 if (macro == null)
                                 {
-                                    throw new Exception(string.Format(Messages.MacroNotFound, parameterSyncDataRule.TargetValue));
+                                    throw new Exception(string.Format(Messages.MacroNotFound, parameterSyncDataRule.DestinationParameter));
                                 }
                                 MacroLookup.Add(parameterSyncDataRule.Name, (macro, new HashSet<ElementId>(), new HashSet<ElementId>()));
                             }
@@ -265,7 +265,7 @@ namespace alleBex
                                 throw new Exception(Messages.WorksharingRequired);
                             }
 
-                            Workset workset = document.GetWorksetTable()?.GetWorkset(new Guid(parameterSyncDataRule.TargetValue)) ?? throw new Exception(Messages.WorksetNotFound);
+                            Workset workset = document.GetWorksetTable()?.GetWorkset(new Guid(parameterSyncDataRule.DestinationParameter)) ?? throw new Exception(Messages.WorksetNotFound);
                             // The workset is assigned through the element's workset parameter,
                             // using the workset's integer id.
                             element.get_Parameter(BuiltInParameter.ELEM_PARTITION_PARAM).Set(workset.Id.IntegerValue);
@@ -277,36 +277,36 @@ namespace alleBex
                             IEnumerable<Element> elements = new[] { element };
                             // The views come from the rule's view filter. When a view is passed
                             // in, only that view is kept.
-                            View[] views = ConnectorFilters.ToElements(parameterSyncDataRule.ViewFilter.Evaluate(document, false, null, false, null, null))
+                            View[] views = ConnectorFilters.ToElements(parameterSyncDataRule.ViewSelectionFilter.Evaluate(document, false, null, false, null, null), document)
                                 .Cast<View>()
                                 .Where(v => view == null || v.Id == view.Id)
                                 .ToArray();
                             // Clearing overrides takes precedence, and no colours or patterns are
                             // applied.
-                            if (parameterSyncDataRule.ColorizerClearOverrides)
+                            if (parameterSyncDataRule.ClearColorizerRule)
                             {
                                 views.ForEach(v => ConnectorFilters.ResetGraphicOverrides(v, elements, null, false, false));
                                 break;
                             }
 
                             // An unknown or empty pattern name gives InvalidElementId.
-                            ElementId foregroundPatternId = ConnectorFilters.FindElementByName<FillPatternElement>(document, parameterSyncDataRule.ColorizerForegroundPattern, null, false)?.Id ?? ElementId.InvalidElementId;
-                            ElementId backgroundPatternId = ConnectorFilters.FindElementByName<FillPatternElement>(document, parameterSyncDataRule.ColorizerBackgroundPattern, null, false)?.Id ?? ElementId.InvalidElementId;
+                            ElementId foregroundPatternId = ConnectorFilters.FindElementByName<FillPatternElement>(document, parameterSyncDataRule.ForegroundPatternName, null, false)?.Id ?? ElementId.InvalidElementId;
+                            ElementId backgroundPatternId = ConnectorFilters.FindElementByName<FillPatternElement>(document, parameterSyncDataRule.BackgroundPatternName, null, false)?.Id ?? ElementId.InvalidElementId;
                             OverrideGraphicSettings overrideGraphicSettings = new OverrideGraphicSettings();
-                            overrideGraphicSettings.SetProjectionLineColor(ConnectorFilters.ToColor(parameterSyncDataRule.ColorizerForegroundPatternColor));
-                            overrideGraphicSettings.SetCutLineColor(ConnectorFilters.ToColor(parameterSyncDataRule.ColorizerForegroundPatternColor));
+                            overrideGraphicSettings.SetProjectionLineColor(ConnectorFilters.ToColor(parameterSyncDataRule.ForegroundColor));
+                            overrideGraphicSettings.SetCutLineColor(ConnectorFilters.ToColor(parameterSyncDataRule.ForegroundColor));
                             // Line colours are always set. Surface and cut patterns, including the
                             // background ones, are set only when a foreground pattern name is
                             // given.
-                            if (parameterSyncDataRule.ColorizerForegroundPattern != string.Empty)
+                            if (parameterSyncDataRule.ForegroundPatternName != string.Empty)
                             {
-                                overrideGraphicSettings.SetSurfaceForegroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.ColorizerForegroundPatternColor));
+                                overrideGraphicSettings.SetSurfaceForegroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.ForegroundColor));
                                 overrideGraphicSettings.SetSurfaceForegroundPatternId(foregroundPatternId);
-                                overrideGraphicSettings.SetCutForegroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.ColorizerForegroundPatternColor));
+                                overrideGraphicSettings.SetCutForegroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.ForegroundColor));
                                 overrideGraphicSettings.SetCutForegroundPatternId(foregroundPatternId);
-                                overrideGraphicSettings.SetSurfaceBackgroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.ColorizerBackgroundPatternColor));
+                                overrideGraphicSettings.SetSurfaceBackgroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.BackgroundColor));
                                 overrideGraphicSettings.SetSurfaceBackgroundPatternId(backgroundPatternId);
-                                overrideGraphicSettings.SetCutBackgroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.ColorizerBackgroundPatternColor));
+                                overrideGraphicSettings.SetCutBackgroundPatternColor(ConnectorFilters.ToColor(parameterSyncDataRule.BackgroundColor));
                                 overrideGraphicSettings.SetCutBackgroundPatternId(backgroundPatternId);
                             }
 
@@ -316,12 +316,12 @@ namespace alleBex
 
                         case ParameterSyncDataRule.RuleTypes.ParameterSync:
                         {
-                            if (!ConnectorFilters.TryGetParameter(element, parameterSyncDataRule.ParameterSyncName, out Parameter parameter, ParameterScope.All))
+                            if (!ConnectorFilters.TryGetParameter(element, parameterSyncDataRule.DestinationParameter, out Parameter parameter, ParameterScope.All))
                             {
-                                throw new Exception(string.Format(Messages.ParameterNotFound, parameterSyncDataRule.ParameterSyncName));
+                                throw new Exception(string.Format(Messages.ParameterNotFound, parameterSyncDataRule.DestinationParameter));
                             }
 
-                            object value = ColumnPresenter.GetValue(parameterSyncDataRule, element, parameter.StorageType, out bool isError, parameterSyncDataRule.IsFormula, parameterSyncDataRule.ParameterSyncInputValue, null, false);
+                            object value = ColumnPresenter.GetValue(parameterSyncDataRule, element, parameter.StorageType, out bool isError, parameterSyncDataRule.IsFormula, parameterSyncDataRule.SourceParameterTemplate, null, false);
                             // A value error is only logged and the rule is skipped; it is not
                             // recorded as a failure.
                             if (isError)

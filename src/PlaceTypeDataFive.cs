@@ -39,10 +39,10 @@ namespace alleBex
         }
 
         internal override BuiltInCategory[] Categories => categories;
-        internal override string TypeName => SpellChecker3.GetName();
+        internal override string TypeLabel => SpellChecker3.GetName();
         internal override List<GridColumn> ColumnsToUseValueStringOn => valueStringColumns;
 
-        internal override SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration)
+        internal override SystemTypeDataEntry[] GetTypeEntries(SystemTypeConfiguration configuration)
         {
             // The configuration is passed through unchanged, so every row comes from EntryHolder.
             return EntryHolder.CreateEntries(configuration);

@@ -40,14 +40,14 @@ namespace alleBex
         }
 
         internal override BuiltInCategory[] Categories => categories;
-        internal override string TypeName => StaticHolder0346.GetName();
+        internal override string TypeLabel => StaticHolder0346.GetName();
         /// <summary>
         /// Starts empty and is never filled here. The property shares this one list with every
         /// caller.
         /// </summary>
         internal override List<GridColumn> ColumnsToUseValueStringOn => valueStringColumns;
 
-        internal override SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration)
+        internal override SystemTypeDataEntry[] GetTypeEntries(SystemTypeConfiguration configuration)
         {
             return SingletonHolder0692.CreateEntries(configuration);
         }

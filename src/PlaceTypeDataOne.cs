@@ -44,13 +44,13 @@ namespace alleBex
         }
 
         internal override BuiltInCategory[] Categories => categories;
-        internal override string TypeName => TypeConverterSlot.GetName();
+        internal override string TypeLabel => TypeConverterSlot.GetName();
         /// <summary>
         /// Starts empty. Callers get this same list, so columns they add stay with this instance.
         /// </summary>
         internal override List<GridColumn> ColumnsToUseValueStringOn => valueStringColumns;
 
-        internal override SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration)
+        internal override SystemTypeDataEntry[] GetTypeEntries(SystemTypeConfiguration configuration)
         {
             return InstanceHolder272.CreateEntries(configuration);
         }

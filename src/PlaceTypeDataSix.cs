@@ -40,10 +40,10 @@ namespace alleBex
         }
 
         internal override BuiltInCategory[] Categories => categories;
-        internal override string TypeName => Amber2.GetName();
+        internal override string TypeLabel => Amber2.GetName();
         internal override List<GridColumn> ColumnsToUseValueStringOn => valueStringColumns;
 
-        internal override SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration)
+        internal override SystemTypeDataEntry[] GetTypeEntries(SystemTypeConfiguration configuration)
         {
             return SingletonHolder0757.CreateEntries(configuration);
         }

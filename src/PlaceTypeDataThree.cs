@@ -40,10 +40,10 @@ namespace alleBex
         /// <summary>
         /// GetName is called on every read, so this class does not cache the name.
         /// </summary>
-        internal override string TypeName => SingletonHolder0206.GetName();
+        internal override string TypeLabel => SingletonHolder0206.GetName();
         internal override List<GridColumn> ColumnsToUseValueStringOn => valueStringColumns;
 
-        internal override SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration)
+        internal override SystemTypeDataEntry[] GetTypeEntries(SystemTypeConfiguration configuration)
         {
             // Rows come entirely from the holder. This class neither filters nor adds entries.
             return InstanceHolder413.CreateEntries(configuration);

@@ -46,10 +46,10 @@ namespace alleBex
         /// categories this setup reports.
         /// </summary>
         internal override BuiltInCategory[] Categories => categories;
-        internal override string TypeName => TypeNameSource.GetName();
+        internal override string TypeLabel => TypeNameSource.GetName();
         internal override List<GridColumn> ColumnsToUseValueStringOn => valueStringColumns;
 
-        internal override SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration)
+        internal override SystemTypeDataEntry[] GetTypeEntries(SystemTypeConfiguration configuration)
         {
             return SelfHolder051.CreateEntries(configuration);
         }

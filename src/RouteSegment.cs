@@ -56,7 +56,7 @@ namespace alleBex
             }
         }
 
-        private XYZ StartOutDirection
+        internal XYZ StartOutDirection
         {
             get
             {
@@ -64,7 +64,7 @@ namespace alleBex
             }
         }
 
-        private XYZ StartPoint
+        internal XYZ StartPoint
         {
             get
             {

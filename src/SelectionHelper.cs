@@ -56,6 +56,59 @@ namespace alleBex
             return elements;
         }
 
+        /// <summary>
+        /// Picks one element, or several, that pass the filter. With useCurrentSelection the
+        /// selected elements that pass the filter are taken without a pick when there are any.
+        /// A cancelled pick answers false with no elements when catchCancellation is set.
+        /// </summary>
+        public static bool TryPickElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation)
+        {
+            Document document = uidoc.Document;
+            if (useCurrentSelection)
+            {
+                Element[] selected = FilterElements(filter, uidoc.Selection.GetElementIds(), document).ToArray();
+                if (selected.Any())
+                {
+                    elements = selected;
+                    return true;
+                }
+            }
+            try
+            {
+                IList<Reference> references = multiple
+                    ? (preSelection == null ? uidoc.Selection.PickObjects(ObjectType.Element, filter, prompt) : uidoc.Selection.PickObjects(ObjectType.Element, filter, prompt, preSelection))
+                    : new[] { uidoc.Selection.PickObject(ObjectType.Element, filter, prompt) };
+                elements = references.Select(reference => document.GetElement(reference)).ToArray();
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException) when (catchCancellation)
+            {
+                elements = Enumerable.Empty<Element>();
+                return false;
+            }
+            return elements.Any();
+        }
+
+        public static bool PickElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
+        public static bool Pick(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
+        public static bool TryPick(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
+        public static bool TryPickObjects(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
+        public static bool TrySelect(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
+        public static bool TrySelectElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
+        public static bool TryToSelectElementWithinAllebexConnectorElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
 
         /// <summary>
         /// This has no initializer, so it is null until something assigns it.

@@ -1,7 +1,6 @@
 using Autodesk.Revit.DB;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using alleBex.Properties;
 
 namespace alleBex
 {

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SelfHolder0572
     {
-        internal static int Invoke(ref TimeSpan timeout) => (int)timeout.TotalMilliseconds;
+        internal static int Invoke(ref TimeSpan timeout) => (int)timeout.TotalSeconds;
     }
 }

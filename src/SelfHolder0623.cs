@@ -6,5 +6,6 @@ namespace alleBex
     {
         internal static void Invoke(BaseEdit edit, object value) => edit.EditValue = value;
         internal static void Call(BaseEdit edit, object value) => edit.EditValue = value;
+        internal static void SetEditValue(BaseEdit edit, object value) => edit.EditValue = value;
     }
 }

@@ -369,6 +369,22 @@ namespace alleBex
 				{
 				}
 
+				/// <summary>
+				/// Each enumeration gets its own enumerator in the start state (0), so two
+				/// enumerations never share position.
+				/// </summary>
+				[global::System.Diagnostics.DebuggerHidden]
+				System.Collections.Generic.IEnumerator<T> System.Collections.Generic.IEnumerable<T>.GetEnumerator()
+				{
+					return new SequenceHelpers.DepthFirstExpander<T>.DepthFirstEnumerator(0) { Owner = this.Owner };
+				}
+
+				[global::System.Diagnostics.DebuggerHidden]
+				System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+				{
+					return ((System.Collections.Generic.IEnumerable<T>)this).GetEnumerator();
+				}
+
 				bool System.Collections.IEnumerator.MoveNext()
 				{
 					int currentState = this.state;

@@ -378,6 +378,30 @@ namespace alleBex
                 }
             }
 
+            [DebuggerHidden]
+            IEnumerator<T> IEnumerable<T>.GetEnumerator()
+            {
+                SequenceHelpers.FlattenIterator<T> enumerator;
+                if (this.state == -2 && this.initialThreadId == System.Threading.Thread.CurrentThread.ManagedThreadId)
+                {
+                    this.state = 0;
+                    enumerator = this;
+                }
+                else
+                {
+                    enumerator = new SequenceHelpers.FlattenIterator<T>(0);
+                }
+                enumerator.source = this.Source;
+                enumerator.count = this.Count;
+                return enumerator;
+            }
+
+            [DebuggerHidden]
+            IEnumerator IEnumerable.GetEnumerator()
+            {
+                return ((IEnumerable<T>)this).GetEnumerator();
+            }
+
             T IEnumerator<T>.Current
             {
                 [DebuggerHidden]

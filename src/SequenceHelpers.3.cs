@@ -7,6 +7,11 @@ namespace alleBex
     {
         private sealed partial class WindowQuery<TSource, TResult>
         {
+            public int windowSize;
+            public IEnumerable<TSource> source;
+            public Func<TSource, TSource, TResult> combiner;
+            public TSource defaultValue;
+
             /// <summary>
             /// Pairs each element with the element windowSize positions before it,
             /// or with the default value while fewer elements have been read.

@@ -7,6 +7,15 @@ namespace alleBex
   {
     private sealed partial class JoinIterator<TFirst, TSecond, TThird, TFourth, TFifth, TSixth, TSeventh, TResult>
     {
+      public IEnumerable<TFirst> first;
+      public IEnumerable<TSecond> second;
+      public IEnumerable<TThird> third;
+      public IEnumerable<TFourth> fourth;
+      public IEnumerable<TFifth> fifth;
+      public IEnumerable<TSixth> sixth;
+      public IEnumerable<TSeventh> seventh;
+      public System.Func<TFirst, TSecond, TThird, TFourth, TFifth, TSixth, TSeventh, TResult> resultSelector;
+
       internal IEnumerable<TResult> Iterate()
       {
         IEnumerable<TSecond> secondCache;

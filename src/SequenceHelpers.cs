@@ -95,7 +95,7 @@ namespace alleBex
 
         private static IEnumerable<TSource> DistinctImpl<TSource>(IEnumerable<TSource> source, Func<TSource, string> keySelector)
         {
-            return Apply(source, item => keySelector(item));
+            return DistinctBy(source, item => keySelector(item));
         }
 
 

@@ -4,7 +4,7 @@ namespace alleBex
   internal sealed class ValueSourceReader
   {
     internal static long GetValue(
-      ValueHolder2 value)
+      Newtonsoft.Json.Linq.JToken value)
     {
       return (long) value;
     }

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class ViewReader
     {
-        internal static int Invoke(View view) => view.Scale;
+        internal static XYZ Invoke(View view) => view.ViewDirection;
     }
 }

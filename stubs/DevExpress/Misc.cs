@@ -197,6 +197,15 @@ namespace DevExpress.XtraVerticalGrid
 
         public int RecordWidth { get; set; } = 100;
 
+        public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
+
+        public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
+
+        public DevExpress.XtraVerticalGrid.ViewInfo.BaseViewInfo ViewInfo => new DevExpress.XtraVerticalGrid.ViewInfo.BaseViewInfo(this);
+
+        /// <summary>The rows shown: each category and, when expanded, its child rows.</summary>
+        internal int VisibleRowCount => System.Linq.Enumerable.Sum(Rows, r => 1 + (r.Expanded ? r.ChildRows.Count : 0));
+
         public int RowHeaderWidth { get; set; } = 100;
 
         public void BeginInit() => SuspendLayout();
@@ -233,6 +242,54 @@ namespace DevExpress.XtraVerticalGrid
                 categoryRow.ChildRows.Add(row);
             }
         }
+    }
+}
+
+namespace DevExpress.XtraVerticalGrid
+{
+    public class VGridOptionsView
+    {
+        public int FixedLineWidth { get; set; } = 2;
+    }
+
+    public class VGridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraVerticalGrid.ViewInfo
+{
+    public class BaseViewInfo
+    {
+        internal BaseViewInfo(VGridControl grid)
+        {
+            ScrollInfo = new VGridScrollInfo(grid);
+        }
+
+        public VGridScrollInfo ScrollInfo { get; }
+    }
+
+    /// <summary>The grid's vertical scroll bar: shown when its rows are taller than the grid.</summary>
+    public class VGridScrollInfo
+    {
+        private readonly VGridControl grid;
+
+        internal VGridScrollInfo(VGridControl grid)
+        {
+            this.grid = grid;
+        }
+
+        public bool VScrollVisible => grid.VisibleRowCount * (grid.Font.Height + 4) > grid.ClientSize.Height;
+
+        public DevExpress.XtraEditors.ScrollBarBase VScroll => new DevExpress.XtraEditors.ScrollBarBase { Visible = VScrollVisible };
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public class ScrollBarBase : VScrollBar
+    {
     }
 }
 

@@ -10,6 +10,8 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public enum CheckStyles { Standard, Radio, UserDefined }
+
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear, Separator, DropDown }
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }

@@ -364,10 +364,13 @@ namespace DevExpress.XtraEditors.Repository
             set => view = value;
         }
 
-        public DevExpress.XtraGrid.Views.Base.ColumnView PopupView => View;
+        public DevExpress.XtraGrid.Views.Base.ColumnView PopupView
+        {
+            get => View;
+            set => View = (DevExpress.XtraGrid.Views.Grid.GridView)value;
+        }
     }
 
-    public enum CheckStyles { Standard, Radio, UserDefined }
 
     public class CheckBoxOptions
     {

@@ -127,7 +127,7 @@ namespace RevitHost
 				buttons += PrintPanel(panel);
 			}
 			foreach (var pane in uiApplication.DockablePanes)
-				Console.WriteLine($"Dockable pane \"{pane.Value.Title}\": {pane.Value.Provider?.GetType().FullName}");
+				Console.WriteLine($"Dockable pane \"{pane.Title}\": {pane.Provider?.GetType().FullName}");
 			Console.WriteLine($"{panels} panels, {buttons} command buttons");
 		}
 

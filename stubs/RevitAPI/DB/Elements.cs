@@ -197,6 +197,8 @@ namespace Autodesk.Revit.DB
 		public void Dispose() { }
 
 		/// <summary>Moves the element's location (and whatever is placed with it).</summary>
+		public bool IsHidden(View view) => view.HiddenElements.Contains(Id);
+
 		internal virtual void Translate(XYZ translation)
 		{
 			if (Location is LocationPoint point)
@@ -960,6 +962,22 @@ namespace Autodesk.Revit.DB
 		public double Width { get; internal set; }
 		public bool Flipped { get; internal set; }
 		public XYZ Orientation { get; internal set; } = XYZ.BasisY;
+	}
+
+	/// <summary>A set of documents.</summary>
+	public class DocumentSet : IEnumerable
+	{
+		private readonly List<Document> items = new List<Document>();
+
+		internal DocumentSet(IEnumerable<Document> documents)
+		{
+			items.AddRange(documents);
+		}
+
+		public int Size => items.Count;
+		public bool IsEmpty => items.Count == 0;
+		public bool Contains(Document document) => items.Contains(document);
+		public IEnumerator GetEnumerator() => items.GetEnumerator();
 	}
 
 	public class WallType : ElementType

@@ -26,6 +26,7 @@ namespace Autodesk.Revit.DB
 
 	public enum FabricationAncillaryType
 	{
+		SupportRod = 1
 	}
 
 	public enum FabricationAncillaryUsageType
@@ -73,6 +74,7 @@ namespace Autodesk.Revit.DB
 		public string GetConditionName(int condition) => ConditionNames[condition];
 		public bool IsStraight { get; internal set; }
 		public bool IsAHanger { get; internal set; }
+		public bool IsExcluded { get; internal set; }
 		/// <summary>The part types the button's conditions make.</summary>
 		internal readonly List<ElementId> PartTypeIds = new List<ElementId>();
 		public bool ContainsFabricationPartType(FabricationPartType partType) => partType != null && PartTypeIds.Contains(partType.Id);

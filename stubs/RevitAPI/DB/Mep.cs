@@ -422,6 +422,13 @@ namespace Autodesk.Revit.DB
 
 		public ConnectorManager ConnectorManager => Connectors;
 		public MEPSystem MEPSystem { get; internal set; }
+		/// <summary>The height of the curve's start above its reference level; setting it moves the curve up or down.</summary>
+		public double LevelOffset
+		{
+			get => ((Location as LocationCurve)?.Curve.GetEndPoint(0).Z ?? 0) - (ReferenceLevel?.Elevation ?? 0);
+			set => Translate(new XYZ(0, 0, value - LevelOffset));
+		}
+
 		public Level ReferenceLevel
 		{
 			get => Document?.GetElement(LevelId) as Level;

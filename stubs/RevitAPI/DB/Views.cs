@@ -369,6 +369,9 @@ namespace Autodesk.Revit.DB
 		public ScheduleFieldDisplayType DisplayType { get; set; }
 		public double GridColumnWidth { get; set; }
 		public double SheetColumnWidth { get; set; }
+		private FormatOptions formatOptions = new FormatOptions();
+		public FormatOptions GetFormatOptions() => formatOptions;
+		public void SetFormatOptions(FormatOptions formatOptions) => this.formatOptions = formatOptions;
 		public bool IsCalculatedField => FieldType == ScheduleFieldType.Formula || FieldType == ScheduleFieldType.Percentage;
 		public bool IsHidden { get; set; }
 		public int FieldIndex => Definition.Fields.IndexOf(this);
@@ -626,6 +629,10 @@ namespace Autodesk.Revit.DB
 	public enum NavisworksParameters { }
 
 	public enum NavisworksCoordinates { }
+
+	public class DXFExportOptions : ExportOptions
+	{
+	}
 
 	public class DWGExportOptions : ExportOptions
 	{

@@ -33,6 +33,8 @@ namespace Autodesk.Revit.ApplicationServices
 	{
 		internal readonly List<Document> OpenDocuments = new List<Document>();
 
+		public DocumentSet Documents => new DocumentSet(OpenDocuments);
+
 		internal Application()
 		{
 			ControlledApplication = new ControlledApplication(this);

@@ -1,4 +1,7 @@
 // Stand-in for Revit's API: only the members this add-in calls.
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Autodesk.Revit.DB.Mechanical
 {
 	/// <summary>A duct: a line of a duct type between two end connectors.</summary>
@@ -31,5 +34,22 @@ namespace Autodesk.Revit.DB.Mechanical
 		}
 
 		public PartType PartType { get; }
+	}
+
+	/// <summary>Insulation or lining on a duct or pipe.</summary>
+	public class InsulationLiningBase : Element
+	{
+		internal InsulationLiningBase() { }
+
+		public ElementId HostElementId { get; internal set; } = ElementId.InvalidElementId;
+		public double Thickness { get; set; }
+
+		public static ICollection<ElementId> GetLiningIds(Document document, ElementId hostElementId) =>
+			document.Elements.OfType<DuctLining>().Where(l => l.HostElementId == hostElementId).Select(l => l.Id).ToList();
+	}
+
+	public class DuctLining : InsulationLiningBase
+	{
+		internal DuctLining() { }
 	}
 }

@@ -33,10 +33,10 @@ namespace alleBex.Core.Revit.ParameterSync
         internal override string DefaultConfigurationData => new MacroExecutionData().SerializeToString();
 
         /// <summary>
-        /// This marks the stored rules as macro-execution rules instead of the Generic type of the
+        /// This marks the stored rules as macro-execution rules instead of the ParameterSync type of the
         /// base class. The schema GUID and field name above are keys for data already saved in
         /// models, so changing them would leave that data unread.
         /// </summary>
-        internal override ParameterSyncDataRule.RuleTypes ContainedRuleType => ParameterSyncDataRule.RuleTypes.MacroExecution;
+        internal override ParameterSyncDataRule.RuleTypes ContainedRuleType => ParameterSyncDataRule.RuleTypes.Macro;
     }
 }

@@ -33,12 +33,12 @@ namespace alleBex.Core.Revit.ParameterSync
         /// <inheritdoc />
         internal override string DefaultConfigurationData => new ParameterSyncData().SerializeToString();
         /// <summary>
-        /// Generic is the default rule type; subclasses override it to tag their own rules. Rules
+        /// ParameterSync is the default rule type; subclasses override it to tag their own rules. Rules
         /// starts as an empty array, so it is not null after construction. When batch items are
         /// set, each item is cast to ParameterSyncDataRule, and an item of any other type throws
         /// InvalidCastException.
         /// </summary>
-        internal virtual ParameterSyncDataRule.RuleTypes ContainedRuleType => ParameterSyncDataRule.RuleTypes.Generic;
+        internal virtual ParameterSyncDataRule.RuleTypes ContainedRuleType => ParameterSyncDataRule.RuleTypes.ParameterSync;
 
         /// <inheritdoc/>
         public IEnumerable<IBatchableConfiguration> GetBatchableConfigurationItems() => this.Rules;

@@ -16,7 +16,7 @@ namespace alleBex.Core.Revit.ParameterSync;
 
 [Serializable]
 [EditorBrowsable(EditorBrowsableState.Never)]
-public class ParameterSyncDataRule : SelectionFilterUpdaterRule, ConnectorSet, IBatchableConfiguration, IStatusProvider
+public class ParameterSyncDataRule : SelectionFilterUpdaterRule, IBatchableConfiguration, IStatusProvider
 {
 	public enum RuleTypes
 	{
@@ -36,6 +36,17 @@ public class ParameterSyncDataRule : SelectionFilterUpdaterRule, ConnectorSet, I
 	private readonly ChangeTracker _statusInfo;
 
 	public bool IsAutomatic { get; set; }
+
+	/// <summary>
+	/// The rule's place in the list, renumbered from 1 each time the rules are read.
+	/// </summary>
+	[XmlIgnore]
+	public int Index { get; set; }
+
+	[XmlIgnore]
+	public bool IsModified { get; set; }
+
+	public bool IsFormula { get; set; }
 
 	public RuleTypes RuleType { get; set; } = (RuleTypes)StateCodes.GetConstant(48340);
 
@@ -136,7 +147,7 @@ public class ParameterSyncDataRule : SelectionFilterUpdaterRule, ConnectorSet, I
 			// kept only when the filter is assigned back.
 			if (!string.IsNullOrEmpty(ViewSelectionFilterData))
 			{
-				return Utilities.DeserializeEncoded<SelectionFilter.SelectionFilter>(ViewSelectionFilterData);
+				return alleBex.Core.Revit.SelectionFilter.SelectionFilter.Decode(ViewSelectionFilterData);
 			}
 			return null;
 		}
@@ -166,7 +177,7 @@ public class ParameterSyncDataRule : SelectionFilterUpdaterRule, ConnectorSet, I
 
 	internal void SetupAsColorizer()
 	{
-		if (this.IsColorizer())
+		if (RuleType == RuleTypes.Colorizer)
 		{
 			TriggerExecuteOnType(ExecuteOn.SelectionChange);
 			TriggerOnlyViewChanges(onlyViewChanges: true);
@@ -195,10 +206,10 @@ public class ParameterSyncDataRule : SelectionFilterUpdaterRule, ConnectorSet, I
 
 	public override bool Equals(object obj)
 	{
-		// Name is compared with EqualsIC while the other keys use exact string equality. Colours,
+		// Name is compared ignoring case while the other keys use exact string equality. Colours,
 		// script options and grouping are not part of equality, so two rules differing only there
 		// count as the same rule.
-		if (obj is ParameterSyncDataRule rule && RuleType == rule.RuleType && Name.EqualsIC(rule.Name) && SourceParameterTemplate == rule.SourceParameterTemplate && DestinationParameter == rule.DestinationParameter && SelectionFilterData == rule.SelectionFilterData)
+		if (obj is ParameterSyncDataRule rule && RuleType == rule.RuleType && string.Equals(Name, rule.Name, StringComparison.OrdinalIgnoreCase) && SourceParameterTemplate == rule.SourceParameterTemplate && DestinationParameter == rule.DestinationParameter && SelectionFilterData == rule.SelectionFilterData)
 		{
 			return true;
 		}

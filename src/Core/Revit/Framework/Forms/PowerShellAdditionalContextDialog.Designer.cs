@@ -28,7 +28,7 @@ namespace alleBex.Core.Revit.Framework.Forms
             this.ConnectedCheckEdit = new global::DevExpress.XtraEditors.CheckEdit();
             this.TraversalGroupControl = new global::DevExpress.XtraEditors.GroupControl();
             this.TraversalPanelControl = new global::DevExpress.XtraEditors.PanelControl();
-            this.TraversalSelectionFilterEditButton = new FilterButtonEdit();
+            this.TraversalSelectionFilterEditButton = new global::alleBex.Core.Revit.SelectionFilter.SelectionFilterEditButton();
             this.TraverseBranchesCheckEdit = new global::DevExpress.XtraEditors.CheckEdit();
             this.TraversalLabelControl = new global::DevExpress.XtraEditors.LabelControl();
             this.TraversalCheckEdit = new global::DevExpress.XtraEditors.CheckEdit();
@@ -348,7 +348,7 @@ namespace alleBex.Core.Revit.Framework.Forms
         /// <summary>
         /// Text box to enter optional traversal selection filter name.
         /// </summary>
-        internal FilterButtonEdit TraversalSelectionFilterEditButton;
+        internal global::alleBex.Core.Revit.SelectionFilter.SelectionFilterEditButton TraversalSelectionFilterEditButton;
 
         /// <summary>
         /// Checkbox used to traverse branches when obtaining selection set.

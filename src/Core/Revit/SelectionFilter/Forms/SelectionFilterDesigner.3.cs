@@ -71,5 +71,17 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         {
             operationViews.Add(new SelectionFilterOperation(SelectionFilterOperationType.Not, operationViews.Filter, item.Id));
         }
+
+        private SelectionFilterOperation FocusedOperation =>
+            RulesTreeList.GetDataRecordByNode(RulesTreeList.FocusedNode) as SelectionFilterOperation;
+
+        private void AddFilterButton_Click(object sender, EventArgs e) => AddOrOperator(FocusedOperation);
+
+        private void AddFilterAndButton_Click(object sender, EventArgs e) => AddAndOperator(FocusedOperation);
+
+        private void DeleteButton_Click(object sender, EventArgs e) => RulesTreeList.DeleteNode(RulesTreeList.FocusedNode);
+
+        private void EnablePowerShellCheckEdit_CheckedChanged(object sender, EventArgs e) =>
+            EditPowerShellScript.Enabled = EnablePowerShellCheckEdit.Checked;
     }
 }

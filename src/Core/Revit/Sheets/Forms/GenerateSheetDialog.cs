@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
-using alleBex.Core.Revit.Utility;
-using alleBex.Core.Utility;
 
 namespace alleBex.Core.Revit.Sheets.Forms;
 

@@ -48,8 +48,8 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 				.AddColumn( UserShortcutsFilePathColumn, s => s.FilePath )
 				.FinalizeConfiguration();
 
-			UserShortcutsGridView.OptionsSelection.EnableAppearanceFocusedCell = DefaultBoolean.True;
-			UserShortcutsGridView.OptionsSelection.EnableAppearanceFocusedRow = DefaultBoolean.True;
+			UserShortcutsGridView.OptionsSelection.EnableAppearanceFocusedCell = true;
+			UserShortcutsGridView.OptionsSelection.EnableAppearanceFocusedRow = true;
 
 			UserShortcutsGridView.CustomDrawCell += UserShortcutsGridView_CustomDrawCell;
 			UserShortcutsGridView.CellValueChanged += UserShortcutsGridView_CellValueChanged;

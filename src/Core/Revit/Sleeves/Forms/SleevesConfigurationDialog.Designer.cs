@@ -633,19 +633,19 @@ namespace alleBex.Core.Revit.Sleeves.Forms
             // 
             // BoxOutFamilyTypeNamesComponent
             // 
-            this.BoxOutFamilyTypeNamesComponent.FilePathButtonEditRepositoryItem = this.BoxesLoadedFilePathButtonEdit;
-            this.BoxOutFamilyTypeNamesComponent.FilePathGridColumn = this.BoxesLoadedFilePathGridColumn;
-            this.BoxOutFamilyTypeNamesComponent.FamilyGridColumn = this.BoxesBoxOutFamilyGridColumn;
-            this.BoxOutFamilyTypeNamesComponent.FormatNameGridColumn = this.BoxesBoxOutTypeGridColumn;
-            this.BoxOutFamilyTypeNamesComponent.FormatNameComboBoxRepositoryItem = this.BoxesBoxOutTypeComboBoxRepositoryItem;
+            this.BoxOutFamilyTypeNamesComponent.FamilyFilePathBrowseButton = this.BoxesLoadedFilePathButtonEdit;
+            this.BoxOutFamilyTypeNamesComponent.FamilyFilePathColumn = this.BoxesLoadedFilePathGridColumn;
+            this.BoxOutFamilyTypeNamesComponent.FamilyNameColumn = this.BoxesBoxOutFamilyGridColumn;
+            this.BoxOutFamilyTypeNamesComponent.FamilyTypeColumn = this.BoxesBoxOutTypeGridColumn;
+            this.BoxOutFamilyTypeNamesComponent.FamilyTypeComboBox = this.BoxesBoxOutTypeComboBoxRepositoryItem;
             // 
             // SleeveFamilyTypeNamesComponent
             // 
-            this.SleeveFamilyTypeNamesComponent.FilePathButtonEditRepositoryItem = this.SleevesFamilyFilePathRepositoryItemButtonEdit;
-            this.SleeveFamilyTypeNamesComponent.FilePathGridColumn = this.SleevesSleeveFamilyFilePathGridColumn;
-            this.SleeveFamilyTypeNamesComponent.FamilyGridColumn = this.SleevesSleeveFamilyGridColumn;
-            this.SleeveFamilyTypeNamesComponent.FormatNameGridColumn = this.SleevesSleeveTypeGridColumn;
-            this.SleeveFamilyTypeNamesComponent.FormatNameComboBoxRepositoryItem = this.SleevesTypeRepositoryItemComboBox;
+            this.SleeveFamilyTypeNamesComponent.FamilyFilePathBrowseButton = this.SleevesFamilyFilePathRepositoryItemButtonEdit;
+            this.SleeveFamilyTypeNamesComponent.FamilyFilePathColumn = this.SleevesSleeveFamilyFilePathGridColumn;
+            this.SleeveFamilyTypeNamesComponent.FamilyNameColumn = this.SleevesSleeveFamilyGridColumn;
+            this.SleeveFamilyTypeNamesComponent.FamilyTypeColumn = this.SleevesSleeveTypeGridColumn;
+            this.SleeveFamilyTypeNamesComponent.FamilyTypeComboBox = this.SleevesTypeRepositoryItemComboBox;
             // 
             // ImperialLabel
             // 

@@ -26,6 +26,12 @@ namespace alleBex.Core.Revit.Sleeves.Forms;
 
 internal sealed partial class SleevesConfigurationDialog : ValidatableForm, IConfigurable<SleevesConfigurationData>, IDialogSettings
 {
+    private void LoadingDialogFormEvent(object sender, EventArgs e)
+    {
+        InitializeGridColumns();
+        ConfigureBoxOutBindings();
+    }
+
     private void InitializeGridColumns()
     {
         #region Bind Grid

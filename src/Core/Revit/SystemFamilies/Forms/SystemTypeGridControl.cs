@@ -28,5 +28,7 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
         /// </summary>
         public void BindData()
             => GridControl.DataSource = DataSource;
+
+        public BindingList<SystemTypeDataEntry> GetData() => DataSource;
     }
 }

@@ -115,5 +115,11 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
             DeferredTexts.Register(GetConduitFillOnGroupDescription);
             DeferredTexts.Register(GetConduitFillOnIndividualSelectsDescription);
         }
+
+        public ParameterPushData Settings
+        {
+            get => new ParameterPushData { Runs = ((System.Collections.Generic.IEnumerable<ParameterPushRunData>)RunGridControl.DataSource ?? Enumerable.Empty<ParameterPushRunData>()).ToArray() };
+            set => RunGridControl.DataSource = new System.ComponentModel.BindingList<ParameterPushRunData>(value.Runs.ToList());
+        }
     }
 }

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class ActionHolder
+    {
+        internal static readonly Action ActionValue = null;
+    }
+}

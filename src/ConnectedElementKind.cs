@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal enum ConnectedElementKind
+    {
+        Connected
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class FilterChain
+    {
+        internal static string Invoke() => Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class GeometryObjectHolder
+    {
+        internal static readonly GeometryObject CachedGeometryObject = null;
+    }
+}

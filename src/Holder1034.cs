@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class Holder1034
+    {
+        internal static void Invoke(ScheduleField field, FormatOptions options) => field.SetFormatOptions(options);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class LoadedTypeHolder
+    {
+        internal static readonly Type LoadedType = null;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class OpenGenericTypeHandleProvider
+    {
+        internal static RuntimeTypeHandle GetOpenGenericTypeHandle() => typeof(IConfigurableForm<>).TypeHandle;
+    }
+}

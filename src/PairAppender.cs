@@ -1,0 +1,9 @@
+using System.Text;
+
+namespace alleBex
+{
+    internal static class PairAppender
+    {
+        internal static StringBuilder Invoke(StringBuilder builder, string key, string value) => builder.Append(key).Append(value);
+    }
+}

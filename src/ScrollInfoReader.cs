@@ -1,0 +1,9 @@
+using DevExpress.XtraVerticalGrid.ViewInfo;
+
+namespace alleBex
+{
+    internal static class ScrollInfoReader
+    {
+        internal static VGridScrollInfo Call(BaseViewInfo viewInfo) => viewInfo.ScrollInfo;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SelfHolder024
+    {
+        internal static BoundingBoxXYZ Create() => new BoundingBoxXYZ();
+    }
+}

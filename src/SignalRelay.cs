@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class SignalRelay
+    {
+        internal static bool Invoke(Type type) => type.IsGenericType;
+    }
+}

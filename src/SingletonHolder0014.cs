@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class SingletonHolder0014
+    {
+        internal static EventHub Invoke() => ActiveDocumentContext.DocumentManager;
+    }
+}

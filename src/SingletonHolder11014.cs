@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace alleBex
+{
+    // The first commit hides this value; it is not recovered: it yields its type's default.
+    internal static class SingletonHolder11014
+    {
+        internal static Color Get() => Color.Empty;
+    }
+}

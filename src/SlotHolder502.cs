@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class SlotHolder502
+    {
+        internal static bool Invoke() => ElementPropertiesBase.IgnoreLimitations;
+    }
+}

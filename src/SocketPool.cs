@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.ApplicationServices;
+
+namespace alleBex
+{
+    internal static class SocketPool
+    {
+        internal static Application Invoke(Document document) => document.Application;
+    }
+}

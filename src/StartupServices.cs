@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace alleBex
+{
+    internal static class StartupServices
+    {
+        internal static void Start() => Application.EnableVisualStyles();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StaticHolder1073
+    {
+        internal static int Invoke(int? value) => value.GetValueOrDefault();
+    }
+}

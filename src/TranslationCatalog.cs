@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace alleBex
+{
+    internal static class TranslationCatalog
+    {
+        internal static LabelControl Invoke(ElementPropertiesBase properties) => properties.SelectionLabelControl;
+    }
+}
