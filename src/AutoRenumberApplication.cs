@@ -23,7 +23,7 @@ namespace alleBex
                 return autoRenumberUpdater;
             }
 
-            private set
+            internal set
             {
                 autoRenumberUpdater = value;
             }

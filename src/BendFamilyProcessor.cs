@@ -44,6 +44,16 @@ namespace alleBex
 
 		internal static Predicate<Element> BendElementPredicate => LazyIsBendPredicate.Value;
 
+		/// <summary>
+		/// The bend's start connector (as IsStartConnector tells) and its other connector.
+		/// </summary>
+		private protected virtual (Connector, Connector) GetBendConnectors(FamilyInstance bend)
+		{
+			Connector[] connectors = bend.MEPModel.ConnectorManager.Connectors.Cast<Connector>().ToArray();
+			Connector start = connectors.First(IsStartConnector);
+			return (start, connectors.First(connector => connector != start));
+		}
+
 		private protected abstract void AttachStartConnector(FamilyInstance bend);
 
 		private protected abstract void AttachEndConnector(FamilyInstance bend);

@@ -489,7 +489,7 @@ namespace alleBex
 
         internal sealed partial class FittingSegment : ClearanceSegment
         {
-            private readonly ElementId previousInRun;
+            internal readonly ElementId previousInRun;
 
             internal readonly ElementId nextInRun;
 

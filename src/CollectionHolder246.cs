@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Collections;
 using System.Linq;
 using DevExpress.XtraTab;
 
@@ -6,6 +6,6 @@ namespace alleBex
 {
     internal static class CollectionHolder246
     {
-        internal static XtraTabPage[] Invoke(XtraTabPageCollection pages) => pages.Cast<XtraTabPage>().ToArray();
+        internal static XtraTabPage[] Invoke(IEnumerable pages) => pages.OfType<XtraTabPage>().ToArray();
     }
 }

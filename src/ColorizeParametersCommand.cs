@@ -20,7 +20,7 @@ namespace alleBex
 
         internal static string HelpLinkUrl { get => _helpLinkUrl; set => _helpLinkUrl = value; }
 
-        public override string ToolTip => ToolTipText.GetText();
+        public override string ToolTip => alleBex.ToolTipText.GetText();
 
         public override Stream IconResource => ResourceLoader2.GetStream(IconResourceNames.GetText(),
             ResourceStrings.GetString(220248));

@@ -178,7 +178,7 @@ namespace alleBex
 					}
 					catch (Exception ex)
 					{
-						MessageDialog.Show(string.Format(SingletonHolder224.Get(), explainText, ex.GetMessage()), explainText);
+						MessageDialog.Show(string.Format(SingletonHolder224.Get(), explainText, ex.Message), explainText);
 					}
 					finally
 					{

@@ -42,7 +42,7 @@ namespace alleBex
         /// item and does nothing with it.
         /// </summary>
         [Serializable]
-        private sealed class ActionCache<T> where T : class, IEditableRecord
+        private sealed class ActionCache<T> where T : class
         {
             public static global::System.Action<T> cachedAction;
             public static readonly ControlBindings.ActionCache<T> Instance = new ControlBindings.ActionCache<T>();

@@ -17,6 +17,8 @@ namespace alleBex
 
         internal static bool AlmostEquals(this double value, double other, double tolerance) => AreEqual(value, other, tolerance);
 
+        internal static bool AlmostEqual(this double value, double other, double? tolerance = null) => AreEqual(value, other, tolerance);
+
         internal static bool IsBetween(this double value, double bound, double otherBound, bool inclusive = true)
         {
             double min = Math.Min(bound, otherBound);

@@ -40,13 +40,13 @@ namespace alleBex
       ControlCollectionAdder.Call(SlotHolder982.Call(StaticHolder65.Invoke(this)), CalloutRegistry.Invoke(this));
     }
 
-    private PopupContainerControl ItemsListContainer => this.itemsListContainer;
+    internal PopupContainerControl ItemsListContainer => this.itemsListContainer;
 
     internal ListBoxControl ItemsListBox => this.itemsListBox;
 
     internal BindingList<string> ValidItems => this.validItems;
 
-    private Match LastKnownItem
+    internal Match LastKnownItem
     {
       get => this.lastKnownItem;
       set => this.lastKnownItem = value;
@@ -62,7 +62,7 @@ namespace alleBex
       get => FourthObjectCaster.Cast(SingletonHolder0706.Invoke(this));
     }
 
-    private bool CancelNextPopup
+    internal bool CancelNextPopup
     {
       get => this.cancelNextPopup;
       set => this.cancelNextPopup = value;

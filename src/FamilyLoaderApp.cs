@@ -14,7 +14,7 @@ namespace alleBex
         /// whether failures are reported to the user, and the admission check receives the pending
         /// requests with each new one.
         /// </summary>
-        private static readonly IEventSource<FamilyLoadRequest> familyLoadEvent = new AutoLoaderLoadEvents().AddSubscriber(Settings.Default)
+        private static readonly IEventSource<FamilyLoadRequest> familyLoadEvent = new AutoLoaderLoadEvents().AddSubscriber(Core.Revit.FamilyBrowser.Settings.Default)
             .Subscribe<FamilyLoadRequest>(request => LoadFamily(request, StateCodes.GetSettingInt32(121292) != 0))
             .Handler(new TaskAdmissionCheck<FamilyLoadRequest>((pending, request) => Sequences.Any(pending)));
 
@@ -27,7 +27,7 @@ namespace alleBex
 
         public bool OnStartup(UIControlledApplication application)
         {
-            DockablePanes.Register<FamilyBrowserPaneProvider, FamilyBrowserControl>();
+            DockPaneRegistry.Register<FamilyBrowserPaneProvider, FamilyBrowserControl>();
 
             return StateCodes.GetSettingInt32(14420) != 0;
         }

@@ -21,7 +21,7 @@ namespace alleBex
         bool AreEquivalent([Tracked]T left, [Tracked]T right);
     }
 
-    internal interface IObservableMap2<TVertex, out TEdge> : IEdgeSource<TVertex, TEdge>
+    internal interface IObservableMap2<TVertex, TEdge> : IEdgeSource<TVertex, TEdge>
         where TEdge : IEndpoints<TVertex>
     {
         event VertexCallback<TVertex> Added;

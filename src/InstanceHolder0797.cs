@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder0797
     {
-        internal static object Invoke(TreeListNode node) => node.Tag;
+        internal static bool Invoke(TreeListNode node) => node.Visible;
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using DevExpress.XtraEditors.Repository;
 
 namespace alleBex
@@ -12,5 +14,12 @@ namespace alleBex
         public bool FilterInType { get; set; }
 
         public bool FilterInView { get; set; }
+
+        /// <summary>
+        /// The entries the editor shows for the names it offers.
+        /// </summary>
+        public object[] DisplayLookup { get; private set; } = new object[0];
+
+        public void InitializeDisplayLookup<T>(IEnumerable<T> entries) => DisplayLookup = entries.Cast<object>().ToArray();
     }
 }

@@ -1,10 +1,10 @@
-using System.Drawing;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
 namespace alleBex
 {
     internal static class Marble
     {
-        internal static Font Invoke(TextEdit textEdit) => textEdit.Font;
+        internal static AppearanceObject Invoke(TextEdit textEdit) => textEdit.Properties.Appearance;
     }
 }

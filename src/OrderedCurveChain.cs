@@ -112,6 +112,8 @@ namespace alleBex
 
         public Curve this[int index] => Curves[index];
 
+        public int Count => Curves.Length;
+
         private static Curve ReverseCurve(Curve curve)
         {
             if (curve is Line line) return Line.CreateBound(line.GetEndPoint(1), line.GetEndPoint(0));

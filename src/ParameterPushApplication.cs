@@ -12,7 +12,7 @@ namespace alleBex
         {
         }
 
-        public static ParameterPushUpdater Updater { get; private set; }
+        public static ParameterPushUpdater Updater { get; internal set; }
 
         public Boolean TryStart(UIControlledApplication application)
         {

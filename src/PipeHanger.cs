@@ -166,7 +166,7 @@ namespace alleBex
                 return false;
             }
 
-            value = param.SafeGetValue<bool>();
+            value = param.GetValue<bool>();
             return true;
         }
 

@@ -1,9 +1,10 @@
+using System.Collections;
 using DevExpress.XtraTab;
 
 namespace alleBex
 {
     internal static class ReferencePlaneCache
     {
-        internal static XtraTabPageCollection Invoke(XtraTabControl tabControl) => tabControl.TabPages;
+        internal static IEnumerable Invoke(XtraTabControl tabControl) => tabControl.TabPages;
     }
 }

@@ -47,7 +47,7 @@ namespace alleBex
             }
         }
 
-        internal override IEnumerable<CurveBase.Endpoint> Segments
+        internal override IEnumerable<CurveBase.Endpoint> Endpoints
         {
             [IteratorStateMachine(typeof(SegmentIterator))]
             get
@@ -128,7 +128,7 @@ namespace alleBex
             }
         }
 
-        internal override int Kind
+        internal int Kind
         {
             get
             {
@@ -136,7 +136,7 @@ namespace alleBex
             }
         }
 
-        internal override bool CanConnect(XYZ point, double tolerance = 15)
+        internal bool CanConnect(XYZ point, double tolerance = 15)
         {
             return (StateCodes.GetInt(63832) != 0);
         }
@@ -154,12 +154,20 @@ namespace alleBex
             throw ThrowHelper.Invoke(ResourceStrings.GetString(273155));
         }
 
-        internal override void ClearBranches()
+        /// <summary>
+        /// The fitting's points and directions are read from its connectors once, when it is built;
+        /// there is nothing to refresh.
+        /// </summary>
+        internal override void Update()
+        {
+        }
+
+        internal void ClearBranches()
         {
             throw NotSupportedFactory.Invoke();
         }
 
-        internal override void AttachBranch(WireSegment branch, bool force = false)
+        internal void AttachBranch(WireSegment branch, bool force = false)
         {
             XYZ xyz = ConnectorFilters.GetDirection(branch.GetEndPoint(), branch.GetStartPoint());
             if (ConnectorFilters.IsConnectorInDirection(xyz, EndOutDirectionOf.Invoke(this), StateCodes.GetDouble(63840)))
@@ -192,9 +200,9 @@ namespace alleBex
             }
         }
 
-        internal override bool ReplaceBranch(WireSegment oldBranch, WireSegment newBranch)
+        internal override bool TryAttach(WireSegment oldBranch, WireSegment newBranch)
         {
-            if (base.ReplaceBranch(oldBranch, newBranch))
+            if (base.TryAttach(oldBranch, newBranch))
             {
                 return (StateCodes.GetInt(63864) != 0);
             }

@@ -1,9 +1,10 @@
 using System.Drawing;
+using DevExpress.Utils;
 
 namespace alleBex
 {
     internal static class SelfInstanceHolder472
     {
-        internal static float Invoke(Font font) => font.Size;
+        internal static Font Invoke(AppearanceObject appearance) => appearance.Font;
     }
 }

@@ -11,5 +11,7 @@ namespace alleBex
         public static IEnumerable<T> Cache<T>(IEnumerable<T> source) => source.ToList();
 
         public static IEnumerable<T> Memoize<T>(IEnumerable<T> source) => Cache(source);
+
+        public static IEnumerable<T> Cast<T>(IEnumerable<T> source) => Cache(source);
     }
 }

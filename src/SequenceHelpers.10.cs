@@ -6,8 +6,23 @@ namespace alleBex
 	{
 		private sealed partial class SequenceBatcher<T>
 		{
+			public System.Collections.Generic.IEnumerable<System.Collections.Generic.IEnumerable<T>> Source;
+
 			private sealed partial class BatchEnumerator : System.Collections.Generic.IEnumerable<System.Collections.Generic.IEnumerable<T>>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerator<System.Collections.Generic.IEnumerable<T>>, System.Collections.IEnumerator, System.IDisposable
 			{
+				private int state;
+				private System.Collections.Generic.IEnumerable<T> current;
+				private int initialThreadId;
+				public SequenceHelpers.SequenceBatcher<T> Owner;
+				private System.Collections.Generic.IEnumerator<T>[] enumerators;
+
+				[global::System.Diagnostics.DebuggerHidden]
+				public BatchEnumerator(int state)
+				{
+					this.state = state;
+					this.initialThreadId = ThreadIds.GetZero();
+				}
+
 				[global::System.Diagnostics.DebuggerHidden]
 				System.Collections.Generic.IEnumerator<System.Collections.Generic.IEnumerable<T>> System.Collections.Generic.IEnumerable<System.Collections.Generic.IEnumerable<T>>.GetEnumerator()
 				{

@@ -16,6 +16,14 @@ namespace alleBex
             IEnumerator,
             IDisposable
         {
+            private int state;
+            private T current;
+            private int initialThreadId;
+            private Func<Random, T> generator;
+            public Func<Random, T> Generator;
+            private Random random;
+            public Random RandomSource;
+
             [DebuggerHidden]
             public GeneratedSequence2(int state)
             {

@@ -10,8 +10,57 @@ namespace alleBex
     {
         private sealed partial class KeyedJoinQuery<TFirst, TSecond, TKey, TResult>
         {
+            public IEnumerable<TSecond> Source;
+            public Func<TSecond, KeyValuePair<TKey, TSecond>> MakePair;
+            public IEqualityComparer<TKey> KeyComparer;
+            public IEnumerable<TFirst> InnerSource;
+            public Func<TFirst, TKey> InnerKeySelector;
+            public Func<TFirst, TSecond, TResult> ResultSelector;
+            public Func<TFirst, TResult> SourceKeySelector;
+            public Func<TSecond, TResult> InnerElementSelector;
+
             private sealed partial class KeyedJoinIterator : IEnumerable<TResult>, IEnumerable, IEnumerator<TResult>, IEnumerator, IDisposable
             {
+                private int State;
+                private TResult CurrentItem;
+                private readonly int ThreadId;
+                public KeyedJoinQuery<TFirst, TSecond, TKey, TResult> Owner;
+                private KeyValuePair<TKey, TSecond>[] Pairs;
+                private ILookup<TKey, TSecond> Lookup;
+                private HashSet<TKey> SeenKeys;
+                private IEnumerator<TFirst> SourceEnumerator;
+                private TFirst SourceItem;
+                private IEnumerator<TSecond> ResultEnumerator;
+                private KeyValuePair<TKey, TSecond>[] Buffer;
+                private int Index;
+
+                [DebuggerHidden]
+                public KeyedJoinIterator(int state)
+                {
+                    State = state;
+                    ThreadId = ThreadIds.Current();
+                }
+
+                [DebuggerHidden]
+                void IDisposable.Dispose()
+                {
+                    int state = State;
+                    if (state == StateCodes.Get(150712) || state == StateCodes.Get(150716) || state == StateCodes.Get(150720) || state == StateCodes.Get(150732))
+                    {
+                        try
+                        {
+                            if (state == StateCodes.Get(150716) || state == StateCodes.Get(150720))
+                            {
+                                DisposeInner();
+                            }
+                        }
+                        finally
+                        {
+                            DisposeSource();
+                        }
+                    }
+                }
+
                 bool IEnumerator.MoveNext()
                 {
                     bool finished = false;

@@ -8,8 +8,41 @@ namespace alleBex
     {
         private sealed partial class PaddedSequence<T>
         {
+            public IEnumerable<T> Source;
+            public int Count;
+            public Func<int, T> Selector;
+            public T LastItem;
+
             private sealed partial class PaddedEnumerator : IEnumerable<T>, IEnumerator<T>
             {
+                private int state;
+                private T currentItem;
+                private readonly int initialThreadId;
+                public PaddedSequence<T> Owner;
+                private IEnumerator<T> sourceEnumerator;
+                private T[] buffer;
+                private int filledCount;
+                private int pendingCount;
+                private int index;
+
+                public PaddedEnumerator(int state)
+                {
+                    this.state = state;
+                    initialThreadId = ThreadIds.Current();
+                }
+
+                void IDisposable.Dispose()
+                {
+                    if (state == StateCodes.Get(151436) || state == StateCodes.Get(151440))
+                    {
+                        ReleaseSourceAfterIteration();
+                    }
+                    else if (state == StateCodes.Get(151456) || state == StateCodes.Get(151468) || state == StateCodes.Get(151484))
+                    {
+                        ReleaseSourceAfterFailure();
+                    }
+                }
+
                 bool IEnumerator.MoveNext()
                 {
                     bool completed = false;
@@ -255,6 +288,70 @@ namespace alleBex
                         DisposeSourceEnumerator();
                     }
                 }
+
+                /// <summary>
+                /// Yields the source's items and throws the owner's error once the source holds
+                /// more items than count, or when it ends with fewer.
+                /// </summary>
+                bool IEnumerator.MoveNext()
+                {
+                    if (sourceEnumerator == null)
+                    {
+                        if (state != 0)
+                        {
+                            return false;
+                        }
+                        sourceEnumerator = owner.source.GetEnumerator();
+                        state = StateCodes.Get(151564);
+                    }
+                    if (sourceEnumerator.MoveNext())
+                    {
+                        position++;
+                        if (position > owner.count)
+                        {
+                            throw owner.errorFactory(owner.count, position);
+                        }
+                        currentItem = sourceEnumerator.Current;
+                        return true;
+                    }
+                    DisposeSourceEnumerator();
+                    sourceEnumerator = null;
+                    if (position < owner.count)
+                    {
+                        throw owner.errorFactory(owner.count, position);
+                    }
+                    return false;
+                }
+
+                private void DisposeSourceEnumerator()
+                {
+                    state = -1;
+                    if (sourceEnumerator != null)
+                    {
+                        DisposeHelper.Dispose(sourceEnumerator);
+                    }
+                }
+
+                T IEnumerator<T>.Current => currentItem;
+
+                object IEnumerator.Current => currentItem;
+
+                void IEnumerator.Reset()
+                {
+                    throw ExceptionFactory.Create();
+                }
+
+                IEnumerator<T> IEnumerable<T>.GetEnumerator()
+                {
+                    if (state == StateCodes.Get(139312) && initialThreadId == ThreadIds.Current())
+                    {
+                        state = 0;
+                        return this;
+                    }
+                    return new GuardedEnumerator(0) { owner = owner };
+                }
+
+                IEnumerator IEnumerable.GetEnumerator() => ((IEnumerable<T>)this).GetEnumerator();
             }
         }
     }

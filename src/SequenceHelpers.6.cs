@@ -15,6 +15,29 @@ namespace alleBex
         {
             private sealed partial class BatchEnumerator : IEnumerable<IList<T>>, IEnumerator<IList<T>>
             {
+                private int State;
+                private readonly int InitialThreadId;
+                public BatchIterator<T> Owner;
+                private List<T> Buffer;
+                private int RemainingInChunk;
+                private int ChunkSize;
+                private IList<T> CurrentBatch;
+                private IEnumerator<IList<T>> InnerEnumerator;
+
+                public BatchEnumerator(int state)
+                {
+                    State = state;
+                    InitialThreadId = ThreadIds.GetZero();
+                }
+
+                void IDisposable.Dispose()
+                {
+                    if (State == StateCodes.GetConstant(153504) || State == StateCodes.GetConstant(153508))
+                    {
+                        DisposeInner();
+                    }
+                }
+
                 bool IEnumerator.MoveNext()
                 {
                     bool handled = false;
@@ -157,6 +180,27 @@ namespace alleBex
                 IEnumerator IEnumerable.GetEnumerator()
                 {
                     return ((IEnumerable<IList<T>>)this).GetEnumerator();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The subsets of items with the given size, each in the items' order.
+        /// </summary>
+        private static IEnumerable<IList<T>> GetKCombs<T>(IList<T> items, int size)
+        {
+            if (size == 0)
+            {
+                yield return new List<T>();
+                yield break;
+            }
+            for (int i = 0; i <= items.Count - size; i++)
+            {
+                foreach (IList<T> rest in GetKCombs(items.Skip(i + 1).ToList(), size - 1))
+                {
+                    List<T> combination = new List<T> { items[i] };
+                    combination.AddRange(rest);
+                    yield return combination;
                 }
             }
         }

@@ -129,7 +129,7 @@ namespace alleBex
 
 		protected override string ButtonText => Wren.GetText();
 
-		public override string ToolTip => ToolTipText.GetText();
+		public override string ToolTip => alleBex.ToolTipText.GetText();
 
 		internal static string HelpLinkUrl
 		{

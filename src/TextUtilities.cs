@@ -97,5 +97,27 @@ namespace alleBex
             long number = long.Parse(text.Trim());
             return (number + 1).ToString().PadLeft(text.Trim().Length, '0');
         }
+
+        internal static bool EqualsIgnoreCase(this string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
+
+        internal static bool IsSameText(this string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
+
+        internal static bool TryConvert(this string text, out DateTime value) => DateTime.TryParse(text, out value);
+
+        /// <summary>
+        /// Splits the text into the part before its trailing digits and the digits; false when it
+        /// ends in none.
+        /// </summary>
+        internal static bool ParseNumberedString(this string text, out string baseString, out string digitString)
+        {
+            digitString = GetTrailingText(text);
+            baseString = text?.Substring(0, text.Length - digitString.Length) ?? "";
+            return digitString.Length > 0;
+        }
+
+        /// <summary>
+        /// The number of the sheet a spool is placed on: the spool's name.
+        /// </summary>
+        internal static string ToSpoolSheetNumber(this string spoolName) => spoolName;
     }
 }

@@ -10,7 +10,7 @@ namespace alleBex
         /// Reads an object of type T from an XML file; a missing file or one that does not read gives
         /// null where the matching flag is set.
         /// </summary>
-        internal static T Deserialize<T>(string path, bool nullWhenMissing, bool nullWhenUnreadable) where T : class
+        internal static T Deserialize<T>(this string path, bool nullWhenMissing, bool nullWhenUnreadable) where T : class
         {
             if (nullWhenMissing && !File.Exists(path))
             {
@@ -28,5 +28,10 @@ namespace alleBex
                 return null;
             }
         }
+
+        /// <summary>
+        /// Writes the value to an XML file.
+        /// </summary>
+        internal static void Serialize(this object value, string path) => value.SaveXml(path);
     }
 }

@@ -2,5 +2,5 @@ using System.Xml.Serialization;
 
 namespace alleBex
 {
-    internal delegate void UndirectedEdgeEventHandler<TVertex, TEdge>([NotNull] object sender, [NotNull] QuikGraph.UndirectedEdgeEventArgs<TVertex, TEdge> args) where TEdge : IEndpoints<TVertex>;
+    internal delegate void UndirectedEdgeEventHandler<TVertex, TEdge>([NotNull] object sender, [NotNull] QuikGraph.UndirectedEdgeEventArgs<TVertex, TEdge> args) where TEdge : QuikGraph.IEdge<TVertex>;
 }

@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItem : Component, ISupportInitialize
     {
         private int updates;
+        private int eventLocks;
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -65,6 +66,16 @@ namespace DevExpress.XtraEditors.Repository
             get => nullText;
             set { nullText = value ?? ""; OnPropertiesChanged(); }
         }
+
+        /// <summary>Stops the editor's events until <see cref="UnLockEvents"/>; values still change.</summary>
+        public void LockEvents() => eventLocks++;
+
+        public void UnLockEvents()
+        {
+            if (eventLocks > 0) eventLocks--;
+        }
+
+        internal bool EventsLocked => eventLocks > 0;
 
         public virtual void BeginInit() => updates++;
 

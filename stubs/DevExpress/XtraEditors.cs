@@ -470,8 +470,8 @@ namespace DevExpress.XtraEditors
             }
 
             var changing = new ChangingEventArgs(editValue, value);
-            EditValueChanging?.Invoke(this, changing);
-            if (changing.Cancel || !properties.RaiseEditValueChanging(this, changing))
+            if (!properties.EventsLocked) EditValueChanging?.Invoke(this, changing);
+            if (changing.Cancel || !properties.EventsLocked && !properties.RaiseEditValueChanging(this, changing))
             {
                 UpdateInnerFromValue();
                 return false;
@@ -487,6 +487,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanged()
         {
+            if (properties.EventsLocked) return;
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this);
             OnTextChanged(EventArgs.Empty);
@@ -973,6 +974,7 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            if (Properties.EventsLocked) return;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             SelectedValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this);
@@ -1322,6 +1324,7 @@ namespace DevExpress.XtraEditors
                 foreach (CheckEdit other in Parent.Controls.OfType<CheckEdit>())
                     if (other != this && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex) other.Checked = false;
             base.OnEditValueChanged();
+            if (Properties.EventsLocked) return;
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -1415,6 +1418,7 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            if (Properties.EventsLocked) return;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
     }

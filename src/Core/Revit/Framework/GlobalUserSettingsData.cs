@@ -9,5 +9,9 @@ namespace alleBex.Core.Revit.Framework
     internal sealed class GlobalUserSettingsData : GlobalUserSettingsDataBase
     {
         public SheetSettingsData SheetSettings { get; set; } = new SheetSettingsData();
+
+        public int ParameterSyncMainIndex { get; set; }
+
+        public bool ParameterSyncRunOnDocumentOpen { get; set; }
     }
 }

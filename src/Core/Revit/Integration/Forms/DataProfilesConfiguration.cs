@@ -135,5 +135,10 @@ namespace alleBex.Core.Revit.Integration.Forms
       SetFieldEditing( false );
       ResetForm( ProfilesGridView.GetFocusedRow() );
     }
+
+    private void SetFieldEditing( bool editing )
+    {
+      FieldsGridView.OptionsBehavior.Editable = editing;
+    }
   }
 }

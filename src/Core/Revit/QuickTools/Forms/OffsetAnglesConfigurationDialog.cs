@@ -48,7 +48,7 @@ namespace alleBex.Core.Revit.QuickTools.Forms
 
 			var gridBuilder = GridBuilderFactory.CreateGridBuilder<CustomAngle>(this.AnglesGridView, null, false, null, true, false);
 			gridBuilder.AddColumn(this.AngleGridColumn, customAngle => customAngle.Angle, null, false, true, false, false, null, null, UnitTypeMap.Angle).Build().Apply();
-			this.ValidationManager.AddGridView<CustomAngle>(this.AnglesGridView, MessageIcons.Value);
+			this.Validator.RegisterGridView<CustomAngle>(this.AnglesGridView, MessageIcons.Value);
 		}
 		
 		#endregion

@@ -48,7 +48,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
             SelectionFilterData = new BindingList<SelectionFilter>(DockPaneRegistry.GetPane<SelectionFilterDockPane>().SelectionFilters);
             SelectionFiltersGridView.RowClick += SelectionFiltersGridView_RowClick;
 
-            ValidationRules.Add(ValidationRequired_GetSelectionFilterValidationErrorMessage);
+            Validator.Rule(ValidationRequired_GetSelectionFilterValidationErrorMessage);
         }
 
         #endregion Constructor

@@ -71,7 +71,7 @@ namespace alleBex.Core.Revit.Settings.Forms
                 != Serialization.Serialize<SuppressibleDialogMessage[]>(ModifiedMessages);
         }
 
-        protected override void SaveMessages()
+        internal override void SaveSettings()
         {
             FileSystem.ConfigurationManager.ConfigurationSettings.SaveSuppressibleDialogMessages(ModifiedMessages.ToArray());
         }

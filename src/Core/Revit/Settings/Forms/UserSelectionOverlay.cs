@@ -37,7 +37,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
     /// <summary>
     /// Gets the handler that opens the overlay for a selection and closes it on request.
     /// </summary>
-    public static SelectionHelper.UserSelectionHandler SelectionHandler { get; } = CreateSelectionHandler();
+    public static SelectionHelper.SelectionRequest SelectionHandler { get; } = CreateSelectionHandler();
 
     /// <summary>
     /// Gets the current actions that are to be taken while the form is open.
@@ -88,11 +88,11 @@ internal sealed partial class UserSelectionOverlay : XtraForm
     /// <returns>
     /// The selection handler.
     /// </returns>
-    private static SelectionHelper.UserSelectionHandler CreateSelectionHandler()
+    private static SelectionHelper.SelectionRequest CreateSelectionHandler()
     {
         UserSelectionOverlay? overlay = null;
-        return new SelectionHelper.UserSelectionHandler(
-            new SelectionHelper.SelectElementsCallback((document, filter, prompt, preSelection) =>
+        return new SelectionHelper.SelectionRequest(
+            new SelectionHelper.ElementPicker((document, filter, prompt, preSelection) =>
             {
                 // The shared overlay variable is what lets the close action reach the form of the
                 // selection that is running.

@@ -21,7 +21,7 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 			InitializeComponent();
 			// A copy, so grid edits never reach the caller's array.
 			Shortcuts = shortcuts.ToArray();
-			Validation.AddGridView<UserShortcut>( UserShortcutsGridView, MessageIcons.Value );
+			Validator.RegisterGridView<UserShortcut>( UserShortcutsGridView, MessageIcons.Value );
 		}
 
 		#endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
@@ -26,6 +27,24 @@ namespace alleBex.Core.Revit.Sleeves.Forms;
 
 internal sealed partial class SleevesConfigurationDialog : ValidatableForm, IConfigurable<SleevesConfigurationData>, IDialogSettings
 {
+    private SleevesConfigurationData Model { get; set; } = new SleevesConfigurationData();
+
+    private BindingList<SleevePlacementDefinition> SelectedSleevePlacementDefinitions { get; set; } = new BindingList<SleevePlacementDefinition>();
+
+    public SleevesConfigurationData Settings
+    {
+        get
+        {
+            Model.SleevePlacementDefinitions = SelectedSleevePlacementDefinitions.ToArray();
+            return Model;
+        }
+        set
+        {
+            Model = value;
+            SelectedSleevePlacementDefinitions = new BindingList<SleevePlacementDefinition>(value.SleevePlacementDefinitions.ToList());
+        }
+    }
+
     private void LoadingDialogFormEvent(object sender, EventArgs e)
     {
         InitializeGridColumns();

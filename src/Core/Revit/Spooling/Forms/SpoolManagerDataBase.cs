@@ -17,7 +17,7 @@ using alleBex.Core.Revit.UI;
 
 namespace alleBex.Core.Revit.Spooling.Forms
 {
-    internal abstract class SpoolManagerDataBase : ISpoolData, IElementHolder<AssemblyInstance>, ISpoolStatus,
+    internal abstract class SpoolManagerDataBase : ISpoolData, Sheets.Forms.SheetData, IElementHolder<AssemblyInstance>, ISpoolStatus,
         IRenamerNameProvider, IRenamableSpool
     {
         protected SpoolManagerDataBase()

@@ -22,6 +22,9 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
             set => GroupColumn.Visible = value;
         }
 
+        [DefaultValue( false ), Browsable( true ), Category( "Data" )]
+        public bool ShowConduitSizeAndType { get; set; }
+
         /// <summary>
         /// The grid keeps this same list, so entries added later show through its change events
         /// without rebinding.

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
@@ -15,6 +16,24 @@ namespace alleBex.Core.Revit.Utilities.Forms
 {
     internal sealed partial class ExportUtilityDialog : ValidatableForm, IConfigurable<ExportUtilityConfigurationData>, IDialogSettings
     {
+        public ExportUtilityConfigurationData Settings
+        {
+            get
+            {
+                return new ExportUtilityConfigurationData
+                {
+                    SourceFilters = SourceFilters.ToArray(),
+                    Destinations = Destinations.ToArray()
+                };
+            }
+            set
+            {
+                SourceFilters.Clear();
+                SourceFilters.AddRange(value.SourceFilters);
+                Destinations.Clear();
+                Destinations.AddRange(value.Destinations);
+            }
+        }
 
         #region Event Handlers
         private void OnFormLoad(object sender, EventArgs e)

@@ -58,6 +58,16 @@ namespace alleBex.Electrical.Revit.Spooling.Forms
         {
         }
 
+           /// <summary>
+           /// Sets nothing on the grid view of its own.
+           /// </summary>
+           public override void ApplyGridView<T>(
+            GridView gridView,
+            Core.Revit.Spooling.SpoolRowCollection<T> rows,
+            Document doc)
+        {
+        }
+
         #endregion
 
         #region Method(s)

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class DisposableHolder
+    {
+        internal static readonly IDisposable Disposable = null;
+    }
+}

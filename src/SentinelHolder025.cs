@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class SentinelHolder025
+    {
+        internal static bool Invoke(ExportItem item) => item.Focus();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class SharedInstanceHolder21
+    {
+        internal static bool Invoke(LevelOffsetAssigner assigner) => assigner.IsLevelAndOffsetReadOnly;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SingletonHolderC3
+    {
+        internal static XYZ Invoke(RouteSegment segment) => segment.StartOutDirection;
+    }
+}

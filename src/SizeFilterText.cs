@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SizeFilterText
+    {
+        internal static ForgeTypeId Get() => SpecTypeId.Length;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class Spool
+    {
+        internal static void Invoke(ParameterPushUpdater updater) => AutoRenumberApplication.AutoRenumberUpdater = updater;
+    }
+}

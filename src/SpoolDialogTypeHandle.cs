@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class SpoolDialogTypeHandle
+    {
+        internal static RuntimeTypeHandle GetTypeHandle() => typeof(CommandAvailability).TypeHandle;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StaticHolder203
+    {
+        internal static void Invoke(ParameterPushUpdater updater) => ParameterPushApplication.Updater = updater;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StaticHolder792
+    {
+        internal static ParameterPushUpdater Invoke() => ParameterPushApplication.Updater;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StaticHolder794
+    {
+        internal static PointKind Invoke(ItemSpec spec) => spec.Kind;
+    }
+}
