@@ -139,7 +139,7 @@ namespace alleBex
         public static Assembly ExtensionAssembly
         {
             get { return extensionAssembly; }
-            private set { extensionAssembly = value; }
+            internal set { extensionAssembly = value; }
         }
         public static string ExtensionVersion
         {

@@ -23,7 +23,7 @@ namespace alleBex
                 return autoRenumberUpdater;
             }
 
-            internal set
+            set
             {
                 autoRenumberUpdater = value;
             }
@@ -128,7 +128,7 @@ namespace alleBex
             {
                 // Queueing happens while the set is being created, so work is deferred until Revit
                 // is idle rather than done inside the updater.
-                SingletonHolder1312.Invoke().Enqueue(
+                SingletonHolder1312.Invoke().Add(
 
                     ResourceStrings.GetString(407797), idleHandler ??= Instance.ProcessIdleRequest
 

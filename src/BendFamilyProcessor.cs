@@ -238,7 +238,7 @@ namespace alleBex
 
 			// Both lengths are read before either is written, so the legs swap values. If
 			// attaching is not possible, nothing changes and false is returned.
-			bend.Document.ExecuteTransaction(TransactionNames.ChangeBendSize, () =>
+			bend.Document.RunInTransaction(TransactionNames.ChangeBendSize, () =>
 			{
 				double startLength = GetStartLength(bend);
 				double endLength = GetEndLength(bend);

@@ -39,7 +39,7 @@ namespace alleBex
 
             // Path-based modes start picking from an empty selection, so an earlier selection is
             // not mixed into the picks.
-            if (Sequences.IsAnyOf(settings.Mode, new[] { PlacementModes.EntirePath, PlacementModes.BetweenElements })
+            if (Sequences.IsAnyOf(settings.PlacementMode, new[] { PlacementModes.EntirePath, PlacementModes.BetweenElements })
                 && uidoc.Selection.GetElementIds().Count > 0)
                 ConnectorFilters.ClearSelection(uidoc.Selection);
 
@@ -48,7 +48,7 @@ namespace alleBex
 
             // A mode with no case here leaves allClearances empty, but MoveClearance is still
             // called and the command reports success.
-            switch (settings.Mode)
+            switch (settings.PlacementMode)
             {
                 case PlacementModes.EntirePath:
                     if (!SelectionHelper.TrySelectMultiple(selectionFilter, uidoc, false, CommandResources.ClearanceZonesSelectPathElementPrompt(), out selected, null, true, true))
@@ -88,7 +88,7 @@ namespace alleBex
                     SequenceHelpers.ForEach<Element[]>(ConnectorFilters.ToElementGroups(selected), allClearances.Add);
                     // The mode is switched only after picking is done, so MoveClearance receives
                     // the groups with EntirePath mode.
-                    settings.Mode = PlacementModes.EntirePath;
+                    settings.PlacementMode = PlacementModes.EntirePath;
                     break;
             }
 

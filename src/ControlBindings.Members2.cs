@@ -32,6 +32,11 @@ namespace alleBex
         }
 
         /// <summary>
+        /// The value as T; null stays null.
+        /// </summary>
+        public static T To<T>(this object value) => (T)value;
+
+        /// <summary>
         /// Fills the look-up with the dictionary's entries: each key is the text shown, each value
         /// the value chosen.
         /// </summary>

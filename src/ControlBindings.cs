@@ -47,7 +47,7 @@ namespace alleBex
                 string key = ResourceStrings.GetMessage(4042);
                 // Every assignment subscribes InitializeFlags again, whether the value is true or
                 // false.
-                service.Subscribe(key, CachedDelegates.Instance.InitializeFlags);
+                service.Add(key, CachedDelegates.Instance.InitializeFlags);
             }
         }
 

@@ -7,7 +7,7 @@ namespace alleBex
 	/// </summary>
 	internal interface ElementCollection<out TElement> where TElement : Element
 	{
-		ec3064a7935bacfe31ea027c2ed7e3af370 ParameterCache { get; }
+		Core.Revit.Spooling.ParameterCacheData ParameterCache { get; }
 
 		TElement Element { get; }
 	}

@@ -27,6 +27,10 @@ namespace alleBex
             return this;
         }
 
+        internal ElementFilter2 With(Predicate<Element> predicate) => Where(predicate);
+
+        internal ElementFilter2 IncludeIds(Predicate<Element> predicate) => Where(predicate);
+
         public bool AllowElement(Element elem)
         {
             return elem != null && predicates.All(predicate => predicate(elem));

@@ -30,6 +30,8 @@ namespace alleBex
     }
     internal sealed class Anchor3 {
         protected internal static readonly Anchor3 Default;
+
+        internal static System.Collections.Generic.IEnumerable<Autodesk.Windows.RibbonTab> Invoke(Autodesk.Windows.RibbonControl ribbon) => ribbon.Tabs;
     }
     internal sealed class Terminal2
     {

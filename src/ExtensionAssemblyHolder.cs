@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class ExtensionAssemblyHolder
     {
-        internal static Assembly Invoke() => Assembly.GetExecutingAssembly();
+        internal static Assembly Invoke() => ActiveDocumentContext.ExtensionAssembly;
     }
 }

@@ -23,6 +23,14 @@ namespace alleBex
             Control parentControl = null, bool inModelessWindow = false, bool initializeNavigator = true) where T : new() =>
             Create<T>(view, document, enableGridStates, parentControl, inModelessWindow, initializeNavigator);
 
+        internal static GridNavigatorSetup<T> CreateNavigatorSetup<T>(this ColumnView view, Document document = null, bool enableGridStates = false,
+            Control parentControl = null, bool inModelessWindow = false, bool initializeNavigator = true) where T : new() =>
+            Create<T>(view, document, enableGridStates, parentControl, inModelessWindow, initializeNavigator);
+
+        internal static GridNavigatorSetup<T> CreateColumnBuilder<T>(this ColumnView view, Document document = null, bool enableGridStates = false,
+            Control parentControl = null, bool inModelessWindow = false, bool initializeNavigator = true) where T : new() =>
+            Create<T>(view, document, enableGridStates, parentControl, inModelessWindow, initializeNavigator);
+
         /// <summary>
         /// The name of the member the selector reads.
         /// </summary>

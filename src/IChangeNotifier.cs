@@ -1,7 +1,7 @@
 namespace alleBex
 {
     interface IChangeNotifier<TVertex, TEdge>
-        where TEdge : IEndpoints<TVertex>
+        where TEdge : QuikGraph.IEdge<TVertex>
     {
         event UndirectedEdgeEventHandler<TVertex, TEdge> Changed;
     }

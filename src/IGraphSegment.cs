@@ -5,7 +5,7 @@ namespace alleBex
 {
     internal interface IGraphSegment
     {
-        IReadOnlyList<ec167170532954175dac5c551bb5bcf5d60> OutEdges { get; }
+        IReadOnlyList<GraphEdge> OutEdges { get; }
         double Length { get; }
         void Refresh();
 

@@ -5,6 +5,6 @@ namespace alleBex
 {
     internal static class InstanceHolder0604
     {
-        internal static void Invoke(CultureInfo culture) => Thread.CurrentThread.CurrentUICulture = culture;
+        internal static void Invoke(CultureInfo culture) => Thread.CurrentThread.CurrentCulture = culture;
     }
 }

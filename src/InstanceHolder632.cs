@@ -5,7 +5,7 @@ namespace alleBex
 {
     internal static class InstanceHolder632
     {
-        internal static FabricationPartType GetPartType(FabricationPart part) => part.PartType;
+        internal static FabricationPartType GetPartType(FabricationPart part) => part.Document.GetElement(part.GetTypeId()) as FabricationPartType;
         internal static PartType GetPartType(Autodesk.Revit.DB.Mechanical.MechanicalFitting fitting) => fitting.PartType;
     }
 }

@@ -6,7 +6,7 @@ using alleBex.Core.Revit.LocationArea;
 using alleBex.Core.Revit.LocationArea.Forms;
 using System.IO;
 using System.Windows.Forms;
-using Translation = alleBex.Core.Utility.Resources.Translation;
+using Translation = alleBex.Translation;
 
 namespace alleBex
 {

@@ -7,7 +7,7 @@ using alleBex.Core.Revit.LocationArea.Forms;
 using System.IO;
 using System.Windows.Forms;
 using DialogResult = System.Windows.Forms.DialogResult;
-using Translation = alleBex.Core.Utility.Resources.Translation;
+using Translation = alleBex.Translation;
 using System.Reflection;
 
 namespace alleBex

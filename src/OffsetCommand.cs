@@ -71,7 +71,7 @@ namespace alleBex
 
             void RunInTransaction()
             {
-                document.TransactionFinish("Regenerate", () =>
+                document.RunInTransaction("Regenerate", () =>
                     View.DisableTemporaryViewMode(TemporaryViewMode.TemporaryHideIsolate));
             }
         }

@@ -151,7 +151,7 @@ namespace alleBex
                     }
                 }));
             }
-            return parameterSyncDataRules.Do(rule => rule.UpdateFilterParameters());
+            return parameterSyncDataRules.Do(rule => rule.PrepareForExecution());
         }
 
         /// <summary>

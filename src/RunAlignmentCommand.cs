@@ -5,7 +5,7 @@ namespace alleBex
   using System.IO;
   using System.Linq;
   using alleBex.Core.Revit.RunAlignment;
-  using alleBex.Core.Revit.RunAlignment.Forms;
+  using alleBex.Electrical.Revit.RunAlignment.Forms;
   using alleBex.Core.Revit.Settings;
   using Autodesk.Revit.Attributes;
   using Autodesk.Revit.DB;
@@ -140,7 +140,7 @@ namespace alleBex
             var edgeElement = document.GetElement(edgeReference);
 
             Transform transform = ConnectorFilters.GetElementGeometry(edgeElement, activeView,
-              StateCodes.GetInt32(18864) != 0);
+              StateCodes.GetInt32(18864) != 0).Transform;
 
             var edge = edgeElement.GetGeometryObjectFromReference(edgeReference) as Edge;
 

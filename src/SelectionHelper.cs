@@ -103,6 +103,9 @@ namespace alleBex
         public static bool TrySelect(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
             TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
 
+        public static bool TrySelectMultiple(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
+            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+
         public static bool TrySelectElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
             TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
 

@@ -6,6 +6,9 @@ namespace alleBex
     {
         private sealed partial class ResultSlot<TSource, ValidationResult>
         {
+            public (bool, ValidationResult)[] slots;
+            public string ArgumentName;
+
             /// <summary>
             /// Sets the stored flag to true alongside the result, so a second call finds the flag
             /// already set and throws.

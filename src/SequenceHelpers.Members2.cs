@@ -20,5 +20,7 @@ namespace alleBex
         public static IEnumerable<T> WhereDistinct<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector) => source.DistinctBy(keySelector);
 
         public static string Implode<T>(this IEnumerable<T> source, string separator) => source.JoinWith(separator);
+
+        public static bool IsEmpty<T>(this IEnumerable<T> source) => !source.Any();
     }
 }

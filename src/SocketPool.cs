@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using Autodesk.Revit.ApplicationServices;
 
 namespace alleBex
@@ -6,5 +7,6 @@ namespace alleBex
     internal static class SocketPool
     {
         internal static Application Invoke(Document document) => document.Application;
+        internal static UIDocument Call(Document document) => new UIDocument(document);
     }
 }

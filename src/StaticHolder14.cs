@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class StaticHolder14
     {
-        internal static AssemblyName Invoke(Assembly assembly) => assembly.GetName();
+        internal static void Invoke(Assembly assembly) => ActiveDocumentContext.ExtensionAssembly = assembly;
     }
 }

@@ -1,3 +1,5 @@
+using alleBex.Core.Revit.Points;
+
 namespace alleBex
 {
     internal static class StaticHolder794

@@ -1,13 +1,25 @@
 using Autodesk.Revit.Attributes;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using alleBex.Core.Revit.Settings.Forms;
 
 namespace alleBex
 {
     /// <summary>
-    /// A ribbon button for which the add-in holds no code: pressing it changes nothing.
+    /// Opens the dialog suppression editor.
     /// </summary>
     [Regeneration(RegenerationOption.Manual)]
     [Transaction(TransactionMode.Manual)]
     internal sealed class ToolCommand49 : CommandBase2
     {
+        protected override Result Execute(ExternalCommandData revit, ref string message, ElementSet elements)
+        {
+            using (var form = new DialogSuppressionEditor())
+            {
+                form.ShowDialog();
+            }
+
+            return Result.Succeeded;
+        }
     }
 }

@@ -41,6 +41,11 @@ namespace alleBex.Core.Revit
         internal List<Action> ResizeActions { get; } = new List<Action>();
 
         /// <summary>
+        /// Shows the tooltips of the dialog's controls.
+        /// </summary>
+        internal DevExpress.Utils.ToolTipController ToolTipController { get; } = new DevExpress.Utils.ToolTipController();
+
+        /// <summary>
         /// The container of the dialog's components (timers and the like), disposed with it.
         /// </summary>
         internal IContainer Components => componentContainer ?? (componentContainer = new Container());

@@ -33,5 +33,13 @@ namespace alleBex
         /// Writes the value to an XML file.
         /// </summary>
         internal static void Serialize(this object value, string path) => value.SaveXml(path);
+
+        /// <summary>
+        /// Reads a configuration item from its stored XML text, as the rules are read at startup.
+        /// </summary>
+        internal static T DeserializeConfiguration<T>(this string data) => data.FromXml<T>(true, false);
+
+        // The first commit hides this value; it is not recovered.
+        internal static string GetToolTipFormat() => "";
     }
 }

@@ -683,7 +683,7 @@ namespace DevExpress.XtraBars.Navigation
 
         public bool AllowCollapse { get; set; }
 
-        public int RegularSize { get; set; }
+        public System.Drawing.Size RegularSize { get; set; }
 
         private void SetSelected(NavigationPageBase page)
         {

@@ -328,6 +328,7 @@ namespace Autodesk.Revit.DB
 		}
 
 		public Workset GetWorkset(WorksetId id) => document.Worksets.FirstOrDefault(w => w.Id == id);
+		public Workset GetWorkset(Guid guid) => document.Worksets.FirstOrDefault(w => w.UniqueId == guid);
 		public WorksetId GetActiveWorksetId() => document.ActiveWorksetId;
 		public void SetActiveWorksetId(WorksetId id) => document.ActiveWorksetId = id;
 		public static bool IsWorksetNameUnique(Document document, string name) => document.Worksets.All(w => w.Name != name);

@@ -36,6 +36,7 @@ namespace Autodesk.Revit.DB
 		OST_Sprinklers = -2000029,
 		OST_StructuralFoundation = -2000030,
 		OST_Views = -2000031,
+		OST_TitleBlocks = -2000033,
 		OST_Walls = -2000032
 	}
 

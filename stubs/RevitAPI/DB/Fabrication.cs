@@ -125,6 +125,15 @@ namespace Autodesk.Revit.DB
 		public string GetFabricationConnectorName(int fabricationConnectorId) =>
 			ConnectorNames.TryGetValue(fabricationConnectorId, out var name) ? name : string.Empty;
 
+		/// <summary>The group names of the configuration's connectors by id.</summary>
+		internal readonly Dictionary<int, string> ConnectorGroups = new Dictionary<int, string>();
+
+		public string GetFabricationConnectorGroup(int fabricationConnectorId) =>
+			ConnectorGroups.TryGetValue(fabricationConnectorId, out var group) ? group : string.Empty;
+
+		public ConnectorProfileType GetFabricationConnectorShape(int fabricationConnectorId) =>
+			ConnectorDefinitions.Where(d => d.Id == fabricationConnectorId).Select(d => d.Profile).FirstOrDefault();
+
 		public ConnectorDomainType GetFabricationConnectorDomain(int fabricationConnectorId) =>
 			ConnectorDefinitions.Where(d => d.Id == fabricationConnectorId).Select(d => d.Domain).FirstOrDefault();
 

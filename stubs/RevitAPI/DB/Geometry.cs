@@ -702,6 +702,8 @@ namespace Autodesk.Revit.DB
 			&& point.Y >= MinimumPoint.Y - tolerance && point.Y <= MaximumPoint.Y + tolerance
 			&& point.Z >= MinimumPoint.Z - tolerance && point.Z <= MaximumPoint.Z + tolerance;
 
+		public bool ContainsOtherOutline(Outline outline, double tolerance) => Contains(outline.MinimumPoint, tolerance) && Contains(outline.MaximumPoint, tolerance);
+
 		public bool Intersects(Outline outline, double tolerance) =>
 			MinimumPoint.X <= outline.MaximumPoint.X + tolerance && outline.MinimumPoint.X <= MaximumPoint.X + tolerance
 			&& MinimumPoint.Y <= outline.MaximumPoint.Y + tolerance && outline.MinimumPoint.Y <= MaximumPoint.Y + tolerance

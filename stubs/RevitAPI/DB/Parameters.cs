@@ -279,6 +279,13 @@ namespace Autodesk.Revit.DB
 			var name = builtInCategory.ToString();
 			return name.StartsWith("OST_", System.StringComparison.Ordinal) ? name.Substring(4) : name;
 		}
+
+		/// <summary>Units are named by the name their id carries, e.g. "feet".</summary>
+		public static string GetLabelForUnit(ForgeTypeId unitTypeId)
+		{
+			var name = unitTypeId.TypeId.Substring(unitTypeId.TypeId.IndexOf(':') + 1);
+			return name.Contains("-") ? name.Substring(0, name.IndexOf('-')) : name;
+		}
 	}
 
 	public static class SpecTypeId

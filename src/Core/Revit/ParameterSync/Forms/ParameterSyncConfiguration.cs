@@ -9,13 +9,15 @@ using HorizontalAlignment = DevExpress.Utils.HorizontalAlignment;
 namespace alleBex.Core.Revit.ParameterSync.Forms
 {
     /// <summary>
-    /// Adds nothing to ValidatableForm and its constructor creates no controls, so the form opens
-    /// empty.
+    /// Its constructor creates no controls, so the form opens empty and hands back the settings it
+    /// was given.
     /// </summary>
-    internal class ParameterSyncConfiguration : ValidatableForm
+    internal class ParameterSyncConfiguration : ValidatableForm, IConfigurable<ParameterSyncData>
     {
         public ParameterSyncConfiguration()
         {
         }
+
+        public ParameterSyncData Settings { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace alleBex.Core.Revit.Spooling.Forms
 
             ApplyNamePrefix(nameProviderPrefix);
             // Needs an active document when the dialog is constructed.
-            NewValueDynamicNameTextEdit.Items.SetDocument(ActiveDocumentContext.ActiveDocument.Document);
+            NewValueDynamicNameTextEdit.Items.SetDocument(ActiveDocumentContext.ActiveDocument);
             var checkEdits = new[] { RenumberCheckEdit, FindAndReplaceCheckEdit };
             checkEdits.ForEach(checkEdit => ControlBindings.RaiseCheckedChanged(checkEdit));
             ControlBindings.ArrangeCheckEdits(checkEdits, CheckEditHolder.CheckEdit);

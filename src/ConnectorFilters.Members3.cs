@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using alleBex.Core.Revit.Framework;
+
+namespace alleBex
+{
+    internal static partial class ConnectorFilters
+    {
+        public static IEnumerable<Connector> eGetConnectorSet(this Element element) => GetConnectors(element);
+
+        public static Element eElementManager(this Connector connector) => connector?.Owner;
+
+        /// <summary>
+        /// A key that finds the connector again after its owner is regenerated: the owner's id and
+        /// the connector's id.
+        /// </summary>
+        public static string GetConnectorKey(this Connector connector) => connector.Owner.Id.IntegerValue + ":" + connector.Id;
+
+        /// <summary>
+        /// The connector that <see cref="GetConnectorKey"/> named, or null when its owner is gone.
+        /// </summary>
+        public static Connector FindConnector(this Document document, string connectorKey)
+        {
+            string[] parts = connectorKey.Split(':');
+            return document.GetElement(new ElementId(int.Parse(parts[0])))?.GetConnectorById(int.Parse(parts[1]));
+        }
+
+        public static IEnumerable<Family> Families(this Document document) =>
+            new FilteredElementCollector(document).OfClass(typeof(Family)).Cast<Family>();
+
+        /// <summary>
+        /// The title block type names of the document by their family name.
+        /// </summary>
+        public static Dictionary<string, string[]> GetTitleBlockTypes(this Document document) =>
+            new FilteredElementCollector(document).OfCategory(BuiltInCategory.OST_TitleBlocks).WhereElementIsElementType().OfType<FamilySymbol>()
+                .GroupBy(symbol => symbol.FamilyName)
+                .ToDictionary(group => group.Key, group => group.Select(symbol => symbol.Name).ToArray());
+
+        public static string[] GetTitleBlocks(this Document document) => GetTitleBlockTypes(document).Keys.ToArray();
+
+        /// <summary>
+        /// The document's stored settings of the type.
+        /// </summary>
+        public static IEnumerable<T> GetElements<T>(this Document document) where T : ConfigurationDataBase, new() =>
+            new[] { JsonDeserializer.Load<T>(document) };
+
+        public static string FirstFamilyTypeName(this Element element) => GetTypeName(element);
+
+        public static double GetLength(this Element element) => GetLocationCurve(element)?.Length ?? 0.0;
+
+        public static BuiltInCategory Category(this Category category) => ToBuiltInCategory(category);
+
+        public static BuiltInCategory Category(this Element element) => GetBuiltInCategory(element);
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class SelfHolder108
+    {
+        internal static int Invoke(ServicePlacementSettings settings) => settings.ServiceId;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SingletonHolder09810
+    {
+        internal static Element[] Invoke(List<Element> elements) => elements.ToArray();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SingletonHolder25
+    {
+        internal static IEnumerator<Curve> Invoke(OrderedCurveChain chain) => chain.GetEnumerator();
+    }
+}

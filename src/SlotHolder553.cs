@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class SlotHolder553
+    {
+        internal static GeometryObject Invoke(Element element, Reference reference) => element.GetGeometryObjectFromReference(reference);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class TrigHolder
+    {
+        internal static double Invoke(double angle) => Math.Tan(angle);
+    }
+}
