@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Electrical;
+using Autodesk.Revit.DB.Structure;
 using alleBex.Core.Revit.Framework;
 
 namespace alleBex
@@ -26,6 +28,33 @@ namespace alleBex
             return document.GetElement(new ElementId(int.Parse(parts[0])))?.GetConnectorById(int.Parse(parts[1]));
         }
 
+        public static string GetConnectionKey(Connector connector) => GetConnectorKey(connector);
+
+        public static Connector FindConnection(Document document, string connectionKey) => FindConnector(document, connectionKey);
+
+        /// <summary>
+        /// The title block placed on the sheet, or null.
+        /// </summary>
+        public static FamilyInstance GetTitleBlock(ViewSheet viewSheet) =>
+            new FilteredElementCollector(viewSheet.Document, viewSheet.Id).OfCategory(BuiltInCategory.OST_TitleBlocks).OfType<FamilyInstance>().FirstOrDefault();
+
+        public static string GetTitleBlockName(FamilyInstance titleBlock) => titleBlock.Symbol?.FamilyName;
+
+        public static string GetTitleBlockTypeName(FamilyInstance titleBlock) => titleBlock.Symbol?.Name;
+
+        public static StructuralType GetStructuralType(Element element) => (element as FamilyInstance)?.StructuralType ?? StructuralType.NonStructural;
+
+        public static FabricationConfiguration GetConfiguration(Document document) => FabricationConfiguration.GetFabricationConfiguration(document);
+
+        /// <summary>
+        /// The height of the plane above or below the point, measured vertically.
+        /// </summary>
+        public static double GetElevationOnPlane(Plane plane, XYZ point)
+        {
+            XYZ normal = plane.Normal;
+            return plane.Origin.Z - (normal.X * (point.X - plane.Origin.X) + normal.Y * (point.Y - plane.Origin.Y)) / normal.Z;
+        }
+
         public static IEnumerable<Family> Families(this Document document) =>
             new FilteredElementCollector(document).OfClass(typeof(Family)).Cast<Family>();
 
@@ -48,6 +77,14 @@ namespace alleBex
         public static string FirstFamilyTypeName(this Element element) => GetTypeName(element);
 
         public static double GetLength(this Element element) => GetLocationCurve(element)?.Length ?? 0.0;
+
+        public static Color ToColor(System.Drawing.Color color) => new Color(color.R, color.G, color.B);
+
+        public static Dictionary<string, ElementId> GetImageIdsByName(this Document document) =>
+            new FilteredElementCollector(document).OfClass(typeof(ImageType)).GroupBy(e => e.Name).ToDictionary(g => g.Key, g => g.First().Id);
+
+        public static Dictionary<string, ElementId> GetLoadClassificationIdsByName(this Document document) =>
+            new FilteredElementCollector(document).OfClass(typeof(ElectricalLoadClassification)).GroupBy(e => e.Name).ToDictionary(g => g.Key, g => g.First().Id);
 
         public static BuiltInCategory Category(this Category category) => ToBuiltInCategory(category);
 

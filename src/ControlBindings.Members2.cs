@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
 
 namespace alleBex
 {
@@ -30,6 +33,19 @@ namespace alleBex
                 @this.Properties.UnLockEvents();
             }
         }
+
+        /// <summary>
+        /// Shows the list in the grid; the grid edits the list itself.
+        /// </summary>
+        public static void BindList<T>(this GridControl @this, BindingList<T> list)
+        {
+            @this.DataSource = list;
+        }
+
+        /// <summary>
+        /// Whether either test holds for the value.
+        /// </summary>
+        public static bool Either<T>(this T value, Func<T, bool> first, Func<T, bool> second) => first(value) || second(value);
 
         /// <summary>
         /// The value as T; null stays null.

@@ -85,20 +85,20 @@ namespace alleBex
         internal static GridState GetOrCreateState(GridView gridView, string gridName)
         {
             GridStateList stateList = Instance.GetOrCreateStateList(gridName);
-            GridState[] layouts = stateList.Layouts;
+            GridState[] layouts = stateList.States;
             // If several layouts are marked active, the first one wins.
-            GridState state = layouts.FirstOrDefault(l => l.IsActive);
+            GridState state = layouts.FirstOrDefault(l => l.IsCurrent);
 
             if (state is null)
             {
                 GridState gridState = new GridState();
-                gridState.LayoutName = DefaultStateLayout;
-                gridState.IsActive = true;
+                gridState.Name = DefaultStateLayout;
+                gridState.IsCurrent = true;
                 state = gridState;
 
                 // Union keeps the array free of duplicates while appending the new default layout.
-                stateList.Layouts = stateList.Layouts.Union(new[] { state }).ToArray();
-                stateList.SetPreferredLayout(state.LayoutName);
+                stateList.States = stateList.States.Union(new[] { state }).ToArray();
+                stateList.DefaultStateId = state.Id;
             }
 
             // The state is overwritten with the grid's current layout on every call, not only when
@@ -115,13 +115,13 @@ namespace alleBex
         public GridStateList GetOrCreateStateList(string gridKey)
         {
             // Keys must match exactly; otherwise a new, empty list is added under that key.
-            GridStateList stateList = StateLists.FirstOrDefault(list => list.GridKey == gridKey);
+            GridStateList stateList = StateLists.FirstOrDefault(list => list.GridPath == gridKey);
 
             if (stateList is not null)
                 return stateList;
 
             GridStateList gridStateList = new GridStateList();
-            gridStateList.GridKey = gridKey;
+            gridStateList.GridPath = gridKey;
 
             GridStateList newList = gridStateList;
             StateLists.Add(newList);

@@ -1,9 +1,9 @@
-using System;
+using alleBex.Electrical.Revit.Clearance;
 
 namespace alleBex
 {
     internal static class InstanceHolder1142
     {
-        internal static bool Invoke(double? value) => value.HasValue;
+        internal static bool Invoke(ClearanceSettings clearance) => clearance.TopEnabled;
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.ExtensibleStorage;
@@ -92,12 +93,12 @@ namespace alleBex
         internal static DialogResult Edit<T>(Document document) where T : ConfigurationDataBase, new()
         {
             Type formType = typeof(T).Assembly.GetTypes().FirstOrDefault(type => typeof(Form).IsAssignableFrom(type) && !type.IsAbstract
-                && typeof(IConfigurable<>).MakeGenericType(typeof(T)).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null);
+                && typeof(IConfigurable<>).MakeGenericType(typeof(T)).IsAssignableFrom(type) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null);
             if (formType == null)
             {
                 return DialogResult.None;
             }
-            using (var form = (Form)Activator.CreateInstance(formType))
+            using (var form = (Form)Activator.CreateInstance(formType, nonPublic: true))
             {
                 var configurable = (IConfigurable<T>)form;
                 configurable.Settings = Load<T>(document);

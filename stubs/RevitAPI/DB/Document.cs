@@ -175,6 +175,24 @@ namespace Autodesk.Revit.DB
 
 		public void Regenerate() { }
 
+		/// <summary>
+		/// Loads a family file: the family takes the file's name and holds one type of that name. A family of
+		/// that name already in the document is answered with false, as Revit does when nothing is reloaded.
+		/// </summary>
+		public bool LoadFamily(string filename, IFamilyLoadOptions familyLoadOptions, out Family family)
+		{
+			var name = System.IO.Path.GetFileNameWithoutExtension(filename);
+			family = Elements.OfType<Family>().FirstOrDefault(f => f.Name == name);
+			if (family != null || !System.IO.File.Exists(filename))
+				return false;
+			family = AddElement(new Family { Name = name });
+			var symbol = AddElement(new FamilySymbol { Family = family, Name = name, FamilyName = name });
+			family.SymbolIds.Add(symbol.Id);
+			return true;
+		}
+
+		public bool LoadFamily(string filename, out Family family) => LoadFamily(filename, null, out family);
+
 		public bool Close() => Close(false);
 
 		public bool Close(bool saveModified)

@@ -237,6 +237,12 @@ namespace Autodesk.Revit.DB
 		}
 	}
 
+	/// <summary>An image the document holds.</summary>
+	public class ImageType : ElementType
+	{
+		internal ImageType() { }
+	}
+
 	public class Instance : Element
 	{
 		internal Instance() { }

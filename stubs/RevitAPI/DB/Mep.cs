@@ -573,6 +573,14 @@ namespace Autodesk.Revit.DB
 		}
 
 		public Element Host { get; internal set; }
+		public Structure.StructuralType StructuralType { get; internal set; }
+
+		internal FamilyInstance WithStructuralType(Structure.StructuralType structuralType)
+		{
+			StructuralType = structuralType;
+			return this;
+		}
+
 		public Reference HostFace { get; internal set; }
 		public double HostParameter { get; internal set; }
 		public MEPModel MEPModel

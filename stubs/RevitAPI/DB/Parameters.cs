@@ -325,6 +325,10 @@ namespace Autodesk.Revit.DB
 
 	public enum ParameterType
 	{
+		Invalid = 0,
+		Material = 1,
+		Image = 2,
+		LoadClassification = 3
 	}
 
 	public class ParameterElement : Element

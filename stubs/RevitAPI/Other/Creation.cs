@@ -28,19 +28,19 @@ namespace Autodesk.Revit.Creation
 		}
 
 		public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, StructuralType structuralType) =>
-			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, null, null);
+			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, null, null).WithStructuralType(structuralType);
 
 		public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType) =>
-			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, null, level?.Id);
+			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, null, level?.Id).WithStructuralType(structuralType);
 
 		public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Element host, StructuralType structuralType) =>
-			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, host, host?.LevelId);
+			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, host, host?.LevelId).WithStructuralType(structuralType);
 
 		public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Element host, Level level, StructuralType structuralType) =>
-			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, host, level?.Id);
+			FamilyInstance.Place(document, symbol, location, XYZ.BasisX, host, level?.Id).WithStructuralType(structuralType);
 
 		public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, XYZ referenceDirection, Element host, StructuralType structuralType) =>
-			FamilyInstance.Place(document, symbol, location, referenceDirection, host, host?.LevelId);
+			FamilyInstance.Place(document, symbol, location, referenceDirection, host, host?.LevelId).WithStructuralType(structuralType);
 
 		public FamilyInstance NewFamilyInstance(Reference reference, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
 		{
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.Creation
 
 		/// <summary>Places each instance of the batch; answers their ids.</summary>
 		public ICollection<ElementId> NewFamilyInstances2(List<FamilyInstanceCreationData> dataList) =>
-			dataList.Select(d => FamilyInstance.Place(document, d.Symbol, d.Location, d.ReferenceDirection, d.Host, d.Level?.Id ?? d.Host?.LevelId).Id).ToList();
+			dataList.Select(d => FamilyInstance.Place(document, d.Symbol, d.Location, d.ReferenceDirection, d.Host, d.Level?.Id ?? d.Host?.LevelId).WithStructuralType(d.StructuralType).Id).ToList();
 
 		public FamilyInstance NewElbowFitting(Connector connector1, Connector connector2) => NewFitting(t => t?.Elbow, connector1, connector2);
 

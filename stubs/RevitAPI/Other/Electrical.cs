@@ -157,6 +157,15 @@ namespace Autodesk.Revit.DB.Electrical
 		public IEnumerator GetEnumerator() => items.GetEnumerator();
 	}
 
+	/// <summary>A load classification of the document's electrical loads.</summary>
+	public class ElectricalLoadClassification : Element
+	{
+		internal ElectricalLoadClassification() { }
+
+		public static ElectricalLoadClassification Create(Document document, string name) =>
+			document.AddElement(new ElectricalLoadClassification { Name = name });
+	}
+
 	/// <summary>A document's electrical settings.</summary>
 	public class ElectricalSetting : Element
 	{

@@ -29,7 +29,7 @@ namespace alleBex.Core.Revit.UI
 
         private bool DefaultStateComparerUnhandled(GridState _)
         {
-            return _.ID.EqualsUnhandled(DefaultStateId);
+            return _.Id.EqualsUnhandled(DefaultStateId);
         }
 
         #endregion Methods

@@ -56,7 +56,7 @@ internal sealed partial class GridStateDialog : ValidatableForm
         OriginalState = originalState;
         CurrentState = currentState;
         var savedStateList = GridSettings.GetGridStateList(stateConfigurationKey);
-        StateList = [.. savedStateList.GridStates];
+        StateList = [.. savedStateList.States];
 
         // The original state is listed so it can be chosen, but IsSavedState drops it again when
         // the list is stored on close.
@@ -85,7 +85,7 @@ internal sealed partial class GridStateDialog : ValidatableForm
         // the form.
         FormClosed += (_, _) =>
         {
-            savedStateList.SetGridStates([.. StateList.Where(IsSavedState)]);
+            savedStateList.States = [.. StateList.Where(IsSavedState)];
             savedStateList.DefaultStateId = DefaultState?.Id ?? string.Empty;
         };
     }
@@ -246,7 +246,7 @@ internal sealed partial class GridStateDialog : ValidatableForm
         }
 
         gridState.Name = name;
-        gridState.IsDefaultFilter = CurrentState.IsDefaultFilter;
+        gridState.Xml = CurrentState.Xml;
         StateComboBoxEdit_SelectValueChanged(null);
         // This runs after the refresh so the new name is in the items and becomes the selection
         // used below.
@@ -274,11 +274,11 @@ internal sealed partial class GridStateDialog : ValidatableForm
         }
         else if (ReferenceEquals(sender, BestFitColumnsCheckEdit))
         {
-            gridState.BestFitColumns = BestFitColumnsCheckEdit.Checked;
+            gridState.AutoFitColumns = BestFitColumnsCheckEdit.Checked;
         }
         else if (ReferenceEquals(sender, EnableSumCountCheckEdit))
         {
-            gridState.EnableSumCount = EnableSumCountCheckEdit.Checked;
+            gridState.EnableGridSum = EnableSumCountCheckEdit.Checked;
         }
 
         _ = gridState.RestoreLayout(View);
