@@ -495,7 +495,7 @@ namespace alleBex
 
             internal readonly Connector startConnector;
 
-            private readonly Connector endConnector;
+            internal readonly Connector endConnector;
 
             /// <summary>
             /// Orders the two connectors so that the start faces the previous element in the run.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
@@ -57,6 +58,38 @@ namespace alleBex
 
         public static IEnumerable<Family> Families(this Document document) =>
             new FilteredElementCollector(document).OfClass(typeof(Family)).Cast<Family>();
+
+        /// <summary>
+        /// The document's family of the name; else the family loaded from the path, when one is
+        /// given. A path that loads nothing is listed in the errors.
+        /// </summary>
+        public static Family FindOrLoadFamily(Document document, string familyName, string familyPath, bool fromProject, FamilyLoadErrors loadErrors)
+        {
+            Family family = Families(document).FirstOrDefault(f => f.Name == familyName);
+            if (family != null || string.IsNullOrEmpty(familyPath))
+            {
+                return family;
+            }
+            if (!document.LoadFamily(familyPath, out family))
+            {
+                loadErrors.Messages.Add(familyPath);
+            }
+            return family;
+        }
+
+        /// <summary>
+        /// The document's family of the name, else the one the file holds, loaded if the document
+        /// does not hold it yet; with reload the file is loaded first.
+        /// </summary>
+        public static Family GetOrLoadFamily(this Document document, string familyName, string familyPath, bool reload, IFamilyLoadOptions familyLoadOptions)
+        {
+            Family family = reload ? null : Families(document).FirstOrDefault(f => f.Name == familyName);
+            if (family == null && !document.LoadFamily(familyPath, familyLoadOptions, out family))
+            {
+                family = Families(document).FirstOrDefault(f => f.Name == Path.GetFileNameWithoutExtension(familyPath));
+            }
+            return family;
+        }
 
         /// <summary>
         /// The title block type names of the document by their family name.

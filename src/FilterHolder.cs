@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
+using alleBex.Properties;
 using DevExpress.XtraEditors;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB.Visual;

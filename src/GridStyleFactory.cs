@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
+using alleBex.Properties;
 
 namespace alleBex
 {

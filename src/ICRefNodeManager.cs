@@ -1,6 +1,6 @@
 namespace alleBex
 {
-    internal sealed class InstanceHolderOne4
+    internal sealed partial class InstanceHolderOne4
     {
         internal static readonly InstanceHolderOne4 Instance;
     }

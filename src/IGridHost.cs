@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using alleBex.Properties;
 
 namespace alleBex
 {

@@ -7,6 +7,7 @@ using Autodesk.Revit.DB;
 using alleBex.Core.Revit.CommandAvailability;
 using alleBex.Core.Revit.ParameterSync;
 using alleBex.Core.Revit.ParameterSync.Forms;
+using alleBex.Properties;
 
 namespace alleBex
 {

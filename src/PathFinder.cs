@@ -54,7 +54,7 @@ namespace alleBex
 		internal static readonly StackTag Instance;
 	}
 
-	internal sealed class FrontierTag
+	internal sealed partial class FrontierTag
 	{
 		internal static readonly FrontierTag Instance;
 	}

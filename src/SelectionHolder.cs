@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
+using alleBex.Properties;
 
 namespace alleBex
 {

@@ -71,7 +71,7 @@ namespace alleBex
         protected internal static readonly ScoreFallback Shared;
     }
 
-    internal sealed class ScoreSentinel
+    internal sealed partial class ScoreSentinel
     {
         protected internal static readonly ScoreSentinel Shared;
     }

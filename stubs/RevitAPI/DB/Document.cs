@@ -177,13 +177,13 @@ namespace Autodesk.Revit.DB
 
 		/// <summary>
 		/// Loads a family file: the family takes the file's name and holds one type of that name. A family of
-		/// that name already in the document is answered with false, as Revit does when nothing is reloaded.
+		/// that name already in the document, or a missing file, gives false and no family, as in Revit.
 		/// </summary>
 		public bool LoadFamily(string filename, IFamilyLoadOptions familyLoadOptions, out Family family)
 		{
 			var name = System.IO.Path.GetFileNameWithoutExtension(filename);
-			family = Elements.OfType<Family>().FirstOrDefault(f => f.Name == name);
-			if (family != null || !System.IO.File.Exists(filename))
+			family = null;
+			if (Elements.OfType<Family>().Any(f => f.Name == name) || !System.IO.File.Exists(filename))
 				return false;
 			family = AddElement(new Family { Name = name });
 			var symbol = AddElement(new FamilySymbol { Family = family, Name = name, FamilyName = name });

@@ -14,6 +14,7 @@ namespace alleBex.Core.Revit.SystemFamilies
 		/// </summary>
 		public SystemTypeDataEntry() { }
 
+		public string FamilyName { get; set; }
 		public string TypeName { get; set; }
 		public string DisplayName { get; set; }
 		public string Group { get; set; }

@@ -313,7 +313,7 @@ namespace alleBex.Core.Revit.UI
                 if (row == null)
                     return;
                 
-                e.Appearance.BackColor = ColorFor(row.StatusName);
+                e.Appearance.BackColor = ColorFor(row.Status);
             };
         }
         #endregion

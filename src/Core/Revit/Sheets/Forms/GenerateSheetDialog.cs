@@ -23,9 +23,9 @@ internal sealed partial class GenerateSheetDialog : ValidatableForm
             TitleBlockTypeComboEdit.Text = types.FirstOrFallback(string.Empty);
         };
 
-        this.Set().Add(TitleBlockComboEdit, TitleBlockLabel);
+        Validator.Validate(TitleBlockComboEdit, TitleBlockLabel);
         // The type field is tied to its label only while a title block is chosen.
-        this.Set().Add(TitleBlockTypeComboEdit, TitleBlockTypeLabel)
+        Validator.Validate(TitleBlockTypeComboEdit, TitleBlockTypeLabel)
                   .When(() => TitleBlockComboEdit.Text != string.Empty);
     }
 

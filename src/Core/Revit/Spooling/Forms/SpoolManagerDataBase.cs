@@ -223,6 +223,8 @@ namespace alleBex.Core.Revit.Spooling.Forms
 
         public PreFabPackage[] PreFabPackages { get; }
 
+        public bool UsePreFabPackages => PreFabPackages != null;
+
         public IEnumerator<(SpoolManagerDataBase spool, PreFabPackage package)> GetEnumerator()
         {
             // Packages take precedence. With the spool constructor they stay null, so the spool

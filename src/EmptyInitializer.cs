@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class EmptyInitializer
+    {
+        internal static readonly (Solid, ClearanceSolidBuilder.SegmentKind)[] Value = null;
+    }
+}
