@@ -21,6 +21,14 @@ namespace alleBex
 
         public string Key { get; }
 
-        public string Name => Convert.ToString(Interaction.CallByName(ComObject, nameof(Name), CallType.Get));
+        public object Value => ComObject;
+
+        public bool IsNull => ComObject == NullSentinel3.Value;
+
+        public string Name
+        {
+            get => Convert.ToString(Interaction.CallByName(ComObject, nameof(Name), CallType.Get));
+            set => Interaction.CallByName(ComObject, nameof(Name), CallType.Let, value);
+        }
     }
 }

@@ -46,9 +46,8 @@ namespace alleBex
 
         void RegisterToDataTableCommand()
         {
-            // The button's Tag is the key for this registration, so changing the Tag breaks the
-            // link to ConvertToDataTable.
-            SingletonHolder1312.Instance.Register(ToDataTableButton.Tag, ConvertToDataTable);
+            // Pressing the button builds a table of the visible columns' values.
+            AddClickAction(ToDataTableButton, new ActionSubscription(() => ConvertToDataTable()));
         }
 
         Boolean IsStatusColumnSet(GridColumn column)
@@ -136,7 +135,7 @@ namespace alleBex
             {
                 var column = e.Column;
                 var status = column.View.GetRow(e.RowHandle) as IStatusProvider;
-                var tracker = status?.ChangeTracker;
+                var tracker = status?.StatusInfo;
                 // Only rows whose tracker is Modified get an outline. Rows without a status
                 // provider or tracker keep the grid's normal drawing.
                 if (tracker == null || tracker.State != ChangeTrackerState.Modified)

@@ -2,6 +2,6 @@ namespace alleBex
 {
     internal static class ObjectArrayFactory2
     {
-        internal static object[] CreateObjectArray(int length) => new object[length];
+        internal static ArrayItem[] CreateObjectArray(int length) => new ArrayItem[length];
     }
 }

@@ -87,7 +87,7 @@ namespace alleBex
         /// The parts nested in the element and the family instances hosted by it, as far as the
         /// filter lets them.
         /// </summary>
-        public static IEnumerable<Element> FindCorrespondingHostedElements(ParameterOptions options, Element element)
+        public static Element[] FindCorrespondingHostedElements(ParameterOptions options, Element element)
         {
             IEnumerable<Element> nested = element is FamilyInstance instance
                 ? instance.GetSubComponentIds().Select(element.Document.GetElement)
@@ -97,7 +97,7 @@ namespace alleBex
                 .Cast<FamilyInstance>()
                 .Where(candidate => candidate.Host != null && candidate.Host.Id == element.Id);
             return nested.Concat(hosted)
-                .Where(candidate => options.filter == null || options.filter(candidate));
+                .Where(candidate => options.filter == null || options.filter(candidate)).ToArray();
         }
 
         /// <summary>

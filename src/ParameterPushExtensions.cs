@@ -185,13 +185,13 @@ namespace alleBex
             // text also pass.
             var familyNameRule = ConnectorFilters.CreateFilterRule(
                 ConnectorFilters.GetParameterElement(document, ResourceStrings.Get(271402)).Id,
-                ConnectorFilters.ElementOption.Contains,
+                ConnectorFilters.ElementOption.Option1,
                 familyName);
 
             var disciplineRule = discipline != null
                 ? ConnectorFilters.CreateFilterRule(
                     ConnectorFilters.GetParameterElement(document, ResourceStrings.Get(272916)).Id,
-                    ConnectorFilters.ElementOption.Contains,
+                    ConnectorFilters.ElementOption.Option1,
                     discipline)
                 : null;
 

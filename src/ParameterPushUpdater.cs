@@ -58,6 +58,8 @@ namespace alleBex
 
         public void Execute(UpdaterData data) => Executed?.Invoke(this, data);
 
+        internal void Invoke(Action action) => action();
+
         public string GetAdditionalInformation() => name;
 
         public ChangePriority GetChangePriority() => priority;

@@ -408,17 +408,17 @@ namespace alleBex
         private static bool TryGetElementIdLookup(ItemGroup itemGroup, Document document, out Dictionary<string, ElementId> lookup)
         {
             lookup = null;
-            if (itemGroup == ItemGroup.Material)
+            if (itemGroup.RevitParameterType == ParameterType.Material)
             {
                 if (MaterialLookup == null) { MaterialLookup = CloneLookup(ConnectorFilters.GetMaterialIdsByName(document)); }
                 lookup = MaterialLookup;
             }
-            else if (itemGroup == ItemGroup.Image)
+            else if (itemGroup.RevitParameterType == ParameterType.Image)
             {
                 if (ImageLookup == null) { ImageLookup = CloneLookup(ConnectorFilters.GetImageIdsByName(document)); }
                 lookup = ImageLookup;
             }
-            else if (itemGroup == ItemGroup.LoadClassification)
+            else if (itemGroup.RevitParameterType == ParameterType.LoadClassification)
             {
                 if (LoadClassificationLookup == null) { LoadClassificationLookup = CloneLookup(ConnectorFilters.GetLoadClassificationIdsByName(document)); }
                 lookup = LoadClassificationLookup;

@@ -18,6 +18,9 @@ namespace alleBex
 
     internal static Func<SystemFamilyConfigurationForm, XtraTabPage[]> GetSystemTypeApplicableTabs { get; set; }
 
+    // The first commit hides the form's text; it is not recovered: it yields the empty string.
+    private static string FormBindings => "";
+
     protected override string ButtonText
     {
       get

@@ -8,6 +8,10 @@ namespace alleBex.Core.Revit.FamilyBrowser {
 
     internal sealed partial class FamilyBrowserControl : EventData
     {
+        internal static event EventHandler RevitFamilyLoad;
+
+        internal static void RaiseRevitFamilyLoadEvent() => RevitFamilyLoad?.Invoke(null, EventArgs.Empty);
+
         private void resetGroupingHyperlinkLabelControl_Click(object sender, EventArgs e)
         {
             SubCategoryGroupCheckButton.Checked = false;

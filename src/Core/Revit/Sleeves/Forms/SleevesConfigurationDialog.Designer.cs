@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using alleBex.Core.EvaluationEngine.Data;
 using alleBex.Core.Types;
-using alleBex.Resources.Localization;
-using alleBex.Utility.Log;
 using alleBex.UtilityUi.FamilyNameLists;
 using alleBex.UtilityUi.RevitObjectListComboBox;
 using alleBex.UtilityUi.RevitObjectListGridLookupComboBox;

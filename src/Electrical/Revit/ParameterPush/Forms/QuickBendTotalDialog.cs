@@ -113,7 +113,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
             }
             // Base disposal runs for both values of disposing, after this form's own components
             // have been released.
-            FormDisposer.Dispose(this, disposing);
+            base.Dispose(disposing);
         }
 
         #endregion

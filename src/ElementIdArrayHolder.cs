@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ElementIdArrayHolder
+    {
+        internal static readonly ElementId[] Value = null;
+    }
+}

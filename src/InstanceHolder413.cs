@@ -1,0 +1,9 @@
+using alleBex.Core.Revit.SystemFamilies;
+
+namespace alleBex
+{
+    internal static class InstanceHolder413
+    {
+        internal static SystemTypeDataEntry[] CreateEntries(SystemTypeConfiguration configuration) => configuration.Busways;
+    }
+}

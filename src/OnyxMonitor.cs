@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class OnyxMonitor
+    {
+        internal static Element Invoke(Document document, string uniqueId) => document.GetElement(uniqueId);
+    }
+}
