@@ -4,10 +4,10 @@ namespace alleBex
 {
     internal static class StaticHolder0222
     {
-        internal static ProgressDialogState Get() => new ProgressDialogState();
+        internal static ProgressTrackerDialog Get() => new ProgressTrackerDialog();
         
-        internal static ProgressDialogState Call() => new ProgressDialogState();
+        internal static ProgressTrackerDialog Call() => new ProgressTrackerDialog();
         
-        internal static ProgressDialogState Create() => new ProgressDialogState();
+        internal static ProgressTrackerDialog Create() => new ProgressTrackerDialog();
     }
 }
