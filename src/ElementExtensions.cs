@@ -9,7 +9,7 @@ namespace alleBex
     {
         private static ICollection<T> ToCollection<T>(this IEnumerable<T> source) => source is ICollection<T> collection ? collection : source.ToList();
 
-        private static bool IsXYZFlipped(XYZ translateBy) => translateBy is null ? false : translateBy.IsZeroLength();
+        private static bool IsXYZFlipped(XYZ translateBy) => translateBy is null ? false : !translateBy.IsZeroLength();
 
         public static ICollection<ElementId> GetMoveTargets(this Element element, XYZ translateBy) => ElementTransformUtils.CopyElement(element.Document, element.Id, translateBy);
 

@@ -122,13 +122,13 @@ namespace alleBex.Core.Revit.Framework
                     data.Image = ToImage(image);
                 }
             }
-            catch (FileNotFoundException)
+            catch (Exception e) when (e is FileNotFoundException || e is TypeLoadException)
             {
                 // A host without WPF's imaging shows the buttons without icons.
             }
         }
 
-        private static BitmapSource ToImage(Stream stream)
+        private static object ToImage(Stream stream)
         {
             return BitmapFrame.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
         }

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using alleBex.Core.Revit;
+using alleBex.Core.Revit.Spooling.Forms;
+using alleBex.Core.Revit.SystemFamilies;
+using alleBex.Core.Revit.SystemFamilies.Forms;
+using alleBex.Core.Revit.UI;
+using alleBex.Core.Revit.UI.Forms;
+using Xunit;
+
+namespace alleBex.Tests
+{
+    /// <summary>The dialogs, opened under Xvfb; one class, so that they run one after another.</summary>
+    public class FormTests
+    {
+        /// <summary>Shows the form modally and runs one step each timer tick until the steps are done or the form closes.</summary>
+        private static DialogResult ShowAndPress(Form form, params Action[] steps)
+        {
+            var timer = new Timer { Interval = 50 };
+            int next = 0;
+            timer.Tick += (sender, e) =>
+            {
+                if (next < steps.Length)
+                    steps[next++]();
+                else
+                    form.DialogResult = DialogResult.Abort;
+            };
+            form.Shown += (sender, e) => timer.Start();
+            try
+            {
+                return form.ShowDialog();
+            }
+            finally
+            {
+                timer.Dispose();
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SpoolManager_asks_for_an_empty_then_a_wrong_number_field_before_it_closes_with_OK()
+        {
+            var form = new SpoolManager();
+            var label = new LabelControl { Text = "Spool length" };
+            var edit = new TextEdit();
+            form.Controls.Add(label);
+            form.Controls.Add(edit);
+            form.Validator.Validate(edit, label).IsNumber(true, "Length");
+            var messages = new List<string>();
+
+            var result = ShowAndPress(form,
+                () => { messages.Add(form.GetValidationMessage()); form.DialogResult = DialogResult.OK; },
+                () => { edit.Text = "abc"; messages.Add(form.GetValidationMessage()); form.DialogResult = DialogResult.OK; },
+                () => { edit.Text = "12.5"; messages.Add(form.GetValidationMessage()); form.DialogResult = DialogResult.OK; });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(new[] { "Spool length", "Length", null }, messages);
+        }
+
+        [Fact]
+        public void Validator_lets_warnings_and_rules_switched_off_by_When_pass()
+        {
+            var edit = new TextEdit { Text = "x" };
+            var validator = new Validator(edit);
+            validator.Add(new LabelControl(), () => "only a warning", ErrorType.Warning);
+            validator.Validate(edit, null).When(() => false).IsNumber(true, "Number");
+            Assert.True(validator.Check());
+
+            validator.Validate(edit, null).IsNumber(false, "Number");
+            Assert.False(validator.Check());
+            edit.Text = "";
+            Assert.True(validator.Check());
+        }
+
+        [Fact]
+        public void ProgressTrackerDialog_reports_finished_failed_and_cancelled_work()
+        {
+            ProgressTrackerDialog NewDialog() => new ProgressTrackerDialog().WithCaption("Work").WithMessageFormat("{0} of {1}: {2}").WithStepCount(3);
+            int steps = 0;
+
+            using (var dialog = NewDialog())
+            {
+                Assert.Equal(ProgressDialogState.Finished, dialog.Run(d => { for (int i = 1; i <= 3; i++) { d.PerformStep(i, "item"); steps++; } }));
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            Assert.Equal(3, steps);
+
+            var fault = new InvalidOperationException();
+            using (var dialog = NewDialog())
+            {
+                Assert.Equal(ProgressDialogState.Failed, dialog.Run(d => throw fault));
+                Assert.Same(fault, dialog.Exception);
+            }
+
+            using (var dialog = NewDialog())
+            {
+                Assert.Equal(ProgressDialogState.Cancelled, dialog.Run(d =>
+                {
+                    d.Increment();
+                    d.Controls.OfType<SimpleButton>().Single().PerformClick();
+                    d.Increment();
+                    steps++;
+                }));
+                Assert.Null(dialog.Exception);
+            }
+            Assert.Equal(3, steps);
+        }
+
+        [Fact]
+        public void GridState_restores_its_view_options_with_group_footers_following_the_grid_sum()
+        {
+            var view = new DevExpress.XtraGrid.Views.Grid.GridView();
+            var state = new GridState { Xml = null, EnableGridSum = true, AutoFitColumns = false, ShowGroupedColumns = true };
+
+            Assert.True(state.RestoreLayout(view));
+            Assert.True(view.OptionsView.ShowFooter && view.OptionsView.ShowGroupedColumns);
+            Assert.False(view.OptionsView.ColumnAutoWidth);
+            Assert.Equal(DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways, view.OptionsView.GroupFooterShowMode);
+
+            state.EnableGridSum = false;
+            state.RestoreLayout(view);
+            Assert.Equal(DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.Hidden, view.OptionsView.GroupFooterShowMode);
+        }
+
+        [Fact]
+        public void SystemTypeGridControl_shows_entries_added_after_it_is_bound()
+        {
+            var control = new SystemTypeGridControl();
+            var form = new Form();
+            form.Controls.Add(control);
+            control.BindData();
+            var entry = new SystemTypeDataEntry { TypeName = "EMT", Group = "Conduit" };
+            var rows = new List<object>();
+
+            ShowAndPress(form, () =>
+            {
+                control.DataSource.Add(entry);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)control.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                rows.AddRange(Enumerable.Range(0, view.DataRowCount).Select(view.GetRow));
+                form.DialogResult = DialogResult.OK;
+            });
+
+            Assert.Equal(new object[] { entry }, rows);
+        }
+
+        [Theory]
+        [InlineData(typeof(SpoolingConfigurationCommand))]
+        [InlineData(typeof(ParameterPushCommand4))]
+        [InlineData(typeof(BendFamilyCommand2))]
+        public void Settings_commands_open_their_settings_and_store_nothing_when_they_are_cancelled(Type commandType)
+        {
+            var uiApplication = new Autodesk.Revit.UI.UIApplication(new Autodesk.Revit.ApplicationServices.Application());
+            var document = new Autodesk.Revit.DB.Document();
+            uiApplication.Open(document);
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (sender, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.DialogResult = DialogResult.Cancel; };
+            closer.Start();
+            string message = null;
+
+            var result = ((Autodesk.Revit.UI.IExternalCommand)Activator.CreateInstance(commandType, true)).Execute(new Autodesk.Revit.UI.ExternalCommandData(uiApplication), ref message, new Autodesk.Revit.DB.ElementSet());
+            closer.Dispose();
+
+            Assert.Equal(Autodesk.Revit.UI.Result.Succeeded, result);
+            Assert.Empty(document.ProjectInformation.Entities);
+        }
+    }
+}
