@@ -1,6 +1,6 @@
-using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using alleBex.Electrical.Revit;
+using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace alleBex
 {

@@ -325,6 +325,22 @@ namespace alleBex
 
         public static ItemGroup PredefinedParameterType134 => ParameterTypeConverter.ToParameterSpec((ParameterType)StateCodes.GetConstant(87364));
 
+        // The first commit hides the item groups of UnitTypeMap's default table; each yields the
+        // default value.
+        public static ItemGroup GroupA => default(ItemGroup);
+
+        public static ItemGroup GroupB => default(ItemGroup);
+
+        public static ItemGroup GroupC => default(ItemGroup);
+
+        public static ItemGroup GroupD => default(ItemGroup);
+
+        public static ItemGroup GroupE => default(ItemGroup);
+
+        public static ItemGroup GroupF => default(ItemGroup);
+
+        public static ItemGroup GroupG => default(ItemGroup);
+
         /// <summary>
         /// Delegates to the enum's own ToString. A defined member prints its name, while a value
         /// that names no member prints as its digits, so text from this method is not a reliable

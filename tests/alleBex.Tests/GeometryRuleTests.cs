@@ -1,4 +1,6 @@
 using System;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Electrical;
 using Xunit;
 
 namespace alleBex.Tests
@@ -25,6 +27,24 @@ namespace alleBex.Tests
         public void BendGeometry_sweeps_its_angle_over_the_bend_radius()
         {
             Assert.Equal(Math.PI / 2 * 1.5, new BendGeometry(Math.PI / 2, 1.5, 2.0).SweepArea, 9);
+        }
+
+        [Fact]
+        public void Moving_elements_shifts_them_by_the_vector_and_a_zero_or_missing_vector_leaves_them()
+        {
+            var document = new Document();
+            var type = document.AddElement(new ConduitType());
+            var first = Conduit.Create(document, type.Id, XYZ.Zero, new XYZ(10, 0, 0), ElementId.InvalidElementId);
+            var second = Conduit.Create(document, type.Id, new XYZ(0, 5, 0), new XYZ(10, 5, 0), ElementId.InvalidElementId);
+            XYZ Start(Element element) => ((LocationCurve)element.Location).Curve.GetEndPoint(0);
+
+            first.MoveElement(new XYZ(0, 0, 2));
+            document.MoveElements(new[] { first.Id, second.Id }, new XYZ(1, 0, 0));
+            first.MoveElement(XYZ.Zero);
+            document.MoveElements(new[] { first.Id, second.Id }, null);
+
+            Assert.True(Start(first).IsAlmostEqualTo(new XYZ(1, 0, 2)));
+            Assert.True(Start(second).IsAlmostEqualTo(new XYZ(1, 5, 0)));
         }
     }
 }

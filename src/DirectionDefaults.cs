@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class DirectionDefaults
+    {
+        internal static readonly XYZ Value = null;
+    }
+}

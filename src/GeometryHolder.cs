@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class GeometryHolder
+    {
+        internal static readonly GeometryElement GeometryValue = null;
+    }
+}
