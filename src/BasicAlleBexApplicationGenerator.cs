@@ -44,15 +44,6 @@ namespace alleBex
       return value as MechanicalFitting;
     }
   }
-  internal class ComparableItemEqualityHelper
-  {
-    internal static bool AreEqual(
-      ComparableItem a,
-      ComparableItem b)
-    {
-      return a != b;
-    }
-  }
   internal class DecimalResetter
   {
     internal static void ResetDecimal(ref decimal value)
@@ -73,14 +64,6 @@ namespace alleBex
       object value)
     {
       return value as DevExpress.XtraEditors.ComboBoxEdit;
-    }
-  }
-  internal class ItemCaster2
-  {
-    internal static ItemHolder ToItem(
-      object value)
-    {
-      return (ItemHolder) value;
     }
   }
 }

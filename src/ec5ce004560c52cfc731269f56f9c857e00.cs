@@ -17,19 +17,9 @@ using alleBex.Electrical.Revit.SystemFamilies;
 
 namespace alleBex
 {
-internal sealed class ConfigRecordCasts
-{
-    internal static ConfigRecord TryCastToConfigRecord(object value) => value as ConfigRecord;
-}
-
 internal sealed class ValueRecordCasts
 {
     internal static ValueRecord CastToValueRecord(object value) => (ValueRecord)value;
-}
-
-internal sealed class TimeSpanReaders
-{
-    internal static TimeSpan ReadValueAsTimeSpan(ValueSource value) => (TimeSpan)value;
 }
 
 internal sealed class FabricationCompareTypeArrays
@@ -42,11 +32,6 @@ internal sealed class EventInfoCasts
     internal static EventInfo CastToEventInfo(object value) => (EventInfo)value;
 }
 
-internal sealed class ComparableKeyComparers
-{
-    internal static bool AreEqualComparableKeys(ComparableKey value, ComparableKey b) => value == b;
-}
-
 internal sealed class ExportOptionsCasts
 {
     internal static ExportOptions CastToExportOptions(object value) => (ExportOptions)value;
@@ -55,11 +40,6 @@ internal sealed class ExportOptionsCasts
 internal sealed class ComboBoxCasts
 {
     internal static System.Windows.Forms.ComboBox TryCastToComboBox(object value) => value as System.Windows.Forms.ComboBox;
-}
-
-internal sealed class NullableLongReaders
-{
-    internal static long? ReadNullableLong(ValueSource value) => (long?)value;
 }
 
 internal sealed class DuctTypeCasts
@@ -122,11 +102,6 @@ internal sealed class ConnectorEnumeratorHolder
     internal static IEnumerator<Connector> ConnectorEnumerator;
 }
 
-internal sealed class ItemHandlerCasts
-{
-    internal static ConnectorKey TryCastToItemHandler(object value) => value as ConnectorKey;
-}
-
 internal sealed class ParameterEntryArrays
 {
     internal static ParameterEntry[] NewParameterEntryArray(int length) => new ParameterEntry[length];
@@ -135,16 +110,6 @@ internal sealed class ParameterEntryArrays
 internal sealed class RegexOptionsResetters
 {
     internal static void ResetNullableRegexOptions(ref RegexOptions? value) => value = default;
-}
-
-internal sealed class ComparableSlotComparers
-{
-    internal static bool AreEqualComparableSlots(ComparableSlot value, ComparableSlot b) => value == b;
-}
-
-internal sealed class CharReaders
-{
-    internal static char ReadChar(ValueSource value) => (char)value;
 }
 
 internal sealed class RevitLinkInstanceCasts
@@ -162,11 +127,6 @@ internal sealed class MethodInfoCasts
     internal static MethodInfo CastToMethodInfo(object value) => (MethodInfo)value;
 }
 
-internal sealed class BendMappingTryCasts
-{
-    internal static BendFamilyConfigurationMapping TryCastToBendFamilyConfigurationMapping(object value) => value as BendFamilyConfigurationMapping;
-}
-
 internal sealed class RibbonItemTypeHandles
 {
     internal static RuntimeTypeHandle GetRibbonItemTypeHandle() => typeof(Autodesk.Windows.RibbonItem).TypeHandle;
@@ -175,11 +135,6 @@ internal sealed class RibbonItemTypeHandles
 internal sealed class ArrayCasts
 {
     internal static Array CastToArray(object value) => (Array)value;
-}
-
-internal sealed class ColumnDefinitionArrays
-{
-    internal static ColumnDefinition2[] NewColumnDefinitionArray(int length) => new ColumnDefinition2[length];
 }
 
 internal sealed class BoolArrays
@@ -197,19 +152,9 @@ internal sealed class DataTableCasts
     internal static DataTable CastToDataTable(object value) => (DataTable)value;
 }
 
-internal sealed class NullableCharReaders
-{
-    internal static char? ReadNullableChar(ValueSource value) => (char?)value;
-}
-
 internal sealed class AddingNewEventHandlerCasts
 {
     internal static AddingNewEventHandler CastToAddingNewEventHandler(object value) => (AddingNewEventHandler)value;
-}
-
-internal sealed class BendMappingCasts
-{
-    internal static BendFamilyConfigurationMapping CastToBendFamilyConfigurationMapping(object value) => (BendFamilyConfigurationMapping)value;
 }
 
 internal sealed class XyzArrays
@@ -232,19 +177,9 @@ internal sealed class ModelTextCasts
     internal static ModelText TryCastToModelText(object value) => value as ModelText;
 }
 
-internal sealed class BrowserRowsHolder
-{
-    internal static BrowserRow[] BrowserRows;
-}
-
 internal sealed class SegmentInfoCasts
 {
     internal static SegmentInfo TryCastToSegmentInfo(object value) => value as SegmentInfo;
-}
-
-internal sealed class ComparableTokenComparers
-{
-    internal static bool AreEqualComparableTokens(ComparableToken value, ComparableToken b) => value == b;
 }
 
 internal sealed class FlexPipeCasts
@@ -255,11 +190,6 @@ internal sealed class FlexPipeCasts
 internal sealed class ParameterInfoCasts
 {
     internal static ParameterInfo TryCastToParameterInfo(object value) => value as ParameterInfo;
-}
-
-internal sealed class SelectionActionCasts
-{
-    internal static Action<alleBex.Core.Revit.SelectionFilter.SelectionFilter, Mode> CastToSelectionAction(object value) => (Action<alleBex.Core.Revit.SelectionFilter.SelectionFilter, Mode>)value;
 }
 
 internal sealed class FieldInfoCasts
