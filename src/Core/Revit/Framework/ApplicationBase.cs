@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Autodesk.Revit.UI;
 
@@ -57,6 +58,7 @@ namespace alleBex.Core.Revit.Framework
         public Result OnStartup(UIControlledApplication application)
         {
             Current = this;
+            ActiveDocumentContext.Initialize(application, ProductName, GetType().Assembly, Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex)));
             UserSettings = LoadUserSettingsData();
 
             foreach (IAddinLifecycle component in GetCommands())
