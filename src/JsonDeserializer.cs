@@ -167,7 +167,7 @@ namespace alleBex
 
         private static string GetUserFilePath(ConfigurationDataBase data)
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex), data.GetType().Name + ".json");
+            return Path.Combine(GlobalUserSettingsDataBase.DataFolder, data.GetType().Name + ".json");
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Autodesk.Revit.UI;
 
@@ -58,7 +57,7 @@ namespace alleBex.Core.Revit.Framework
         public Result OnStartup(UIControlledApplication application)
         {
             Current = this;
-            ActiveDocumentContext.Initialize(application, ProductName, GetType().Assembly, Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex)));
+            ActiveDocumentContext.Initialize(application, ProductName, GetType().Assembly, GlobalUserSettingsDataBase.DataFolder);
             UserSettings = LoadUserSettingsData();
 
             foreach (IAddinLifecycle component in GetCommands())

@@ -11,9 +11,14 @@ namespace alleBex.Core.Revit.Framework
     [Serializable]
     internal abstract class GlobalUserSettingsDataBase
     {
+        /// <summary>
+        /// The user's folder of the add-in, where user settings are kept as JSON files.
+        /// </summary>
+        internal static string DataFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex));
+
         internal static string GetFilePath<T>() where T : GlobalUserSettingsDataBase
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), nameof(alleBex), typeof(T).Name + ".json");
+            return Path.Combine(DataFolder, typeof(T).Name + ".json");
         }
 
         /// <summary>
