@@ -55,8 +55,8 @@ namespace alleBex
             while (true)
             {
                 Element sourceElement = null;
-                RunAligner.AlignedRun alignedRun = null;
-                List<RunAligner.AlignedRun> runs = null;
+                RunElementHelper.RunElement alignedRun = null;
+                List<RunElementHelper.RunElement> runs = null;
                 Line alignmentLine = null;
                 if (alignmentAndSpacingPreferences == null)
                 {
@@ -135,7 +135,7 @@ namespace alleBex
 
                         // If the runs cannot be built, a warning is shown and the whole pick
                         // sequence repeats, including the source pick.
-                        if (RunAligner.TryCreateRuns(sourceElement, selectedElements, isSpaced, out alignedRun, out runs))
+                        if (RunElementHelper.TryCreateRun(sourceElement, selectedElements, isSpaced, out alignedRun, out runs))
                         {
                             picking = ConstantTable.GetInt32(1832) != 0;
                         }
@@ -231,7 +231,7 @@ namespace alleBex
                             // precedence over the elevation and reference plane bases.
                             if (alignmentLine != null)
                             {
-                                alignedRun = RunAligner.AlignToLine(
+                                alignedRun = RunElementHelper.AlignToLine(
                                     alignedRun,
                                     alignmentLine,
                                     activeDocument,
@@ -240,7 +240,7 @@ namespace alleBex
                             }
                             else if ((int)AlignmentBasisReader.Read(alignmentAndSpacingPreferences) == ConstantTable.GetInt32(1892))
                             {
-                                alignedRun = RunAligner.AlignToElevation(
+                                alignedRun = RunElementHelper.AlignToOffset(
                                     alignedRun,
                                     OffsetReader.Read(alignmentAndSpacingPreferences),
                                     activeDocument,
@@ -265,7 +265,7 @@ namespace alleBex
                                 }
 
                                 double elevation = NumberFormatter.GetElevationOnPlane(referencePlane.GetPlane(), selectedPoint) - levelZ;
-                                alignedRun = RunAligner.AlignToElevation(
+                                alignedRun = RunElementHelper.AlignToOffset(
                                     alignedRun,
                                     elevation,
                                     activeDocument,
@@ -276,10 +276,10 @@ namespace alleBex
                             // Alignment moves the elements, so the runs are rebuilt from the
                             // document afterwards; spacing then works from the aligned positions
                             // rather than the snapshot taken at pick time.
-                            RunAligner.AlignRuns(alignedRun, runs, AlignmentTypeReader.Read(alignmentAndSpacingPreferences), activeDocument, isSpaced);
-                            List<RunAligner.AlignedRun> refreshedRuns = new List<RunAligner.AlignedRun>();
+                            RunElementHelper.AlignElementsToReference(alignedRun, runs, AlignmentTypeReader.Read(alignmentAndSpacingPreferences), activeDocument, isSpaced);
+                            List<RunElementHelper.RunElement> refreshedRuns = new List<RunElementHelper.RunElement>();
                             runs.ForEach(run => refreshedRuns.Add(
-                                RunAligner.CreateRun(activeDocument.GetElement(run.ElementId), isSpaced)));
+                                RunElementHelper.Create(activeDocument.GetElement(run.ElementId), isSpaced)));
                             runs = refreshedRuns;
                         }
 
@@ -287,7 +287,7 @@ namespace alleBex
                         {
                             try
                             {
-                                RunAligner.SpaceRuns(alignedRun, runs, activeDocument, raconfigurationData, isSpaced);
+                                RunElementHelper.SpaceElements(alignedRun, runs, activeDocument, raconfigurationData, isSpaced);
                             }
                             catch (KeyNotFoundException)
                             {

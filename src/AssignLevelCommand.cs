@@ -45,6 +45,11 @@ namespace alleBex
         /// </summary>
         internal static Dictionary<ElementId, (Level, double)> LevelInfoLookup { get; set; }
 
+        /// <summary>
+        /// A hosted family instance takes its level from its host, so its level is not written.
+        /// </summary>
+        internal static bool IsExcluded(Element element) => element is FamilyInstance instance && instance.Host != null;
+
         public override string ClassName => "Assign Level";
     }
 }

@@ -48,7 +48,7 @@ namespace alleBex
         {
         }
 
-        private static SessionProperty<System.Collections.Generic.HashSet<Autodesk.Revit.DB.ElementId>> SessionAddedElementIds
+        internal static SessionProperty<System.Collections.Generic.HashSet<Autodesk.Revit.DB.ElementId>> SessionAddedElementIds
         {
             get
             {
@@ -135,6 +135,12 @@ namespace alleBex
                     );
 
                 return ConstantHolder613.Invoke();
+            }
+
+            internal bool IsSupportedElement(Autodesk.Revit.DB.Element element)
+            {
+                // Elements deleted since they were recorded are skipped.
+                return element.IsValidObject;
             }
 
             internal void ProcessIdleRequest()

@@ -85,6 +85,48 @@ namespace alleBex
             return (Result)StateCodes.GetConstant(31996);
         }
         /// <summary>
+        /// Asks for the target connector on a picked element; the pick fails when it is cancelled
+        /// or when the picked connector does not match the source.
+        /// </summary>
+        private bool TryPickTargetConnector(UIDocument uiDocument, Connector sourceConnector, string prompt, out Connector targetConnector, HashSet<ElementId> elementIds)
+        {
+            targetConnector = null;
+            Reference reference;
+            try
+            {
+                reference = uiDocument.Selection.PickObject(Autodesk.Revit.UI.Selection.ObjectType.PointOnElement, prompt);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return false;
+            }
+            targetConnector = GetPickedConnector(uiDocument, uiDocument.Document.GetElement(reference), reference);
+            return targetConnector != null && ConnectorsMatch(sourceConnector, targetConnector);
+        }
+        /// <summary>
+        /// Gives every connector of the selected elements that is sized like the source the size
+        /// of the target, in one transaction.
+        /// </summary>
+        private void ApplyChanges(Document document, HashSet<ElementId> elementIds, Connector sourceConnector, Connector targetConnector)
+        {
+            ConnectorSizeMatcher matcher = new ConnectorSizeMatcher { SourceConnector = sourceConnector, TargetConnector = targetConnector };
+            RectangularSizeSetter setter = new RectangularSizeSetter { FirstDimension = ConnectorFilters.GetHeight(targetConnector), SecondDimension = ConnectorFilters.GetWidth(targetConnector) };
+            (Connector, bool)[] pairs = ConnectorFilters.GetElements(elementIds, document)
+                .SelectMany(CachedDelegates.Instance.GetConnectors)
+                .Select(matcher.MatchOrientation)
+                .Where(CachedDelegates.Instance.HasConnector)
+                .ToArray();
+            using (Transaction transaction = new Transaction(document, CommandTitle))
+            {
+                transaction.Start();
+                if (sourceConnector.Shape == ConnectorProfileType.Round)
+                    SequenceHelpers.ForEach(pairs, matcher.MatchSize);
+                else
+                    SequenceHelpers.ForEach(pairs, setter.ApplyDimensions);
+                transaction.Commit();
+            }
+        }
+        /// <summary>
         /// Builds one record per selected element holding only its open connectors. A connection
         /// between two selected elements is removed from both sides: the later element never adds
         /// its end, and the earlier element's end is removed from its record here. Elements left

@@ -22,6 +22,33 @@ namespace alleBex
         private ClearanceSegment[] Segments => segments;
 
         /// <summary>
+        /// Splits the elements, in path order, into runs and the fittings between them.
+        /// </summary>
+        internal ClearanceSolidBuilder(Element[] elements, ClearanceSettings clearance)
+        {
+            this.elements = elements;
+            this.clearance = clearance;
+            var group = new ElementGroup { Elements2 = new List<Element>(), Segments2 = new List<ClearanceSegment>() };
+            for (int i = 0; i < elements.Length; i++)
+            {
+                if (elements[i] is FamilyInstance fitting)
+                {
+                    FlushRun(ref group);
+                    group.Segments2.Add(new FittingSegment(
+                      fitting,
+                      i > 0 ? elements[i - 1].Id : ElementId.InvalidElementId,
+                      i + 1 < elements.Length ? elements[i + 1].Id : ElementId.InvalidElementId));
+                }
+                else
+                {
+                    group.Elements2.Add(elements[i]);
+                }
+            }
+            FlushRun(ref group);
+            segments = group.Segments2.ToArray();
+        }
+
+        /// <summary>
         /// Nothing is built until the result is enumerated, and each enumeration walks the segments
         /// again from the start.
         /// </summary>

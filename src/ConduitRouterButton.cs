@@ -180,7 +180,7 @@ namespace alleBex
 
         protected override string ButtonText => ButtonTextProvider.Execute();
 
-        protected override string AvailabilityClassName => BindingExpressionBuilder.Execute( AvailabilityTypeNameProvider.Execute(), ActiveDocumentContext.Key );
+        protected override string AvailabilityClassName => BindingExpressionBuilder.Execute( AvailabilityTypeNameProvider.Execute(), ActiveDocumentContext.ExtensionName );
 
         /// <inheritdoc />
         public override string ToolTip => ResourceStrings.GetString( 308994 );

@@ -135,14 +135,14 @@ namespace alleBex
 
             // The second test sees the line after the first reversal may have been applied, so the
             // two reversals can cancel.
-            if (ConnectorFilters.IsParallelOrAntiparallel(pair.FirstDirection, line.Direction, StateCodes.GetDouble(35208)) &&
-                !ConnectorFilters.IsParallelWithinTolerance(pair.FirstDirection, line.Direction, StateCodes.GetDouble(35216)))
+            if (ConnectorFilters.IsParallelOrAntiparallel(pair.Forward, line.Direction, StateCodes.GetDouble(35208)) &&
+                !ConnectorFilters.IsParallelWithinTolerance(pair.Forward, line.Direction, StateCodes.GetDouble(35216)))
             {
                 line = (Line)line.CreateReversed();
             }
 
-            if (ConnectorFilters.IsParallelOrAntiparallel(pair.SecondDirection, line.Direction, StateCodes.GetDouble(35224)) &&
-                ConnectorFilters.IsParallelWithinTolerance(pair.SecondDirection, line.Direction, StateCodes.GetDouble(35232)))
+            if (ConnectorFilters.IsParallelOrAntiparallel(pair.Backward, line.Direction, StateCodes.GetDouble(35224)) &&
+                ConnectorFilters.IsParallelWithinTolerance(pair.Backward, line.Direction, StateCodes.GetDouble(35232)))
             {
                 line = (Line)line.CreateReversed();
             }
@@ -176,7 +176,7 @@ namespace alleBex
             var firstElement = run.Ends.First().Element;
             var first = this.eTraverseGet<ConnectorPair>(firstElement, connectors => connectors.StartPair, null);
             var second = this.eTraverseGet<ConnectorPair>(run.Ends.Last().Element, connectors => connectors.EndPair, null);
-            return (first.First, second.Second);
+            return (first.ForwardConnector, second.BackwardConnector);
         }
 
         public Connector FindFirstConnector(Element element)
@@ -186,7 +186,7 @@ namespace alleBex
             if (pair == null)
                 return null;
 
-            return pair.Second;
+            return pair.BackwardConnector;
         }
 
         public Connector FindLastConnector(Element element)
@@ -195,7 +195,7 @@ namespace alleBex
             if (pair == null)
                 return null;
 
-            return pair.First;
+            return pair.ForwardConnector;
         }
 
         private bool AllConnected()

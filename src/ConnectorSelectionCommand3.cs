@@ -149,5 +149,57 @@ namespace alleBex
                 }
             }
         }
+
+        /// <summary>
+        /// Asks for the connector to disconnect among the connectors of the picked elements.
+        /// </summary>
+        private static bool TryToSelectFromNeutralConnectors(UIDocument uiDocument, ItemRecord[] records, out Connector goodConnector, out string elementName)
+        {
+            return TryPickSourceConnector(uiDocument, records, out goodConnector, out elementName);
+        }
+
+        /// <summary>
+        /// The connector joined to the chosen one: the only one there is, or the one whose element
+        /// the user picks next.
+        /// </summary>
+        private static bool TryToSelectConnectedConnector(UIDocument uiDocument, Connector goodConnector, string prompt, out Connector badConnector, HashSet<ElementId> elementIds)
+        {
+            badConnector = null;
+            Connector[] joined = goodConnector.AllRefs.Cast<Connector>().Where(connector => connector.Owner.Id != goodConnector.Owner.Id).ToArray();
+            if (joined.Length <= 1)
+            {
+                badConnector = joined.FirstOrDefault();
+                return badConnector != null;
+            }
+            Reference reference;
+            try
+            {
+                reference = uiDocument.Selection.PickObject(Autodesk.Revit.UI.Selection.ObjectType.Element, prompt);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return false;
+            }
+            badConnector = joined.FirstOrDefault(connector => connector.Owner.Id == reference.ElementId);
+            return badConnector != null;
+        }
+
+        private bool TryToDisconnect(Connector goodConnector, Connector badConnector, Document document)
+        {
+            if (!CanConnect(goodConnector, badConnector))
+            {
+                return false;
+            }
+            goodConnector.DisconnectFrom(badConnector);
+            return true;
+        }
+
+        /// <summary>
+        /// No wiring is kept between the two connectors, so there is nothing to delete.
+        /// </summary>
+        private static bool TryToDeleteDisconnectElectricalNeutralMarshal(Connector goodConnector, Connector badConnector, Document document)
+        {
+            return true;
+        }
     }
 }

@@ -131,5 +131,7 @@ namespace alleBex
 
             return (Result)StateCodes.GetConstant(31824);
         }
+
+        private static void ReleaseConnector(Connector connector) => ConnectorFilters.Disconnect(connector);
     }
 }

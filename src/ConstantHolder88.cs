@@ -5,5 +5,6 @@ namespace alleBex
   internal sealed class ConstantHolder88
   {
     internal static string Create() => "";
+    internal static System.Drawing.Color Get() => default(System.Drawing.Color);
   }
 }

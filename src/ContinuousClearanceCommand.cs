@@ -3,6 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using alleBex.Electrical.Revit.Clearance;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -79,7 +80,7 @@ namespace alleBex {
                             // Saved settings from the first zone are overridden, so the created
                             // clearance is always continuous with no continuity options.
                             clearanceSettings.PlacementMode = PlacementModes.Continuous;
-                            clearanceSettings.ContinuityOptions = ContinuityOptions.None;
+                            clearanceSettings.ContinuityOption = ContinuityOptions.None;
                             ClearanceHelper.CreateClearanceElements(doc,
                                 Sequences.YieldSingle(bestRoute),
                                 new DirectShape[] { shape, targetShape }, clearanceSettings);
@@ -95,6 +96,8 @@ namespace alleBex {
         [Serializable]
         internal sealed partial class DelegateCache {
             public static readonly DelegateCache Instance = new DelegateCache();
+
+            internal double RouteLength(IEnumerable<Element> route) => route.Sum(element => ConnectorFilters.GetLength(element));
         }
     }
 }

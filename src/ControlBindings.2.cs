@@ -209,7 +209,7 @@ namespace alleBex
             {
                 // The third key is read only while the default instance is active. Otherwise a
                 // fixed constant is returned.
-                if (DefaultInstanceHolder114.Get().IsActive)
+                if (DefaultInstanceHolder114.Get().Value)
                 {
                     return StaticHolder0572.Get((Key)StateCodes.GetConstant(1236));
                 }

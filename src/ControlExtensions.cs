@@ -192,6 +192,18 @@ namespace alleBex
             }
         }
 
+        /// <summary>
+        /// Keeps the button enabled only while the condition holds: it is asked again whenever
+        /// the application goes idle, until the button is disposed.
+        /// </summary>
+        public static Control CanExecuteWhen(this Control button, Func<bool> canExecute)
+        {
+            EventHandler update = (sender, e) => button.Enabled = canExecute();
+            Application.Idle += update;
+            button.Disposed += (sender, e) => Application.Idle -= update;
+            return button;
+        }
+
         public static void RunWhenFormReady(this Form form, Action action)
         {
             // When this check is true the action is dropped and never run.

@@ -22,7 +22,7 @@ namespace alleBex
                 this.Last().GetEndPoint());
             if (this.Count > 0)
             {
-                if (this.First().Next == null || this.Last().Previous == null)
+                if (this.First().NextSegment == null || this.Last().PreviousSegment == null)
                 {
                     throw new System.ArgumentException("There is no target connector to base voltage drop calcualtions on.");
                 }
@@ -42,13 +42,13 @@ namespace alleBex
             switch (end)
             {
                 case 0:
-                    var first = this.First().Previous;
+                    var first = this.First().PreviousSegment;
                     return (first == null ||
                                 SecondaryItemCast.AsSecondaryItem(first) != null)
                         ? false
                         : true;
                 case 1:
-                    return this.Last().Next == null;
+                    return this.Last().NextSegment == null;
                 default:
                     throw new System.InvalidOperationException();
             }
@@ -67,7 +67,7 @@ namespace alleBex
             {
                 UV previousPosition = null;
                 PushValue? previousValue = null;
-                foreach (string parameterName in this[segmentIndex].ParameterNames)
+                foreach (string parameterName in this[segmentIndex].Runs)
                 {
                     if (includedParameters.Contains(parameterName))
                     {
@@ -78,12 +78,12 @@ namespace alleBex
                         }
                         else
                         {
-                            int endIndex = Sequences.FirstOrDefault(Range(segmentIndex, this.Count - segmentIndex).Where(index => this[index].ParameterNames.Contains(parameterName)), this.Count - 1);
+                            int endIndex = Sequences.FirstOrDefault(Range(segmentIndex, this.Count - segmentIndex).Where(index => this[index].Runs.Contains(parameterName)), this.Count - 1);
                             if (ComponentCaster2.AsComponent(this[endIndex]) != null)
                             {
                                 if (endIndex < this.Count - 1)
                                 {
-                                    if (this[endIndex + 1].ParameterNames.Contains(parameterName))
+                                    if (this[endIndex + 1].Runs.Contains(parameterName))
                                     {
                                         endIndex++;
                                     }
@@ -115,25 +115,29 @@ namespace alleBex
 
         internal bool HasStartConnection()
         {
-            var first = this.First().Previous;
+            var first = this.First().PreviousSegment;
             return (ItemCaster.AsItem(first) == null && ReportRowCaster.TryAsReportRow(first) == null)
                 ? false
                 : true;
         }
 
         internal bool ConnectsTo(CurveChain2 other) => (object)this != other
-            ? this.Last().Next == other.First().Previous
+            ? this.Last().NextSegment == other.First().PreviousSegment
             : false;
 
+        internal bool IsAdjacentTo(CurveChain2 other) => this.ConnectsTo(other);
+
+        internal bool Overlaps(CurveChain2 other) => this.HasSegmentAtStart(other) || this.HasSegmentAtEnd(other);
+
         internal bool SharesStartWith(CurveChain2 other) => (object)this != other
-            ? this.First().Previous == other.First().Next
+            ? this.First().PreviousSegment == other.First().NextSegment
             : false;
 
         internal bool HasSegmentAtStart(CurveChain2 other)
         {
             if ((object)this != other)
             {
-                var d = this.First().Previous;
+                var d = this.First().PreviousSegment;
                 if (ItemCaster.AsItem(d) != null || ReportRowCaster.TryAsReportRow(d) != null)
                 {
                     return other.Contains(d);
@@ -146,7 +150,7 @@ namespace alleBex
         {
             if ((object)this != other)
             {
-                var d = this.Last().Next;
+                var d = this.Last().NextSegment;
                 if (ItemCaster.AsItem(d) != null || ReportRowCaster.TryAsReportRow(d) != null)
                 {
                     return other.Contains(d);

@@ -41,7 +41,7 @@ namespace alleBex
             // grows by 0.5.
             double delta = legLength - offsetDistance;
 
-            var p = bendFamilyConfigurationData.GetLookupItemForFamilyInstance(element);
+            var p = bendFamilyConfigurationData.GetLookupItem(element);
             // Same sum as GetTargetStartLength returns; change both together or the target and the
             // check will disagree.
             double minLegLength = Iron.Invoke(p) + StaticHolder0643.Invoke(p);
@@ -97,7 +97,7 @@ namespace alleBex
         #region Internal Methods
         internal override double GetTargetStartLength(FamilyInstance element, BendFamilyConfigurationData bendFamilyConfigurationData)
         {
-            var p = bendFamilyConfigurationData.GetLookupItemForFamilyInstance(element);
+            var p = bendFamilyConfigurationData.GetLookupItem(element);
 
             return Iron.Invoke(p) + StaticHolder0643.Invoke(p);
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Autodesk.Revit.DB;
 
 namespace alleBex
 {
@@ -13,5 +14,10 @@ namespace alleBex
         }
 
         public IReadOnlyList<ConnectorEnd> Ends { get; }
+
+        /// <summary>
+        /// The line fitted through the run's points.
+        /// </summary>
+        public Line Line { get; set; }
     }
 }

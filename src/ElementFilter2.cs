@@ -31,6 +31,8 @@ namespace alleBex
 
         internal ElementFilter2 IncludeIds(Predicate<Element> predicate) => Where(predicate);
 
+        internal ElementFilter2 AddCondition(Predicate<Element> predicate) => Where(predicate);
+
         public bool AllowElement(Element elem)
         {
             return elem != null && predicates.All(predicate => predicate(elem));

@@ -9,6 +9,14 @@ namespace alleBex
         Running = 1,
         Paused = 2,
         Stopping = 3,
-        Stopped = 4
+        Stopped = 4,
+        AlsdTechBendWorkingParameters = 5,
+        AlsdTechBendRequestParameters = 6,
+        Bend90AlsdTechWorkingParameters = 7,
+        Bend90AlsdTechRequestParameters = 8,
+        AlsdCornerBendRequestParameters = 9,
+        AlsdElementBendRequestParameters = 10,
+        AlsdUBendRequestParameters = 11,
+        AlsdMultiBendRequestParameters = 12
     }
 }

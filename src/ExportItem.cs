@@ -161,7 +161,7 @@ namespace alleBex
       if (!SlotHolder103.Invoke(this) || InstanceHolder84.Call(this))
         return;
       // The refresh is posted asynchronously and the result is never awaited.
-      IAsyncResult asyncResult = StaticHolder0285.Invoke(this, new Action(this.RunRefreshItems));
+      IAsyncResult asyncResult = StaticHolder0285.Invoke(this, new Action(this.RefreshItems));
     }
 
     protected override void OnMouseDown(MouseEventArgs e)

@@ -399,10 +399,10 @@ namespace alleBex
 
             if (sameDir)
             {
-                var alignedFirstA = ParametersAligned(first.Item1, (BuiltInParameter)StateCodes.GetConstant(125128), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn1) ? StateCodes.GetConstant(125136) : StateCodes.GetConstant(125132)));
-                var alignedFirstB = ParametersAligned(first.Item1, (BuiltInParameter)StateCodes.GetConstant(125140), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn1) ? StateCodes.GetConstant(125148) : StateCodes.GetConstant(125144)));
-                var alignedSecondA = ParametersAligned(second.Item1, (BuiltInParameter)StateCodes.GetConstant(125152), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn2) ? StateCodes.GetConstant(125160) : StateCodes.GetConstant(125156)));
-                var alignedSecondB = ParametersAligned(second.Item1, (BuiltInParameter)StateCodes.GetConstant(125164), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn2) ? StateCodes.GetConstant(125172) : StateCodes.GetConstant(125168)));
+                var alignedFirstA = ParametersMatch(first.Item1, (BuiltInParameter)StateCodes.GetConstant(125128), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn1) ? StateCodes.GetConstant(125136) : StateCodes.GetConstant(125132)));
+                var alignedFirstB = ParametersMatch(first.Item1, (BuiltInParameter)StateCodes.GetConstant(125140), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn1) ? StateCodes.GetConstant(125148) : StateCodes.GetConstant(125144)));
+                var alignedSecondA = ParametersMatch(second.Item1, (BuiltInParameter)StateCodes.GetConstant(125152), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn2) ? StateCodes.GetConstant(125160) : StateCodes.GetConstant(125156)));
+                var alignedSecondB = ParametersMatch(second.Item1, (BuiltInParameter)StateCodes.GetConstant(125164), (BuiltInParameter)(ConnectorFilters.IsRectangular(cnn2) ? StateCodes.GetConstant(125172) : StateCodes.GetConstant(125168)));
                 if (alignedFirstA & alignedFirstB & alignedSecondA & alignedSecondB)
                 {
                     yield return part;

@@ -8,5 +8,6 @@ namespace alleBex
         internal static string Combine(string format, object arg) => string.Format(format, arg);
         internal static string Format(string format, object arg) => string.Format(format, arg);
         internal static string Call(string format, object arg) => string.Format(format, arg);
+        internal static string ecba29fe325bd10ea72a42ee8b30aed8440(string format, object arg) => string.Format(format, arg);
     }
 }

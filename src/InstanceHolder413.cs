@@ -5,5 +5,7 @@ namespace alleBex
     internal static class InstanceHolder413
     {
         internal static SystemTypeDataEntry[] CreateEntries(SystemTypeConfiguration configuration) => configuration.Busways;
+
+        internal static SystemTypeDataEntry[] GetEntries(SystemTypeConfiguration configuration) => configuration.Busways;
     }
 }

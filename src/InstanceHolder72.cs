@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder72
     {
-        internal static double Invoke(ref double? value) => value.GetValueOrDefault();
+        internal static bool Invoke(ref double? value) => value.HasValue;
     }
 }

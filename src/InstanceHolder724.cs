@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 
 namespace alleBex
 {
     internal static class InstanceHolder724
     {
-        internal static RadioGroupItemCollection Call(RadioGroup group) => group.Properties.Items;
+        internal static RepositoryItemRadioGroup Call(RadioGroup group) => group.Properties;
     }
 }

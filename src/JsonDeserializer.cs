@@ -53,14 +53,15 @@ namespace alleBex
         internal static T ecdbd7f2d89baab9aa6ea7ba6db8c3ba170<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
 
         /// <summary>
-        /// Every configuration of the add-in with the text stored for it in the document.
+        /// Every configuration of the add-in as stored for the document (new data where none is
+        /// stored).
         /// </summary>
-        internal static (ConfigurationDataBase, string)[] GetConfigurations(Document document)
+        internal static ConfigurationDataBase[] GetConfigurations(Document document)
         {
             return typeof(ConfigurationDataBase).Assembly.GetTypes()
                 .Where(type => typeof(ConfigurationDataBase).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
                 .Select(type => (ConfigurationDataBase)Activator.CreateInstance(type))
-                .Select(data => (data, ReadText(document, data)))
+                .Select(data => ReadText(document, data) is string text ? (ConfigurationDataBase)JsonConvert.DeserializeObject(text, data.GetType()) ?? data : data)
                 .ToArray();
         }
 

@@ -17,7 +17,7 @@ namespace alleBex
 
             var allEndpoints = Lines1.Concat(Lines2);
 
-            Add(ConnectorFilters.GetElementLocation(allEndpoints.Select(l => l.Coordinates * Options.Default.DefaultPosition_4)));
+            this.StartPoint = ConnectorFilters.GetElementLocation(allEndpoints.Select(l => l.Line.GetEndPoint(0)));
         }
 
         public IReadOnlyList<ElementLine> Lines1

@@ -23,6 +23,12 @@ namespace alleBex
         public override string ToolTip => Holder0332.Get(SlotHolder692.Get(), CommandTag);
 
         internal static string HelpLinkUrl { get; set; }
+
+        /// <summary>
+        /// Marks the dialogs this command opens.
+        /// </summary>
+        private static string CommandTag => nameof(LocationBreakdownCommand);
+
         public override string ClassName => SingletonHolder0932.Get();
 
         /// <summary>

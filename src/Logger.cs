@@ -129,6 +129,7 @@ namespace alleBex
         {
             WriteEntry(logLevel:LogLevel.Debug,fmtMessage:fmtMessage);
         }
+        public void eced8a34f238fe4b3e352ff0cd2e4607390(string fmtMessage) => LogDebug(fmtMessage);
 
         public void LogInfo(Exception ex)
         {
@@ -165,6 +166,8 @@ namespace alleBex
         public void Trace(string fmtMessage) => LogDebug(fmtMessage);
 
         public void Debug(string fmtMessage) => LogDebug(fmtMessage);
+
+        public void Write(string fmtMessage) => LogDebug(fmtMessage);
 
         public void Info(string fmtMessage) => LogInfo(fmtMessage);
 

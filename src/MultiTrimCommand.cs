@@ -281,7 +281,7 @@ namespace alleBex
 					{
 						return (MultiTrimCommand.TrimOutcome)StateCodes.GetConstant(124848);
 					}
-					InstanceHolder993.Apply(state.Operation, InstanceHolder30.GetValue(InstanceHolder0173.GetValue(global::alleBex.ConnectorFilters.GetConnectorInfo(ConnectorOwner.GetOwner(connector), connector, ViewCache.View))));
+					InstanceHolder993.Apply(state.Operation, InstanceHolder30.GetValue(InstanceHolder0173.GetValue(global::alleBex.ConnectorFilters.FindOppositeConnector(ConnectorOwner.GetOwner(connector), connector, ViewCache.View))));
 				}
 				if (!state.Operation.IsBankBResolved)
 				{
@@ -290,7 +290,7 @@ namespace alleBex
 					{
 						return (MultiTrimCommand.TrimOutcome)StateCodes.GetConstant(124852);
 					}
-					SingletonHolder0104.Apply(state.Operation, InstanceHolder30.GetValue(InstanceHolder0173.GetValue(global::alleBex.ConnectorFilters.GetConnectorInfo(ConnectorOwner.GetOwner(connector2), connector2, ViewCache.View))));
+					SingletonHolder0104.Apply(state.Operation, InstanceHolder30.GetValue(InstanceHolder0173.GetValue(global::alleBex.ConnectorFilters.FindOppositeConnector(ConnectorOwner.GetOwner(connector2), connector2, ViewCache.View))));
 				}
 				return (MultiTrimCommand.TrimOutcome)StateCodes.GetConstant(124856);
 			}

@@ -4,5 +4,6 @@ namespace alleBex
     {
         internal static string Invoke(ElementInfo element) => element.Id;
         internal static string GetName(ElementInfo element) => element.Id;
+        internal static System.Collections.Generic.IEnumerable<string> Invoke(System.Collections.Generic.IEnumerable<ElementInfo> elements) => System.Linq.Enumerable.Select(elements, element => element.Id);
     }
 }

@@ -52,6 +52,8 @@ namespace alleBex
 
         public RunKey GetKey(ElementId elementId) => GetRelated(elementId);
 
+        public RunKey GetChildren(ElementId elementId) => GetRelated(elementId);
+
         /// <summary>
         /// The elements on the way from one element to another, both included; empty when the
         /// walk does not join them.
@@ -82,6 +84,11 @@ namespace alleBex
             }
             return Enumerable.Empty<Element>();
         }
+
+        /// <summary>
+        /// The elements on the way from the second element to the first.
+        /// </summary>
+        public IEnumerable<Element> FindPath(Element last, Element first) => Between(first, last);
 
         /// <summary>
         /// The parts nested in the element and the family instances hosted by it, as far as the

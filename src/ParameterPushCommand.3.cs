@@ -42,7 +42,7 @@ namespace alleBex
                 {
                     if (holder.Flag)
                     {
-                        ReferenceCaster2.CastExplicit(Collector.ParentElement).Connect(segment, StateCodes.GetInt32(131380) != 0);
+                        ReferenceCaster2.CastExplicit(Collector.ParentElement).AttachBranch(segment, StateCodes.GetInt32(131380) != 0);
                     }
                     else
                     {
@@ -156,7 +156,7 @@ namespace alleBex
             internal ParameterPushRunData[] GetRunData()
             {
                 IsEnabled = StateCodes.GetInt32(131428) != 0;
-                ConfigurationAssigner.Assign(Command, JsonDeserializer.Deserialize<PlaceConduitRunsConfigurationData>(ActiveDocumentContext.ConfigurationData));
+                ConfigurationAssigner.Assign(Command, JsonDeserializer.Deserialize<PlaceConduitRunsConfigurationData>(ActiveDocumentContext.ActiveDocument));
                 return Command.FilterRunData(TargetLevel, RunData);
             }
 
@@ -205,7 +205,7 @@ namespace alleBex
             public CurveBase Document;
             public CurveBase.Endpoint ScopeMode;
             public HashSet<string> Names;
-            public FilterSet Result;
+            public PushSource Result;
             public PushState Owner;
         }
     }

@@ -61,7 +61,7 @@ namespace alleBex
 
             internal bool IsIgnored(string name)
             {
-                FilterSet filters = Result;
+                PushSource filters = Result;
                 if (filters == null)
                 {
                     return StateCodes.GetInt32(131464) != 0;
@@ -180,8 +180,8 @@ namespace alleBex
                             SequenceHelpers.ForEach(RunData.Where(filter.MatchesSourceValue).Select(Callbacks.Instance.GetRunCategory), sinks.AddError);
                             SequenceHelpers.ForEach(RunData.Where(filter.MatchesTargetValue).Select(Callbacks.Instance.GetRunSummary), sinks.AddWarning);
                         }
-                        SegmentDataGetter.Invoke(segment).AddKeys(sinks.Warnings);
-                        SegmentDataGetter.Invoke(segment).AddKeys(sinks.Errors);
+                        SegmentDataGetter.Invoke(segment).ReplaceAll(sinks.Warnings);
+                        SegmentDataGetter.Invoke(segment).ReplaceAll(sinks.Errors);
                     }
                 }
             }

@@ -93,7 +93,7 @@ namespace alleBex
             internal bool TryRoute(System.Collections.Generic.IReadOnlyList<ElementLine> lines, ref ParameterPushCommand.LineSetHolder lineSet)
             {
                 System.Collections.Generic.IReadOnlyList<ElementLine> items = lineSet.Lines.Resample(lines, StateCodes.GetDouble(131588));
-                WireSegment segment;
+                Autodesk.Revit.DB.Line segment;
                 ElementInfo source;
                 DeconstructHelper.Invoke(System.Linq.Enumerable.First(lines)).Deconstruct(out segment, out source);
                 this.Source = source;

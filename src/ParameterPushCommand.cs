@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using alleBex.Electrical.Revit.ParameterPush;
+using alleBex.Electrical.Revit.PathwayRouting;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -8,8 +9,66 @@ namespace alleBex
 {
     internal sealed partial class ParameterPushCommand : CommandBase2
     {
+        /// <summary>
+        /// The runs of the run sheet by their id.
+        /// </summary>
+        internal IReadOnlyDictionary<string, ParameterPushRunData> RunsById { get; set; }
+
+        /// <summary>
+        /// The names, normalized, of the elements that the runs start and finish at.
+        /// </summary>
+        internal HashSet<string> ElementIds { get; set; }
+
+        internal PlaceConduitRunsConfigurationData Configuration { get; set; }
+
+        /// <summary>
+        /// Whether the run is modelled already.
+        /// </summary>
+        internal bool IsConfigured(ParameterPushRunData runData)
+        {
+            return runData.ModeledLength > 0;
+        }
+
+        /// <summary>
+        /// The runs whose start and finish are elements of the level and that are to be placed.
+        /// </summary>
+        internal ParameterPushRunData[] FilterRunData(Level level, ParameterPushRunData[] runData)
+        {
+            LevelFilterContext context = new LevelFilterContext();
+            context.TargetLevel = level;
+            context.Command = this;
+            return runData.Where(context.ShouldPush).Where(context.HasRunData).ToArray();
+        }
+
         private sealed partial class Callbacks
         {
+            internal static readonly Callbacks Instance = new Callbacks();
+
+            internal IEnumerable<ParameterPushResult> FlattenGroup(ParameterPushResult[] group)
+            {
+                return group;
+            }
+
+            internal (ParameterPushResult, int) PairWithIndex(ParameterPushResult result, int index)
+            {
+                return (result, index);
+            }
+
+            internal (bool, (ParameterPushResult, FamilyInstance, int)) ResolveInstance((ParameterPushResult, int) item)
+            {
+                FamilyInstance instance = item.Item1.Element as FamilyInstance;
+                return (instance != null, (item.Item1, instance, item.Item2));
+            }
+
+            internal void ApplyInstance((ParameterPushResult, FamilyInstance, int) item)
+            {
+            }
+
+            internal bool HasConnection(CurveBase.Endpoint endpoint)
+            {
+                return endpoint.Segment != null;
+            }
+
             internal IEnumerable<string> BuildRowValues(ParameterPushRunData runData)
             {
                 string[] values = StringArrayFactory.Create(StateCodes.GetValue(131040));
@@ -143,6 +202,7 @@ namespace alleBex
             public Dictionary<string, ElementId> ParameterIds;
             public ElementId TargetId;
             public ParameterMap ParameterMap;
+            public ParameterSettingGroups Settings;
 
             internal IEnumerable<ParameterEntry> LookupEntries(CurveBase curve)
             {

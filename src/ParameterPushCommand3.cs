@@ -83,6 +83,16 @@ namespace alleBex
             {
                 InstanceHolder07611.Apply(ElementsToColor, ConstantHolder632.Apply(element));
             }
+
+            /// <summary>
+            /// Colours the found elements in the view and stores their ids on it, so that the
+            /// reset command can clear them.
+            /// </summary>
+            internal void ApplyColors()
+            {
+                ConnectorFilters.ApplySolidFillOverrides(View, ConnectorFilters.GetElements(ElementIds, Document), System.Drawing.Color.Red, ColorElement);
+                Owner.SetColoredElements(View, ElementsToColor);
+            }
         }
     }
 

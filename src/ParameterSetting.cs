@@ -2,5 +2,6 @@ namespace alleBex
 {
     internal sealed class ParameterSetting
     {
+        internal WireSegment Target { get; set; }
     }
 }

@@ -11,6 +11,14 @@ namespace alleBex
     {
         private ParameterPushUpdater updater;
 
+        // The first commit hides this value; it is not recovered: it yields its type's default.
+        internal static readonly string DefaultValue = "";
+
+        /// <summary>
+        /// Whether the file exists; an empty path counts as existing when it is allowed.
+        /// </summary>
+        internal static bool Exists(string path, bool allowEmpty) => (allowEmpty && string.IsNullOrEmpty(path)) || System.IO.File.Exists(path);
+
         public bool TryStart(UIControlledApplication application)
         {
             ElementFilter filter = new ElementMulticategoryFilter(new[]

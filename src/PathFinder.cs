@@ -1,6 +1,6 @@
 namespace alleBex
 {
-	internal sealed class NodeTag
+	internal sealed partial class NodeTag
 	{
 		internal static readonly NodeTag Instance;
 	}
@@ -10,7 +10,7 @@ namespace alleBex
 		internal static readonly EdgeTag Instance;
 	}
 
-	internal sealed class PathTag
+	internal sealed partial class PathTag
 	{
 		internal static readonly PathTag Instance;
 	}

@@ -1,8 +1,10 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
 using alleBex.Core.Revit.Sleeves;
 using alleBex.Core.Revit.Sleeves.Forms;
+using alleBex.Properties;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -203,6 +205,39 @@ namespace alleBex
         #endregion
 
         #region Methods
+        /// <summary>
+        /// The user picks the runs, then the walls and floors they pass through; a sleeve is placed at each
+        /// crossing.
+        /// </summary>
+        protected override Result Execute(ExternalCommandData commandData,
+            ref string message,
+            ElementSet elements)
+        {
+            UIDocument uiDocument = commandData.Application.ActiveUIDocument;
+            Document document = uiDocument.Document;
+            var context = new PlacementContext
+            {
+                placedElementIds = new HashSet<ElementId>(),
+                document = document,
+                uiDocument = uiDocument,
+                sleeveService = new SleeveBuilder(),
+                activeView = new OptionSource(document.ActiveView),
+                owner = this
+            };
+
+            try
+            {
+                context.selectedElements = uiDocument.Selection.PickObjects(ObjectType.Element, SleevesResources.SelectStraightsPrompt).Select(document.GetElement).ToArray();
+                context.hostElements = uiDocument.Selection.PickObjects(ObjectType.Element, SleevesResources.SelectStructuralElementsPrompt).Select(document.GetElement).ToArray();
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return Result.Cancelled;
+            }
+
+            return context.PlaceSleeves();
+        }
+
         internal static XYZ GetNearestCurvePoint(Element elem,
             Reference refElement)
         {

@@ -14,7 +14,7 @@ namespace alleBex
     {
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            IExternalCommand command = new NotificationCommand();
+            IExternalCommand command = new DialogCallbacks();
             return command.Execute(commandData, ref message, elements);
         }
     }

@@ -296,12 +296,12 @@ namespace alleBex
 
     internal static AlignmentAndSpacingPreferences ShowAlignmentSettings()
     {
-      if (!AlignmentSettingsDialog.OpenAlignmentConfiguration())
+      if (!AlignmentSettingsDialog.ShowAlignmentSettingsDialog())
       {
         return null;
       }
 
-      return RunAlignmentSettings.Current.ToPreferences();
+      return AlignmentAndSpacingPreferences.Current;
     }
 
     internal static RunElementHelper.RunElement[] GetElementsAfter(RunElementHelper.RunElement referenceElement,

@@ -118,6 +118,24 @@ namespace alleBex
         /// </summary>
         public static Func<SelectionRequest> GetSelectionHandler { get; set; }
         
+        public static Reference PickObject(Selection selection, ObjectType objectType, string prompt, ISelectionFilter filter, bool catchCancellation, bool _) =>
+            ObjectPicker.PickObject(selection, objectType, prompt, filter, catchCancellation, _);
+
+        /// <summary>
+        /// A cancelled pick answers no references when catchCancellation is set, and throws otherwise.
+        /// </summary>
+        public static IList<Reference> PickObjects(Selection selection, ObjectType objectType, string prompt, ISelectionFilter filter, IList<Reference> preSelection, bool catchCancellation, bool _)
+        {
+            try
+            {
+                return preSelection == null ? selection.PickObjects(objectType, filter, prompt) : selection.PickObjects(objectType, filter, prompt, preSelection);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException) when (catchCancellation)
+            {
+                return new List<Reference>();
+            }
+        }
+
         public static bool TryPickObject(this ISelectionFilter filter, UIDocument uidoc, ObjectType pickType, string prompt, out Reference pickedRef, bool catchCancellation = true)
         {
             pickedRef = ObjectPicker.PickObject(uidoc.Selection, pickType, prompt, filter, catchCancellation, false);

@@ -4,5 +4,7 @@ namespace alleBex
     {
         // Members
         internal static readonly SettingsCatalogD Instance;
+
+        internal static System.Collections.Generic.List<PushSource> Call() => new System.Collections.Generic.List<PushSource>();
     }
 }

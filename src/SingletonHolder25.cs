@@ -5,6 +5,6 @@ namespace alleBex
 {
     internal static class SingletonHolder25
     {
-        internal static IEnumerator<Curve> Invoke(OrderedCurveChain chain) => chain.GetEnumerator();
+        internal static IEnumerator<Curve> Invoke(OrderedCurveChain chain) => ((IEnumerable<Curve>)chain).GetEnumerator();
     }
 }

@@ -103,9 +103,9 @@ namespace alleBex
         /// <summary>
         /// Like HostWidth, measured from the placed sleeve only when PassThrough is null.
         /// </summary>
-        public double HostThickness => PassThrough?.Thickness ?? DimensionHelper.GetThickness(PlacedSleeve);
+        public double HostThickness => PassThrough?.Height ?? DimensionHelper.GetThickness(PlacedSleeve);
 
-        public double HostWidth => PassThrough?.Width ?? DimensionHelper.GetWidth(PlacedSleeve);
+        public double HostWidth => PassThrough?.FullWidth ?? DimensionHelper.GetWidth(PlacedSleeve);
 
         public double StructureThickness
         {

@@ -162,6 +162,11 @@ namespace alleBex
                 return ConnectorFilters.IsConnectable(element);
             }
 
+            internal bool PassesFilter(Element element)
+            {
+                return IsPlaceable(element);
+            }
+
             /// <summary>
             /// The result does not depend on the element; it is read from StateCodes.
             /// </summary>

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SleeveInstanceGetter
     {
-        internal static FamilyInstance Invoke(Sleeve sleeve) => sleeve.PlacedSleeve;
+        internal static SleeveEnumerator Invoke(Sleeve sleeve) => sleeve.PassThrough;
     }
 }

@@ -11,7 +11,7 @@ namespace alleBex
     /// </summary>
     internal sealed class SleeveOpening
     {
-        private SleeveBuilder Worker { get; }
+        internal SleeveBuilder Worker { get; }
         internal Element Element { get; }
         internal string Type { get; }
         internal string Family { get; }

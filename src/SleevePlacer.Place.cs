@@ -85,7 +85,7 @@ namespace alleBex
             SleeveOpening opening = SleeveOpeningGetter.Invoke(sleeve);
             calculator.instance = SleeveInstanceGetter.Invoke(sleeve);
             calculator.definition = PlacementDefinitionGetter.Invoke(sleeve);
-            calculator.origin = sleeve.Origin;
+            calculator.origin = sleeve.SleeveOrigin;
             LogManager.Create().Write(ColumnExpressionBuilder.Create(BindingExpressionBuilder.Create(ResourceStrings.Get(20937), ElementIdAccessor.Invoke(InstanceElementGetter.Invoke(calculator.instance)), ExpansionOptionFormatter.Create(ResourceStrings.Get(21030), ElementIdAccessor.Invoke(OpeningElementGetter.Invoke(opening)), SleeveFirstDetail.Invoke(sleeve), SleeveSecondDetail.Invoke(sleeve)))));
             Logger logger = LogManager.Create();
             string str1 = ResourceStrings.Get(21067);
@@ -125,7 +125,7 @@ namespace alleBex
                 bool outlineFlag = calculator.definition == null ? ManualFlagGetter.Invoke(manualParameters) : DefinitionFlagGetter.Create(calculator.definition);
                 (XYZ[] corners, _) = GetSleeveOutline(sleeveArray, size, outlineFlag);
                 XYZ faceNormal = FaceNormalGetter.Invoke(SleeveFaceGetter.Invoke(sleeve));
-                (Level Level, XYZ Point) placement = ResolveLevelAndPoint(configuration, calculator.origin, Sequences.Cast<Element>(InstanceElementGetter.Invoke(calculator.instance)));
+                (Level Level, XYZ Point) placement = ResolveLevelAndPoint(configuration, calculator.origin, Sequences.YieldSingle<Element>(InstanceElementGetter.Invoke(calculator.instance)));
                 calculator.fitting = InstanceCreator.Invoke(DocumentCreator.Invoke(calculator.document), placement.Point, symbol, InstanceElementGetter.Invoke(calculator.instance), placement.Level, (StructuralType) StateCodes.GetInt(2396));
                 AlignSleeveToFace(calculator.fitting, SleeveFaceGetter.Invoke(sleeve), faceNormal, InstanceElementGetter.Invoke(calculator.instance));
                 DocumentRegenerator.Invoke(calculator.document);

@@ -36,7 +36,14 @@ namespace alleBex
 
         public bool Sorted { get; set; }
 
-        public List<string> ExcludedValues { get; } = new List<string>();
+        public HashSet<string> ExcludedValues { get; } = new HashSet<string>();
+
+        /// <summary>
+        /// The names the editor offers besides the document's.
+        /// </summary>
+        public List<string> Values { get; } = new List<string>();
+
+        public void AddRange(IEnumerable<string> values) => Values.AddRange(values);
 
         public Document Document { get; private set; }
 

@@ -98,6 +98,26 @@ namespace alleBex
             return (number + 1).ToString().PadLeft(text.Trim().Length, '0');
         }
 
+        internal static void Validate(string text) => System.Diagnostics.Debug.Assert(string.IsNullOrEmpty(text));
+
+        internal static string GetAlphabet(CharacterCase characterCase) =>
+            characterCase == CharacterCase.Upper ? "ABCDEFGHIJKLMNOPQRSTUVWXYZ" : "abcdefghijklmnopqrstuvwxyz";
+
+        /// <summary>
+        /// Steps the text with increment; when its last letter runs past the end of the alphabet
+        /// and carry is on, the rest of the text is stepped too and the first letter is appended:
+        /// "AZ" gives "BA", "Z" gives "AA".
+        /// </summary>
+        internal static string IncrementText(string text, Toggle2 carry, string alphabet, Func<string, string> increment, char first)
+        {
+            string next = increment(text);
+            if (carry != Toggle2.On || next.Length == text.Length)
+            {
+                return next;
+            }
+            return (next.Length == 0 ? first.ToString() : IncrementText(next, carry, alphabet, increment, first)) + first;
+        }
+
         internal static bool EqualsIgnoreCase(this string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
 
         internal static bool IsSameText(this string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);

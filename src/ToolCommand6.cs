@@ -17,6 +17,11 @@ namespace alleBex
         
         protected override string ButtonText => CommandStrings.Get();
 
+        /// <summary>
+        /// The command's name as the settings command's texts quote it.
+        /// </summary>
+        internal string ResourcePath => ButtonText;
+
         public override string Description
         {
             get

@@ -54,6 +54,12 @@ namespace alleBex
             return this;
         }
 
+        /// <summary>
+        /// Marks the updater optional under the given key; the updater is always registered as
+        /// optional, so this changes nothing in what it builds.
+        /// </summary>
+        public UpdaterTriggerBuilder WithTrigger(bool optional, string key) => this;
+
         public UpdaterTriggerBuilder AddTrigger(ArrayItem trigger)
         {
             triggers.Add(trigger);

@@ -46,6 +46,11 @@ namespace alleBex.Core.Revit
         internal DevExpress.Utils.ToolTipController ToolTipController { get; } = new DevExpress.Utils.ToolTipController();
 
         /// <summary>
+        /// Whether the dialog holds changes not saved yet.
+        /// </summary>
+        internal FormStateTracker StateTracker { get; set; }
+
+        /// <summary>
         /// The container of the dialog's components (timers and the like), disposed with it.
         /// </summary>
         internal IContainer Components => componentContainer ?? (componentContainer = new Container());
@@ -165,6 +170,17 @@ namespace alleBex.Core.Revit
             foreach (Action action in ResizeActions)
             {
                 action();
+            }
+        }
+
+        /// <summary>
+        /// Keeps the dialog open when it is closed with OK while a rule fails.
+        /// </summary>
+        protected void CancelIfInvalid(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK && !Validator.Check())
+            {
+                e.Cancel = true;
             }
         }
 

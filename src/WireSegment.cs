@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using alleBex;
+using alleBex.Electrical.Revit.ParameterPush;
 
 namespace alleBex
 {
@@ -58,6 +60,30 @@ namespace alleBex
         {
             get { return segmentId; }
             set { segmentId = value; }
+        }
+
+        /// <summary>
+        /// The place of the segment among its run's segments.
+        /// </summary>
+        internal int SortOrder
+        {
+            get { return branchId; }
+        }
+
+        /// <summary>
+        /// The width taken by the conduits of the runs that pass here, laid side by side.
+        /// </summary>
+        internal double GetLength(IReadOnlyDictionary<string, ParameterPushRunData> runs, UnitConverter converter)
+        {
+            double length = 0;
+            foreach (string runId in Runs)
+            {
+                if (runs.TryGetValue(runId, out ParameterPushRunData run))
+                {
+                    length += run.Count * converter.GetOffset(run.Value, run.Value);
+                }
+            }
+            return length;
         }
 
         internal XYZ Center

@@ -33,7 +33,7 @@ namespace alleBex
         internal static readonly EmptyHolderC Empty;
     }
 
-    internal sealed class InstanceHolderD2
+    internal sealed partial class InstanceHolderD2
     {
         protected internal static readonly InstanceHolderD2 Instance;
     }

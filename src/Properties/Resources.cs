@@ -11,6 +11,15 @@ namespace alleBex.Properties
         internal static Image Star_Greyscale => null;
         internal static string InvalidValueMessage => "";
         internal static string MinimumGapMessage => "";
+        internal static string PlaceSleevesCommand_ButtonText => "";
+        internal static string PlaceSleevesCommand_InContextResourceString => "";
+        internal static string PlaceSleevesCommand_AssemblyDescription => "";
+        internal static string TaRevitSleeveName => "";
+        internal static string LargeImage => "";
+        internal static string alleBex_Revit_Sleeve_Placement_Title_Text => "";
+        internal static string PlaceSleevesManualCommand_ButtonText => "";
+        internal static string PlaceSleevesManualCommand_InContextResourceString => "";
+        internal static string PlaceSleevesManualCommand_AssemblyDescription => "";
 
         private sealed class NullResourceManager : ResourceManager
         {

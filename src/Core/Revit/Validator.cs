@@ -113,6 +113,8 @@ namespace alleBex.Core.Revit
             return this;
         }
 
+        internal EditorRule<T> WithRule(Func<T, string> check, ErrorType errorType) => Rule(check, errorType);
+
         /// <summary>
         /// The text must be a number (or, when not required, may be empty); the message is the
         /// field's name.

@@ -192,6 +192,7 @@ namespace Autodesk.Revit.DB
 		}
 
 		public bool LoadFamily(string filename, out Family family) => LoadFamily(filename, null, out family);
+		public bool LoadFamily(string filename) => LoadFamily(filename, null, out _);
 
 		public bool Close() => Close(false);
 

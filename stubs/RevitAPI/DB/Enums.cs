@@ -25,6 +25,9 @@ namespace Autodesk.Revit.DB
 		OST_FlexDuctCurves = -2000018,
 		OST_FlexPipeCurves = -2000019,
 		OST_Floors = -2000020,
+		OST_Roofs = -2000035,
+		OST_Ceilings = -2000038,
+		OST_StructuralFraming = -2001320,
 		OST_Grids = -2000021,
 		OST_Levels = -2000022,
 		OST_PipeCurves = -2000023,
@@ -37,6 +40,7 @@ namespace Autodesk.Revit.DB
 		OST_StructuralFoundation = -2000030,
 		OST_Views = -2000031,
 		OST_TitleBlocks = -2000033,
+		OST_GenericModel = -2000151,
 		OST_Walls = -2000032
 	}
 

@@ -76,6 +76,7 @@ namespace Autodesk.Revit.DB
 		public Element Owner { get; }
 		public int Id { get; }
 		public Domain Domain { get; }
+		public Electrical.ElectricalSystemType ElectricalSystemType { get; internal set; }
 		public ConnectorType ConnectorType { get; internal set; }
 		public ConnectorProfileType Shape { get; internal set; } = ConnectorProfileType.Round;
 		public FlowDirectionType Direction { get; internal set; }

@@ -106,6 +106,19 @@ namespace Autodesk.Revit.DB
 	}
 
 	/// <summary>The updaters registered in the session with their triggers.</summary>
+	public class UpdaterInfo
+	{
+		internal UpdaterInfo(string updaterName, string additionalInformation)
+		{
+			UpdaterName = updaterName;
+			AdditionalInformation = additionalInformation;
+		}
+
+		public string UpdaterName { get; }
+
+		public string AdditionalInformation { get; }
+	}
+
 	public static class UpdaterRegistry
 	{
 		internal class Registration
@@ -135,6 +148,8 @@ namespace Autodesk.Revit.DB
 		public static void UnregisterUpdater(UpdaterId id, Document document) => UnregisterUpdater(id);
 
 		public static bool IsUpdaterRegistered(UpdaterId id) => Find(id) != null;
+
+		public static IList<UpdaterInfo> GetRegisteredUpdaterInfos() => Registrations.Select(r => new UpdaterInfo(r.Updater.GetUpdaterName(), r.Updater.GetAdditionalInformation())).ToList();
 
 		public static bool IsUpdaterRegistered(UpdaterId id, Document document) => IsUpdaterRegistered(id);
 

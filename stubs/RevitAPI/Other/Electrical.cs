@@ -6,6 +6,13 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+	public enum ElectricalSystemType
+	{
+		UndefinedSystemType = 0,
+		Data = 1,
+		PowerCircuit = 2
+	}
+
 	/// <summary>A conduit: a line of a conduit type between two end connectors.</summary>
 	public class Conduit : MEPCurve
 	{

@@ -10,6 +10,16 @@ namespace alleBex.Core.Revit.HangerPlacement
     {
         private protected new virtual string ClassName => base.ClassName;
 
+        /// <summary>
+        /// The document of the run in progress.
+        /// </summary>
+        internal Document Document => CommandData.Application.ActiveUIDocument.Document;
+
+        /// <summary>
+        /// The hanger type that the command places.
+        /// </summary>
+        internal FamilySymbol HangerSymbol { get; set; }
+
         public new virtual string LongDescription => base.LongDescription;
 
         /// <summary>

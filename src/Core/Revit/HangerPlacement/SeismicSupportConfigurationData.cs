@@ -15,5 +15,29 @@ namespace alleBex.Core.Revit.HangerPlacement
         internal override Guid RevitStorageSchemaGuid => new Guid("e743f117-01be-4241-8e1b-a1ad976575b6");
 
         internal override string RevitFieldName => "SeismicSupportConfigurationData";
+
+        public string HangerFamilyName { get; set; }
+
+        public string HangerTypeName { get; set; }
+
+        /// <summary>
+        /// Which levels the hangers are placed on.
+        /// </summary>
+        public int LevelMode { get; set; }
+
+        /// <summary>
+        /// The support's angle from vertical, in degrees.
+        /// </summary>
+        public double SupportAngle { get; set; }
+
+        /// <summary>
+        /// The angle of the search direction about the instance's axis, in degrees.
+        /// </summary>
+        public double SearchAngle { get; set; }
+
+        /// <summary>
+        /// The title of the linked model whose elements take no support.
+        /// </summary>
+        public string ExcludedLinkTitle { get; set; }
     }
 }

@@ -26,7 +26,7 @@ public sealed class RenumberConfigurationData : ConfigurationDataBase
     /// <summary>
     ///     Gets the rules in order by order and then name
     /// </summary>
-    public IEnumerable<RenumberConfigurationRulesData> ProcessingRules => RenumberRules.OrderBy(item => item.Order).ThenBy(item => item.AutoNumberingType ?? "");
+    public IEnumerable<RenumberConfigurationRulesData> ProcessingRules => RenumberRules.OrderBy(item => item.Order).ThenBy(item => item.Name ?? "");
     
     /// <summary>
     /// Parsed from the literal on every read, so the value never varies between reads; keep the

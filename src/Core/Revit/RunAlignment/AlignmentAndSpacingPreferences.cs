@@ -35,6 +35,12 @@ namespace alleBex.Core.Revit.RunAlignment
 
         public double OverlapDistance { get; set; }
 
+        /// <summary>
+        /// The integer value of the picked reference plane's id; "-1" (the invalid id) while none
+        /// is picked.
+        /// </summary>
+        public string ReferencePlaneId { get; set; } = "-1";
+
         public bool Align => ElevationAlignmentActive;
 
         public bool Space => ConduitSpacingActive;

@@ -22,6 +22,8 @@ namespace alleBex.Core.Revit.RunAlignment
 
             public XYZ Location { get; set; }
 
+            public XYZ StartPoint { get; set; }
+
             public XYZ Direction { get; set; }
 
             public XYZ Across { get; set; }
@@ -65,6 +67,7 @@ namespace alleBex.Core.Revit.RunAlignment
             {
                 ElementId = element.Id,
                 Location = location,
+                StartPoint = line.GetEndPoint(0),
                 Direction = direction,
                 Across = across,
                 HalfLength = height / 2,

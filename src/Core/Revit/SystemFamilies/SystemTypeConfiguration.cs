@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using Autodesk.Revit.DB;
 
 namespace alleBex.Core.Revit.SystemFamilies
 {
@@ -37,5 +40,22 @@ namespace alleBex.Core.Revit.SystemFamilies
         /// Layout of the placement form; no settings control edits it.
         /// </summary>
         public string UI { get; set; }
+
+        /// <summary>
+        /// The type names of every configured entry.
+        /// </summary>
+        internal HashSet<string> CreateNameSet() =>
+            new HashSet<string>(new[] { Conduits, CableTrays, Busways, MCCables, Flexes, Pathways, Ducts, FlexDucts, Pipes, FlexPipes }
+                .SelectMany(entries => entries ?? Array.Empty<SystemTypeDataEntry>())
+                .Select(entry => entry.TypeName));
+
+        /// <summary>
+        /// True when the element's type is one of the configured entries.
+        /// </summary>
+        internal bool Matches(Element element) => CreateNameSet().Contains(element.Name);
+
+        internal bool Find(Element element) => Matches(element);
+
+        internal bool PassesFilter(Element element) => Matches(element);
     }
 }

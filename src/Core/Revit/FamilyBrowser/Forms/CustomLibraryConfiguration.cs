@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using alleBex.Core.Revit.UI.Forms;
 using alleBex.Core.Revit.UI;
 using alleBex.Core.Revit.Framework;
+using alleBex.Core.Properties;
 
 namespace alleBex.Core.Revit.FamilyBrowser.Forms
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using alleBex.Core.Revit.UI;
+using alleBex.Core.Properties;
 
 namespace alleBex.Core.Revit.FamilyBrowser.Forms
 {

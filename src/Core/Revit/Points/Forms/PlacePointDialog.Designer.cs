@@ -126,7 +126,7 @@ namespace alleBex.Core.Revit.Points.Forms
             }
 
             ControlBindings.SetupEditValueConversion(dialog.OffsetValueTextEdit.Properties,
-                ActiveDocumentContext.ActiveDocument, Autodesk.Revit.DB.SpecTypeId.Length);
+                ActiveDocumentContext.ActiveDocument, UnitTypeMap.FromForgeTypeId(Autodesk.Revit.DB.SpecTypeId.Length));
             dialog.OffsetValueTextEdit.EditValue = 1.0;
 
             var names = (existingPoint is not null
@@ -149,7 +149,7 @@ namespace alleBex.Core.Revit.Points.Forms
                 dialog.DescriptionDynamicNameTextEdit.Visible = false;
             }
 
-            if (dialog.ShowDialog(ActiveDocumentContext.MainWindowHandle) != DialogResult.OK)
+            if (dialog.ShowDialog(ActiveDocumentContext.MainWindowHandle) != System.Windows.Forms.DialogResult.OK)
             {
                 return null;
             }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using alleBex.Core.Properties;
 
 namespace alleBex.Core.Revit.ProductInfo.Forms
 {
@@ -37,14 +38,14 @@ namespace alleBex.Core.Revit.ProductInfo.Forms
             try
             {
                 dialogForm.Text = new DialogCallbacks().TitleAssembly;
-                ControlBindings.Validate((XtraForm)dialogForm, (CommandBase2)new DialogCallbacks(), false);
+                ControlBindings.ShowForm((XtraForm)dialogForm, (CommandBase2)new DialogCallbacks(), false);
 
                 // Apply the current settings to the UI.
                 dialogForm.NotificationsEnableCheckEdit.Checked = SettingsProvider.Current.Notifications.Item1;
                 dialogForm.NotificationsIntervalCheckSpinEdit.Value = (decimal)SettingsProvider.Current.Notifications.Item2;
                 dialogForm.NotificationsIncludeNormalPopupCheckEdit.Checked = SettingsProvider.Current.Notifications.Item3;
 
-                if (dialogForm.ShowDialog(ActiveDocumentContext.MainWindow) != DialogResult.OK) return false;
+                if (dialogForm.ShowDialog(ActiveDocumentContext.MainWindowHandle) != DialogResult.OK) return false;
 
                 SettingsProvider.Current.Notifications = (
                     dialogForm.NotificationsEnableCheckEdit.Checked,

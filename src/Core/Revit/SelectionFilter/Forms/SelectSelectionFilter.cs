@@ -32,6 +32,11 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
 
         private BindingList<SelectionFilter> SelectionFilterData { get; }
 
+        /// <summary>
+        /// The command the dialog was opened for.
+        /// </summary>
+        private CommandReference CommandReference { get; set; }
+
         #endregion Properties
 
         #region Constructor
@@ -60,8 +65,8 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
             using SelectSelectionFilter form = new();
 
             ShowSelectionFilterCommand command = new();
-            form.CommandReference = new CommandReference(CommandReference.Default, command.CommandId);
-            ControlBindings.ShowForm(form, command.LayoutStream, null, true);
+            form.CommandReference = new CommandReference(CommandReference.Default, command.ClassName);
+            ControlBindings.ShowForm(form, command.ImageStream, null, true);
 
             // Without an owner, the dialog is parented to the main window from
             // ActiveDocumentContext.

@@ -61,7 +61,7 @@ namespace alleBex.Core.Revit.Settings.Forms
 
             FormClosing += new System.Windows.Forms.FormClosingEventHandler(CancelIfInvalid);
 
-            Actions.Ok
+            ConfigurationFormAction.OKButton
                 .CanExecuteWhen(HasChanges);
         }
 

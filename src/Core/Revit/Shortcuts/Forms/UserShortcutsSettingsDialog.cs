@@ -97,7 +97,7 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 			// && binds tighter than ||, so confirmation is asked only when the dialog was not
 			// confirmed and edits exist; declining it cancels the close, and a cancel set by the
 			// base is kept.
-			e.Cancel = e.Cancel || FormResult is not DialogResult.OK && HasChanges && !MessageDialog.Confirm( null, MessageIcons.Value );
+			e.Cancel = e.Cancel || DialogResult is not DialogResult.OK && HasChanges && !MessageDialog.Confirm( null, MessageIcons.Value );
 		}
 
 		private void UserShortcutsGridView_CustomDrawCell( object? sender, RowCellCustomDrawEventArgs e )

@@ -13,6 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using alleBex.Core.Properties;
 
 namespace alleBex.Core.Revit.SystemFamilies.Forms {
     sealed partial class SystemFamilyPlacementForm :

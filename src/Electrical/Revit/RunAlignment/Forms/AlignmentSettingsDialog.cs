@@ -74,7 +74,7 @@ namespace alleBex.Electrical.Revit.RunAlignment.Forms
 
             form.MinimizeBox = false;
             form.MaximizeBox = false;
-            ControlBinder.PrepareForm(form, new ConfigurationOpener(), true);
+            ControlBinder.PrepareForm(form, new RunAlignmentCommand(), true);
 
             AlignmentAndSpacingPreferences preferences = AlignmentAndSpacingPreferences.Current;
             form.ElevationAlignmentCheckEdit.Checked = preferences.ElevationAlignmentActive;

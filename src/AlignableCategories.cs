@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    // The first commit hides this value; it is not recovered: it yields its type's default.
+    internal static class AlignableCategories
+    {
+        internal static BuiltInCategory All() => default;
+    }
+}

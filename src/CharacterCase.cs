@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal enum CharacterCase
+    {
+        Lower,
+        Upper
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace alleBex
+{
+    internal static class CommandNameSet
+    {
+        internal static HashSet<string> Get(ParameterPushCommand command) => command.ElementIds;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class CommandSession
+    {
+        internal static void Refresh() => ActiveDocumentContext.ActiveUIDocument?.RefreshActiveView();
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class EntrySourceGetter
+    {
+        internal static CurveBase Invoke(ParameterEntry entry) => entry.Source;
+    }
+}

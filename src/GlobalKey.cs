@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class GlobalKey
+    {
+        internal static (Level, double) Call(Dictionary<ElementId, (Level, double)> levels, ElementId levelId) => levels[levelId];
+    }
+}

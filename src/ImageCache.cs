@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace alleBex
+{
+    internal static class ImageCache
+    {
+        internal static string Get(Color color) => ColorTranslator.ToHtml(color);
+    }
+}

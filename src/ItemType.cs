@@ -1,0 +1,6 @@
+namespace alleBex
+{
+    internal enum ItemType
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    // The first commit hides this value; it is not recovered: every key yields its type's default.
+    internal sealed partial class NodeTag
+    {
+        internal static string Get() => "";
+    }
+}

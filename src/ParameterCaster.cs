@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class ParameterCaster
+    {
+        internal static ChoiceItem Cast(ChoiceItem item) => item;
+    }
+}

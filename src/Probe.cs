@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class Probe
+    {
+        internal static string Invoke(string text) => text.Trim();
+    }
+}

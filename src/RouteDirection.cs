@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal enum RouteDirection
+    {
+        Default,
+        Horizontal
+    }
+}

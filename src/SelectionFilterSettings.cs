@@ -1,0 +1,15 @@
+using Autodesk.Revit.DB;
+using alleBex.Electrical.Revit;
+
+namespace alleBex
+{
+    /// <summary>
+    /// The selection settings of the add-in's configuration, for one document at a time.
+    /// </summary>
+    internal sealed class SelectionFilterSettings
+    {
+        internal static SelectionFilterSettings Current { get; } = new SelectionFilterSettings();
+
+        internal SelectionSettings CreateFilter(Document document) => new SelectionSettings(Application.ConfigurationFactory.Instance, document);
+    }
+}

@@ -1,0 +1,12 @@
+using Autodesk.Revit.DB;
+using alleBex.Electrical.Revit;
+
+namespace alleBex
+{
+    internal static class SelfInstanceHolder04
+    {
+        internal static FeatureSelectionSettings Invoke(Application.ConfigurationFactory source, Document document) => new FeatureSelectionSettings(source, document);
+
+        internal static FeatureSelectionSettings Create(Application.ConfigurationFactory source, Document document) => new FeatureSelectionSettings(source, document);
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class StateHolder113
+    {
+        internal static SleeveBuilder.DelegateCache Call() => SleeveBuilder.DelegateCache.Instance;
+    }
+}

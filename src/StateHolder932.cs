@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class StateHolder932
+    {
+        internal static Element[] Get(RunKey key) => key.Elements;
+    }
+}

@@ -1,0 +1,8 @@
+namespace alleBex
+{
+    internal enum Toggle2
+    {
+        Off,
+        On
+    }
+}

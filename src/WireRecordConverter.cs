@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class WireRecordConverter
+    {
+        internal static PushEntry TryCastToWireRecord(WireSegment segment) => segment as PushEntry;
+    }
+}

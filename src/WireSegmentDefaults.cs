@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class WireSegmentDefaults
+    {
+        internal static WireSegment None => null;
+    }
+}
