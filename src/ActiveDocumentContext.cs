@@ -109,6 +109,7 @@ namespace alleBex
             => StaticHolder061.Invoke() is UIApplication uiApp ? SelfHolder0123.Call(uiApp) : null;
         public static Document Document => ActiveDocument;
         public static Document Current => ActiveDocument;
+        public static UIDocument SelectionChecks => ActiveUIDocument;
         public static bool IsCurrentlyPerformingWorksharingSync
         {
             get { return isCurrentlyPerformingWorksharingSync; }
@@ -161,6 +162,10 @@ namespace alleBex
             get { return userConfigurationDataPath; }
             internal set { userConfigurationDataPath = value; }
         }
+        /// <summary>
+        /// How numbers in names and texts are read.
+        /// </summary>
+        public static NumberStyles NumberStyle => NumberStyles.Float;
         public static string ExtensionFolderPath => ExtensionFolderSource.Invoke(SharedHolder016.Invoke());
         internal static Dictionary<string, string> ExpansionPathMarkers => expansionPathMarkers;
         public static string ExpandPathMarkers(string path)

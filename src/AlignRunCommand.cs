@@ -38,7 +38,11 @@ namespace alleBex
         /// <summary>
         /// Static, so the setting is shared by every derived command and kept between invocations.
         /// </summary>
-        internal static bool ContinuouslyAlign { get; set; }
+        internal static bool ContinuouslyAlign
+        {
+            get => AlignmentAndSpacingPreferences.ContinuousAlignmentActive;
+            set => AlignmentAndSpacingPreferences.ContinuousAlignmentActive = value;
+        }
 
         protected override Result Execute(
             ExternalCommandData commandData,

@@ -99,7 +99,7 @@ namespace alleBex
         #endregion
     }
 
-    internal sealed class ElementWrapper
+    internal partial class ElementWrapper
     {
         private readonly Element                _element;
         private readonly ElementId              _linkedElementId;

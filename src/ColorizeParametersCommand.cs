@@ -35,7 +35,7 @@ namespace alleBex
 
         internal static void ApplyColorizer(Document document, ElementId elementId)
         {
-            ColorizerRunner.Run(ColorizerDataAccessor.Get(JsonDeserializer.Deserialize<ColorizerData>(ActiveDocumentContext.ColorizerSettings)), ConnectorFilters.Collect(document, elementId, FilterMode.Default), null, new ColorizeParametersCommand().PromptMessage, ColorizerScope.Default);
+            ColorizerRunner.Run(ColorizerDataAccessor.Get(JsonDeserializer.Deserialize<ColorizerData>(ActiveDocumentContext.ActiveDocument)), ConnectorFilters.Collect(document, elementId, FilterMode.Default), null, new ColorizeParametersCommand().PromptMessage, ColorizerScope.Default);
         }
     }
 }

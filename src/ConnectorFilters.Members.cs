@@ -286,6 +286,9 @@ namespace alleBex
         public static string CompareSizeValue(double value, Document document, UnitTypeMap specification, bool forEditing) =>
             CompareSizeValue(value, document, specification.RevitUnit, forEditing);
 
+        public static string CompareSizeValue(string text, Document document, UnitTypeMap specification, bool forEditing) =>
+            CompareSizeValue(ParseSizeValue(text, document, specification), document, specification, forEditing);
+
         /// <summary>
         /// Reads text written in the document's units for this specification; text that does not
         /// read gives 0.

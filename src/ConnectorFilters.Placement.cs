@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 
 namespace alleBex
 {
@@ -20,6 +21,19 @@ namespace alleBex
             new FilteredElementCollector(document).OfClass(typeof(Level)).Cast<Level>().OrderBy(level => level.Elevation).ToArray();
 
         internal static Dictionary<ViewType, string> ViewTypeNames => viewTypeNames;
+
+        /// <summary>
+        /// The UI document that the selection in progress works in.
+        /// </summary>
+        public static UIDocument Context { get; private set; }
+
+        public static void SetContext(UIDocument uiDocument) => Context = uiDocument;
+
+        /// <summary>
+        /// Whether the view shows the element.
+        /// </summary>
+        public static bool IsInView(Element element, View view) =>
+            new FilteredElementCollector(element.Document, view.Id).ToElementIds().Contains(element.Id);
 
         /// <summary>
         /// A collector over the given ids, else over the view's elements, else over the whole

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 
@@ -14,5 +15,16 @@ namespace alleBex
         /// Element types are left out of picks and totals.
         /// </summary>
         public static bool IsExcluded(Element element) => element is ElementType;
+
+        /// <summary>
+        /// The element of the id, or every element of the document when no element is given.
+        /// </summary>
+        public static IEnumerable<Element> Collect(Document document, ElementId elementId, FilterMode mode)
+        {
+            Element element = elementId == null ? null : document.GetElement(elementId);
+            if (element != null)
+                return new[] { element };
+            return new FilteredElementCollector(document).WhereElementIsNotElementType();
+        }
     }
 }

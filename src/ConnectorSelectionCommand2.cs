@@ -278,6 +278,86 @@ namespace alleBex
 			return ExternalCommandBase.AreCompatible(c1, c2);
 		}
 
+		/// <summary>
+		/// Connects the runs of all picked elements to the target picked next, each pair in its
+		/// own transaction; one joined pair is enough for success.
+		/// </summary>
+		private Result ConnectMultiple(UIDocument uidoc, ElementFilter2 filter)
+		{
+			Document doc = SelfHolder063.Invoke(uidoc);
+			if (!SelectionHelper.TrySelect(filter, uidoc, true, null, out IEnumerable<Element> selectedElements, null, true, true))
+			{
+				return Result.Cancelled;
+			}
+
+			// An element on a run that an earlier element already stands for is left out.
+			ConnectorLookup lookup = new ConnectorLookup();
+			lookup.Owner = this;
+			lookup.Entries = Array.Empty<(Element Element, ParameterOptions Options)>();
+			foreach ((Element Element, ParameterOptions Options) entry in selectedElements.Select(Cache.PairSelector ?? (Cache.PairSelector = Cache.Instance.CreatePair)))
+			{
+				if (!lookup.ContainsEntry(entry))
+				{
+					lookup.Entries = lookup.Entries.Concat(new[] { entry }).ToArray();
+				}
+			}
+
+			if (!SelectionHelper.TrySelect(new ElementFilter2(lookup.FindEntry), uidoc, false, null, out IEnumerable<Element> targets, null, false, true))
+			{
+				return Result.Cancelled;
+			}
+
+			bool isSuccessful = false;
+			foreach (Element target in targets)
+			{
+				foreach ((Element Element, ParameterOptions Options) entry in lookup.Entries)
+				{
+					((Connector second, Connector first, ElementId[] elementIds), bool matched) = lookup.TryMatch(entry, target);
+					if (matched && ConnectPair(doc, elementIds, first, second))
+					{
+						isSuccessful = true;
+					}
+				}
+			}
+
+			return isSuccessful ? Result.Succeeded : Result.Failed;
+		}
+
+		/// <summary>
+		/// Lets the document settle after the join and tells whether the two stay connected.
+		/// </summary>
+		private static bool FinishConnection(Connector connector1, Connector connector2, Document doc)
+		{
+			doc.Regenerate();
+			return connector1.IsConnectedTo(connector2);
+		}
+
+		/// <summary>
+		/// Finds a free connector on the element and one on the candidate that fit together, and
+		/// the ids of the element's run apart from the pair itself.
+		/// </summary>
+		internal bool TryGetConnectors(ParameterOptions options, Element element, Element candidate, ref Connector secondConnector, ref Connector firstConnector, ref ElementId[] elementIds)
+		{
+			if (element == null || candidate == null || candidate.Id == element.Id)
+			{
+				return false;
+			}
+
+			ConnectorSearch search = new ConnectorSearch();
+			search.FirstElement = element;
+			search.SecondElement = candidate;
+			search.ConnectedIds = new HashSet<ElementId> { ElementId.InvalidElementId };
+			if (!search.TryFindConnector(element, out Connector first) || !search.TryFindConnector(candidate, out Connector second) || !IsCompatible(first, second))
+			{
+				return false;
+			}
+
+			firstConnector = first;
+			secondConnector = second;
+			elementIds = options.ElementIds.Where(search.ContainsPair).ToArray();
+			return true;
+		}
+
 		[Serializable]
 		internal sealed class Cache
 		{

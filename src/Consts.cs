@@ -21,6 +21,7 @@ namespace alleBex
         internal static class ProjectParameters
         {
             internal static readonly string LOCATION_ID = "";
+            internal static readonly string PREFAB_PACKAGE_NAME = "";
             internal static readonly string SPOOL_STATUS = "";
             internal static readonly string SPOOL_VIEW_ROTATION_ANGLE = "";
         }

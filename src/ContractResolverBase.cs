@@ -1,7 +1,9 @@
+using alleBex.Core.Revit.Framework;
+
 namespace alleBex
 {
     internal static class ContractResolverBase
     {
-        internal static void Invoke(ElementPropertiesBase.ExecutionLimits limits, int elementLimit) => limits.ElementLimit = elementLimit;
+        internal static void Invoke(ExecutionLimitsData limits, int elementLimit) => limits.ElementLimit = elementLimit;
     }
 }

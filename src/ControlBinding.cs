@@ -39,7 +39,7 @@ namespace alleBex
         {
             Control control = ControlCast.ToControl(sender);
             // Text that parses to exactly this value is cleared, leaving the field blank.
-            if (ConnectorFilters.ParseValue(CachedSlot.Invoke(control), StaticHolder0202.Get(this), AvatarFactory.Get(this)) == StateCodes.GetDouble(86816))
+            if (ConnectorFilters.ParseSizeValue(CachedSlot.Invoke(control), StaticHolder0202.Get(this), AvatarFactory.Get(this)) == StateCodes.GetDouble(86816))
             {
                 Tag16.Invoke(control, "");
             }
@@ -48,7 +48,7 @@ namespace alleBex
         public void ClearInvalidValue(object sender, EventArgs e)
         {
             Control control = ControlCast.ToControl(sender);
-            if (ConnectorFilters.ParseValue(CachedSlot.Invoke(control), StaticHolder0202.Get(this), AvatarFactory.Get(this)) < StateCodes.GetDouble(86824))
+            if (ConnectorFilters.ParseSizeValue(CachedSlot.Invoke(control), StaticHolder0202.Get(this), AvatarFactory.Get(this)) < StateCodes.GetDouble(86824))
             {
                 Tag16.Invoke(control, "");
             }

@@ -200,6 +200,25 @@ namespace alleBex
             Core.Revit.SelectionFilter.RepositoryItemSelectionFilterEditButton.Register();
         }
 
+        /// <summary>
+        /// Sets the dialog's appearance and icon; a help request opens the help link.
+        /// </summary>
+        public static void ConfigureDialog(this XtraForm form, System.IO.Stream icon, string helpLinkUrl, bool configure)
+        {
+            form.ShowForm(icon, null, configure);
+            form.HelpRequested += (sender, e) => ProcessUtils.StartProcessInfo(helpLinkUrl);
+        }
+
+        /// <summary>
+        /// Adds the component to the container, when there is one, so that it is disposed with
+        /// it; the component is handed back.
+        /// </summary>
+        public static T Track<T>(T component, System.ComponentModel.IContainer container) where T : System.ComponentModel.IComponent
+        {
+            container?.Add(component);
+            return component;
+        }
+
         public static bool IsMultiSelectModifierDown(this UIDocument uiDocument)
         {
             // If either of the first two keys is held, the answer is a fixed constant, whatever

@@ -92,6 +92,35 @@ namespace alleBex
 			}
 		}
 
+		/// <summary>
+		/// Gives an unbound parameter column the value type of its parameter's storage, and its
+		/// filter and editor the document's units of the parameter's data type.
+		/// </summary>
+		private static void SetIgnoreFilterExistingScheduleKey(GridColumn gridColumn, RepositoryItem columnEdit, ValueTuple<Document, StorageType, ItemGroup, UnitTypeMap> parameterType)
+		{
+			switch (parameterType.Item2)
+			{
+				case StorageType.Integer:
+					gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+					break;
+				case StorageType.Double:
+					gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+					break;
+				case StorageType.String:
+					gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.String;
+					break;
+				default:
+					gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+					break;
+			}
+			gridColumn.EnableExcelFilterTemplate(parameterType.Item1, parameterType.Item4);
+			if (columnEdit != null)
+			{
+				columnEdit.SetupEditValueConversion(parameterType.Item1, parameterType.Item4);
+				gridColumn.ColumnEdit = columnEdit;
+			}
+		}
+
 		public static void EnableExcelFilterTemplate(this GridColumn gridColumn, Document document, UnitTypeMap forgeTypeId)
 		{
 			FilterPopupHandler handler = new FilterPopupHandler();

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace alleBex
 {
     internal static class CultureInfoProvider
@@ -6,5 +8,10 @@ namespace alleBex
         /// The folder under which the add-in's default family files lie.
         /// </summary>
         internal static string DefaultFamilyFileLocation => ActiveDocumentContext.ExtensionFolderPath;
+
+        /// <summary>
+        /// The culture that texts sent out of the add-in are written in.
+        /// </summary>
+        internal static CultureInfo Culture => CultureInfo.InvariantCulture;
     }
 }

@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class CurveProjector
     {
-        internal static IntersectionResult Get(Curve curve, XYZ point) => curve.Project(point);
+        internal static XYZ Get(Curve curve, XYZ point) => curve.Project(point).XYZPoint;
     }
 }

@@ -10,5 +10,10 @@ namespace alleBex
 		Core.Revit.Spooling.ParameterCacheData ParameterCache { get; }
 
 		TElement Element { get; }
+
+		/// <summary>
+		/// Reads and writes the element's parameter values for grid cells.
+		/// </summary>
+		ValueGetter Values { get; }
 	}
 }

@@ -33,6 +33,8 @@ namespace alleBex
 
         internal ElementFilter2 AddCondition(Predicate<Element> predicate) => Where(predicate);
 
+        internal ElementFilter2 AddFilter(Predicate<Element> predicate) => Where(predicate);
+
         public bool AllowElement(Element elem)
         {
             return elem != null && predicates.All(predicate => predicate(elem));

@@ -1,4 +1,6 @@
+using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
 
 namespace alleBex
 {
@@ -8,5 +10,7 @@ namespace alleBex
         internal static ElementId Invoke(Element element) => element.Id;
         internal static ElementId Call(Element element) => element.Id;
         internal static ElementId GetId(Element element) => element.Id;
+
+        internal static ElementId Get(Selection selection) => selection.GetElementIds().FirstOrDefault();
     }
 }

@@ -317,10 +317,6 @@ namespace alleBex
 		{
 			public static readonly ExecutionLimits Default = ExecutionLimitsFactory.Invoke();
 
-			public int? ElementLimit { get; set; }
-
-			public int? TimeoutSeconds { get; set; }
-
 			internal int GetElementLimit()
 			{
 				return InstanceHolder11211.Invoke(AudioMixer.Invoke());

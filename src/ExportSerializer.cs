@@ -2,6 +2,8 @@ namespace alleBex
 {
     internal static class ExportSerializer
     {
-        internal static SessionProperty<bool> Get() => SelectionHelper.AllowEnterKeyFinishInSelection;
+        private static readonly SessionProperty<bool> setting = new SessionProperty<bool>(nameof(ExportSerializer));
+
+        internal static SessionProperty<bool> Get() => setting;
     }
 }

@@ -13,7 +13,7 @@ namespace alleBex
             {
                 // Null names become empty, so a missing family name gives " - A"; "Panel" and "A"
                 // give "Panel - A".
-                return string.Concat(this.FamilyName, " - ", this.SymbolName);
+                return string.Concat(this.Family, " - ", this.Type);
             }
         }
 

@@ -108,7 +108,7 @@ namespace alleBex
       /// </summary>
       static DelegateCache()
       {
-        Instance = DelegateCacheFactory.Create();
+        Instance = new DelegateCache();
       }
 
       internal bool IsTargetType(FamilyInstance instance)

@@ -12,12 +12,31 @@ namespace alleBex
         public FormStateTracker(Form form, bool isChanged)
         {
             Form = form;
-            IsChanged = isChanged;
+            this.isChanged = isChanged;
         }
 
         public Form Form { get; }
 
-        public bool IsChanged { get; set; }
+        private bool isChanged;
+
+        private Func<bool> isSaved;
+
+        /// <summary>
+        /// Also true while a registered check says the form's state is not saved.
+        /// </summary>
+        public bool IsChanged
+        {
+            get => isChanged || (isSaved != null && !isSaved());
+            set => isChanged = value;
+        }
+
+        /// <summary>
+        /// Takes the check that tells whether the form's state is saved.
+        /// </summary>
+        internal void Register(Func<bool> isSaved)
+        {
+            this.isSaved = isSaved;
+        }
 
         internal void OnControlChanged(object sender, EventArgs e)
         {

@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using alleBex.Core.Revit.UI;
 
 namespace alleBex
 {
@@ -30,6 +32,24 @@ namespace alleBex
         internal static GridNavigatorSetup<T> CreateColumnBuilder<T>(this ColumnView view, Document document = null, bool enableGridStates = false,
             Control parentControl = null, bool inModelessWindow = false, bool initializeNavigator = true) where T : new() =>
             Create<T>(view, document, enableGridStates, parentControl, inModelessWindow, initializeNavigator);
+
+        internal static GridNavigatorSetup<T> AttachAutoFilterRowClearButton<T>(this ColumnView view, Document document = null, bool enableGridStates = false,
+            Control parentControl = null, bool inModelessWindow = false, bool initializeNavigator = true) where T : new() =>
+            Create<T>(view, document, enableGridStates, parentControl, inModelessWindow, initializeNavigator);
+
+        internal static GridNavigatorSetup<T> InitializeFields<T>(this ColumnView view, bool showDescriptionField = false,
+            bool showCategoryField = false, bool showTypeOrInstanceField = true) where T : new() =>
+            Create<T>(view, null, showDescriptionField, null, showCategoryField, showTypeOrInstanceField);
+
+        /// <summary>
+        /// Gives the grid the shared look of the settings grids.
+        /// </summary>
+        internal static void ApplyDefaultStyle(this GridView view, GridViewStyle style)
+        {
+            view.OptionsView.ShowIndicator = style.ShowIndicator;
+            view.OptionsView.ColumnAutoWidth = style.ColumnAutoWidth;
+            view.OptionsView.EnableAppearanceOddRow = style.EnableAppearanceOddRow;
+        }
 
         /// <summary>
         /// The name of the member the selector reads.

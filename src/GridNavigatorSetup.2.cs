@@ -380,8 +380,20 @@ namespace alleBex
                 sortByDisplayText, bestFit, repositoryResolver, readOnlyRows, unitType);
         }
 
+        internal GridNavigatorSetup<T> InitializeField<TValue>(GridColumn column, Expression<Func<T, TValue>> selector,
+            Dictionary<TValue, string> labels = null, bool readOnly = false, bool fixedWidth = false,
+            bool sortByDisplayText = false, bool bestFit = false, Func<T, RepositoryItem> repositoryResolver = null,
+            Func<T, bool> readOnlyRows = null, UnitTypeMap? unitType = null)
+            => AddColumn(column, selector, labels, readOnly, fixedWidth, sortByDisplayText, bestFit, repositoryResolver, readOnlyRows, unitType);
+
         internal GridNavigatorSetup<T> Column<TValue>(GridColumn column, Expression<Func<T, TValue>> selector)
             => AddColumn(column, selector);
+
+        internal GridNavigatorSetup<T> SetSummary<TValue>(GridColumn column, Expression<Func<T, TValue>> selector,
+            Dictionary<TValue, string> labels = null, bool readOnly = false, bool fixedWidth = false,
+            bool sortByDisplayText = false, bool bestFit = false, Func<T, RepositoryItem> repositoryResolver = null,
+            Func<T, bool> readOnlyRows = null, UnitTypeMap? unitType = null)
+            => AddColumn(column, selector, labels, readOnly, fixedWidth, sortByDisplayText, bestFit, repositoryResolver, readOnlyRows, unitType);
 
         internal GridNavigatorSetup<T> WithColumn<TValue>(GridColumn column, Expression<Func<T, TValue>> selector)
             => AddColumn(column, selector);
@@ -451,7 +463,13 @@ namespace alleBex
         internal void Finish()
             => Apply();
 
+        internal void MakeRequired()
+            => Apply();
+
         internal void FinalizeConfiguration()
+            => Apply();
+
+        internal void TrackSummaryBarControl()
             => Apply();
 
         internal GridView Configure()

@@ -8,5 +8,7 @@ namespace alleBex
     internal sealed class InstanceHolderTwo4
     {
         internal static readonly InstanceHolderTwo4 Instance;
+
+        internal static Autodesk.Revit.DB.BuiltInCategory[] Get() => PlaceDuctBankCommand.SupportedCategories;
     }
 }

@@ -1,7 +1,9 @@
+using alleBex.Core.Revit.Framework;
+
 namespace alleBex
 {
     internal static class InstanceHolder0135
     {
-        internal static void Invoke(ElementPropertiesBase.ExecutionLimits limits, int timeoutSeconds) => limits.TimeoutSeconds = timeoutSeconds;
+        internal static void Invoke(ExecutionLimitsData limits, int timeoutSeconds) => limits.TimeoutSeconds = timeoutSeconds;
     }
 }

@@ -5,6 +5,6 @@ namespace alleBex
     internal static class InstanceHolder11211
     {
         internal static int Invoke(int? value) => value.GetValueOrDefault();
-        internal static int Invoke(ElementPropertiesBase.ExecutionLimits limits) => limits.ElementLimit.GetValueOrDefault();
+        internal static int Invoke(alleBex.Core.Revit.Framework.ExecutionLimitsData limits) => limits.ElementLimit.GetValueOrDefault();
     }
 }

@@ -8,5 +8,7 @@ namespace alleBex
     {
         internal static void SetElementIds(Selection selection, ICollection<ElementId> ids) => selection.SetElementIds(ids);
         internal static void Invoke(Selection selection, ICollection<ElementId> ids) => selection.SetElementIds(ids);
+
+        internal static void Invoke(View view, ICollection<ElementId> ids) => view.IsolateElementsTemporary(ids);
     }
 }

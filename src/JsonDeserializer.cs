@@ -36,7 +36,6 @@ namespace alleBex
 
         internal static T LoadConfigurationData<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
 
-        internal static T LoadConfiguration<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
 
         internal static T LoadSettings<T>(Document document) where T : ConfigurationDataBase, new() => Load<T>(document);
 
@@ -93,7 +92,7 @@ namespace alleBex
         /// </summary>
         internal static DialogResult Edit<T>(Document document) where T : ConfigurationDataBase, new()
         {
-            Type formType = typeof(T).Assembly.GetTypes().FirstOrDefault(type => typeof(Form).IsAssignableFrom(type) && !type.IsAbstract
+            Type formType = typeof(T).Assembly.GetTypes().Select(type => type.IsGenericTypeDefinition ? CloseOver<T>(type) : type).FirstOrDefault(type => type != null && typeof(Form).IsAssignableFrom(type) && !type.IsAbstract
                 && typeof(IConfigurable<>).MakeGenericType(typeof(T)).IsAssignableFrom(type) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null);
             if (formType == null)
             {
@@ -112,9 +111,26 @@ namespace alleBex
             }
         }
 
+        /// <summary>
+        /// A form written for any data of a kind, closed over this data; null where the data does not fit.
+        /// </summary>
+        private static Type CloseOver<T>(Type definition)
+        {
+            try
+            {
+                return definition.GetGenericArguments().Length == 1 ? definition.MakeGenericType(typeof(T)) : null;
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
         internal static DialogResult ShowDialog<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);
 
         internal static DialogResult StoreDataOfType<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);
+
+        internal static DialogResult LoadConfiguration<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);
 
         /// <summary>
         /// Asks for the configuration first when the document has none stored yet.

@@ -5,5 +5,6 @@ namespace alleBex
     internal static class LineDirectionGetter
     {
         internal static double Invoke(XYZ vector) => vector.Z;
+        internal static double Invoke(Line line) => line.Origin.Z;
     }
 }

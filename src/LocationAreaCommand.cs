@@ -747,7 +747,7 @@ namespace alleBex
         /// site and reused on later runs.
         /// </summary>
         [Serializable]
-        private sealed class DelegateCache
+        internal sealed class DelegateCache
         {
             public static readonly LocationAreaCommand.DelegateCache Instance;
 

@@ -57,10 +57,6 @@ namespace alleBex.Core.Utilities
 }
 
 
-namespace alleBex.Core.Utils.ElectricalUtilities
-{
-}
-
 namespace alleBex.Core.Utils.Logging
 {
 }

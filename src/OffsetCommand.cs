@@ -30,7 +30,7 @@ namespace alleBex
 
         protected override string ButtonText { get; } = nameof(OffsetCommand);
         public override string Description { get; } = "Offset";
-        protected override string LongDescription { get; } = Client.Properties.Resources.Offset + ": ";
+        protected override string LongDescription { get; } = Properties.Resources.Offset + ": ";
         protected override bool RequiresActiveView { get; } = true;
         public override string CategoryName { get; } = "ff1e0934-eaa5-4c2b-9e53-0158eec87202";
         public override Stream IconResource => ResourceLoader2.GetEmbeddedResourceStream(IconResourceNames.GetAssembly(), "Assets.Offset.png");

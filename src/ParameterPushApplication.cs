@@ -60,6 +60,16 @@ namespace alleBex
             SetCableParameters(document, addedIds, OpaqueValueHolder.Value);
         }
 
+        /// <summary>
+        /// Pushes the parameters of the given elements and of their hosted elements to the
+        /// elements connected to them.
+        /// </summary>
+        internal static void PushParameters(Document document, ElementId[] elementIds, ParameterOptions options)
+        {
+            SequenceHelpers.ForEach(ConnectorFilters.GetElements(elementIds, document).BatchElements(options).SelectMany(batch => batch),
+                element => element.PushParameters());
+        }
+
         internal static void PushParameterData(Element uniqueId, Element[] elements, Double offset,
             ParameterPushData PushData = null)
         {

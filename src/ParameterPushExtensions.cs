@@ -17,7 +17,7 @@ using static Talnelia.Autodesk.Revit.PublicDefinitions;
 
 namespace alleBex
 {
-    internal static class ParameterPushExtensions
+    internal static partial class ParameterPushExtensions
     {
         #region Public Static Properties
 
@@ -170,6 +170,23 @@ namespace alleBex
             return collector
                 .WhereElementIsNotElementType()
                 .WherePasses(ConnectorFilters.ToMulticategoryFilter(categories));
+        }
+
+        /// <summary>
+        /// The parameter push elements of the view, or of the whole document when the view is
+        /// null, with their hosted elements.
+        /// </summary>
+        public static IEnumerable<Element> CollectElements(
+            Document document,
+            Autodesk.Revit.DB.View? view,
+            ParameterOptions options,
+            bool includeElectricalCircuits,
+            bool includeHostElements,
+            string? discipline)
+        {
+            return document.CreateCollector(view, includeElectricalCircuits)
+                .BatchElements(options, includeHostElements)
+                .SelectMany(batch => batch);
         }
 
         public static Element[] FindElementsByParameter(

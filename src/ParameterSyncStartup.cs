@@ -196,7 +196,7 @@ namespace alleBex
             });
         }
 
-        private static void ParameterSyncExecutor(Element element, IEnumerable<ParameterSyncDataRule> parameterSyncDataRules, bool isAdded, View view = null)
+        internal static void ParameterSyncExecutor(Element element, IEnumerable<ParameterSyncDataRule> parameterSyncDataRules, bool isAdded, View view = null)
         {
             // Invalid elements and element types are skipped before a session is started for them.
             if (!ConnectorFilters.IsValid(element) || element is ElementType) { return; }

@@ -279,6 +279,14 @@ namespace alleBex
 			}
 		}
 
+		/// <summary>
+		/// Saves the workbook this node wraps as the file, in the format, with the password.
+		/// </summary>
+		public void SaveAs(string file, ExcelFormats.SaveFormat format, string password)
+		{
+			Microsoft.VisualBasic.Interaction.CallByName(comObject, "SaveAs", Microsoft.VisualBasic.CallType.Method, file, (int)format, password);
+		}
+
 		public void Release()
 		{
 			// Children are dropped before the object is released, so no wrapper outlives it in

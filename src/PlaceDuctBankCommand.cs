@@ -34,7 +34,7 @@ namespace alleBex
 
         public override Stream IconResource => ResourceLoader2.LoadStream(IconResourceNames.Get(), ResourceStrings.GetString(303764));
 
-        private static BuiltInCategory[] SupportedCategories { get; }
+        internal static BuiltInCategory[] SupportedCategories { get; }
 
         protected override Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {

@@ -104,7 +104,7 @@ namespace alleBex
 
                 // The Grid type goes through PlaceAtGrids. Every other type uses interactive
                 // placement.
-                bool? result = StaticHolder794.Invoke(placementDialog) == PlacePointType.Grid ? PlaceAtGrids(uiDocument, pointData, placementDialog, parameterNames, familySymbol) : PlaceByPicking(uiDocument, pointData, placementDialog, instances, parameterNames, familySymbol);
+                bool? result = StaticHolder794.Invoke(placementDialog) == alleBex.Core.Revit.Points.PointKind.Grid ? PlaceAtGrids(uiDocument, pointData, placementDialog, parameterNames, familySymbol) : PlaceByPicking(uiDocument, pointData, placementDialog, instances, parameterNames, familySymbol);
                 if (FontLoader2.Get(ref result))
                 {
                     // Moves the stored name on after a successful placement, so the next run does

@@ -2,6 +2,6 @@ namespace alleBex
 {
     internal static class Probe
     {
-        internal static string Invoke(string text) => text.Trim();
+        internal static string Invoke(string text) => text?.Trim();
     }
 }

@@ -42,6 +42,11 @@ namespace alleBex
             Ok = TaskDialogCommonButtons.Ok,
         }
 
+        internal enum UserInputIsRequired
+        {
+            Yes = TaskDialogCommonButtons.Ok,
+        }
+
         /// <summary>
         /// Shows a message with an OK button.
         /// </summary>
@@ -53,6 +58,9 @@ namespace alleBex
 
         internal static void ShowTaskDialog(IWin32Window owner, DialogIcon icon, string content, string title, string footer, string expandedContent, bool allowCancellation, DialogButtons buttons) =>
             Show(title, content, null, footer, expandedContent, allowCancellation, (TaskDialogCommonButtons)buttons);
+
+        internal static void TestValidationProviderInteractiveFunction(IWin32Window owner, string title, string content, string instruction, string footer, string expandedContent, bool allowCancellation, UserInputIsRequired style) =>
+            Show(title, content, instruction, footer, expandedContent, allowCancellation, (TaskDialogCommonButtons)style);
 
         /// <summary>
         /// Asks a question; true when the user answers Yes or OK.

@@ -38,7 +38,11 @@ namespace alleBex
 
     internal static Func<Document, System.Windows.Forms.DialogResult> OpenRunAlignmentConfiguration { get; set; }
 
-    internal static bool ContinuouslyAlign { get; set; }
+    internal static bool ContinuouslyAlign
+    {
+      get => AlignmentAndSpacingPreferences.ContinuousAlignmentActive;
+      set => AlignmentAndSpacingPreferences.ContinuousAlignmentActive = value;
+    }
 
     protected override Result Execute(ExternalCommandData commandData, ref string message,
       ElementSet elements)

@@ -2,6 +2,6 @@ namespace alleBex
 {
     internal static class SecondaryItemCast
     {
-        internal static EdgeSegment AsSecondaryItem(WireSegment segment) => segment as EdgeSegment;
+        internal static RouteSegment AsSecondaryItem(WireSegment segment) => segment as RouteSegment;
     }
 }

@@ -10,6 +10,6 @@ namespace alleBex
     {
         internal static SelectionFilterSettings Current { get; } = new SelectionFilterSettings();
 
-        internal SelectionSettings CreateFilter(Document document) => new SelectionSettings(Application.ConfigurationFactory.Instance, document);
+        internal FeatureSelectionSettings CreateFilter(Document document) => new FeatureSelectionSettings(Application.ConfigurationFactory.Instance, document);
     }
 }

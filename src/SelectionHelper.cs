@@ -106,8 +106,8 @@ namespace alleBex
         public static bool TrySelectMultiple(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
             TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
 
-        public static bool TrySelectElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
-            TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);
+        public static bool TrySelectElements(this ISelectionFilter filter, UIDocument uidoc, bool revitParameterValuesAreRequired, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool applyDistinctElements, bool quitOnCanceledByUser) =>
+            TryPickElements(filter, uidoc, revitParameterValuesAreRequired, prompt, out elements, preSelection, applyDistinctElements, quitOnCanceledByUser);
 
         public static bool TryToSelectElementWithinAllebexConnectorElements(this ISelectionFilter filter, UIDocument uidoc, bool multiple, string prompt, out IEnumerable<Element> elements, IList<Reference> preSelection, bool useCurrentSelection, bool catchCancellation) =>
             TryPickElements(filter, uidoc, multiple, prompt, out elements, preSelection, useCurrentSelection, catchCancellation);

@@ -5,6 +5,6 @@ namespace alleBex
 {
     internal static class SelectionSettingsFactory
     {
-        internal static SelectionSettings Create(Application.ConfigurationFactory source, Document document) => new SelectionSettings(source, document);
+        internal static FeatureSelectionSettings Create(Application.ConfigurationFactory source, Document document) => new FeatureSelectionSettings(source, document);
     }
 }

@@ -42,7 +42,7 @@ namespace alleBex
             sheetNameSelector = null;
 
             var (SheetNumber, SheetName) =
-                GenerateSheetDialog.Prompt(
+                GenerateSheetDialog.ShowGenerateSheetDialog(
                     ActiveDocumentContext.Current,
                     form,
                     title,
@@ -71,7 +71,7 @@ namespace alleBex
                         MessageIcons.Warning);
 
                     (SheetNumber, SheetName) =
-                        GenerateSheetDialog.Prompt(
+                        GenerateSheetDialog.ShowGenerateSheetDialog(
                             ActiveDocumentContext.Current,
                             form,
                             title,

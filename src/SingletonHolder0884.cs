@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SingletonHolder0884
     {
-        internal static ElementPropertiesBase.ExecutionLimits Invoke(GlobalUserSettingsData settings) => settings.ExecutionLimits;
+        internal static ExecutionLimitsData Invoke(GlobalUserSettingsData settings) => settings.ExecutionLimits;
     }
 }

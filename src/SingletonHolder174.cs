@@ -5,6 +5,6 @@ namespace alleBex
 {
     internal static class SingletonHolder174
     {
-        internal static ConnectionState Call(SqlConnection connection) => connection.State;
+        internal static System.Data.ConnectionState Call(SqlConnection connection) => connection.State;
     }
 }

@@ -1,10 +1,13 @@
-using System;
 using Autodesk.Revit.UI;
 
 namespace alleBex
 {
     internal static class SpellChecker2
     {
-        internal static DockablePaneId GetValue() => new DockablePaneId(Guid.Empty);
+        /// <summary>
+        /// The find elements pane's id, taken from its type so that it differs from every other
+        /// pane's.
+        /// </summary>
+        internal static DockablePaneId GetValue() => new DockablePaneId(typeof(FindElementsDockPane).GUID);
     }
 }

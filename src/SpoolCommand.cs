@@ -21,7 +21,7 @@ namespace alleBex
 
         protected override string ButtonText => SingletonHolder0456.Call();
 
-        public override string ClassName => Holder0332.Call(ClassPrefixHolder.Call(), new RelatedCommand().TransactionName);
+        public override string ClassName => Holder0332.Call(ClassPrefixHolder.Call(), new ToolCommand32().TransactionName);
 
         protected override string LongDescription => ResourceStrings.GetString(19316);
 

@@ -26,6 +26,8 @@ namespace alleBex
 
         protected Document Document { get; set; }
 
+        internal Document ActiveDocument => Document;
+
         protected SpoolGenerationData SpoolGenerationConfig { get; set; }
 
         protected virtual bool ShowProgress => StateCodes.GetConstant(45528) != 0;

@@ -5,5 +5,6 @@ namespace alleBex
     internal static class StateHolder932
     {
         internal static Element[] Get(RunKey key) => key.Elements;
+        internal static Element[] Invoke(RunKey key) => key.Elements;
     }
 }

@@ -118,6 +118,8 @@ namespace alleBex
             return (next.Length == 0 ? first.ToString() : IncrementText(next, carry, alphabet, increment, first)) + first;
         }
 
+        internal static string FormatWith(this string format, params object[] args) => string.Format(format, args);
+
         internal static bool EqualsIgnoreCase(this string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
 
         internal static bool IsSameText(this string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);

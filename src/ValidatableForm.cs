@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using alleBex.Core.Revit.Settings;
+using alleBex.Core.Revit.UI;
 
 namespace alleBex.Core.Revit
 {
@@ -16,6 +18,7 @@ namespace alleBex.Core.Revit
     internal class ValidatableForm : XtraForm
     {
         private Container componentContainer;
+        private FormValidator formValidator;
 
         public ValidatableForm()
         {
@@ -49,6 +52,24 @@ namespace alleBex.Core.Revit
         /// Whether the dialog holds changes not saved yet.
         /// </summary>
         internal FormStateTracker StateTracker { get; set; }
+
+        /// <summary>
+        /// The checks an OK close must pass besides the Validator's rules: made on first use, or
+        /// set by <see cref="RegisterValidator"/>.
+        /// </summary>
+        internal FormValidator FormValidator => formValidator ?? (formValidator = new FormValidator(this, true));
+
+        internal void RegisterValidator(FormValidator validator) => formValidator = validator;
+
+        /// <summary>
+        /// The dialog as the host of its configuration, whose changes it tracks.
+        /// </summary>
+        internal ValidatableForm ConfigurationHost => this;
+
+        /// <summary>
+        /// Whether the dialog holds changes not saved yet: the state tracker, made on first use.
+        /// </summary>
+        internal FormStateTracker ChangeTracker => StateTracker ?? (StateTracker = new FormStateTracker(this, false));
 
         /// <summary>
         /// The container of the dialog's components (timers and the like), disposed with it.
@@ -156,8 +177,30 @@ namespace alleBex.Core.Revit
         {
         }
 
+        /// <summary>
+        /// Raised while the dialog is still open, when the OK button of its action bar is clicked
+        /// and the dialog passes its checks.
+        /// </summary>
+        internal event EventHandler OkClicked;
+
+        /// <summary>
+        /// Raised when the settings button of the dialog's action bar is clicked.
+        /// </summary>
+        internal event EventHandler SettingsClick;
+
         protected override void OnLoad(EventArgs e)
         {
+            foreach (ConfigurationFormAction action in Controls.OfType<ConfigurationFormAction>())
+            {
+                action.Accepted += (sender, args) =>
+                {
+                    if (Validator.Check() && FormValidator.IsValid)
+                    {
+                        OkClicked?.Invoke(this, args);
+                    }
+                };
+                action.SettingsButton.Click += (sender, args) => SettingsClick?.Invoke(this, args);
+            }
             BindConfiguration();
             LoadConfigurationFile();
             CheckNetworkLocation();
@@ -188,7 +231,7 @@ namespace alleBex.Core.Revit
         {
             if (DialogResult == DialogResult.OK)
             {
-                if (!Validator.Check() || (RequiresValidation && !ValidateChildren()))
+                if (!Validator.Check() || (RequiresValidation && !ValidateChildren()) || !FormValidator.IsValid)
                 {
                     e.Cancel = true;
                 }

@@ -43,7 +43,7 @@ namespace alleBex
         protected internal static readonly BaseScore Shared;
     }
 
-    internal sealed class MaxScore
+    internal sealed partial class MaxScore
     {
         internal static readonly MaxScore Instance;
     }

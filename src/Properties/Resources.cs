@@ -20,6 +20,7 @@ namespace alleBex.Properties
         internal static string PlaceSleevesManualCommand_ButtonText => "";
         internal static string PlaceSleevesManualCommand_InContextResourceString => "";
         internal static string PlaceSleevesManualCommand_AssemblyDescription => "";
+        internal static string Offset => "";
 
         private sealed class NullResourceManager : ResourceManager
         {

@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
     /// <summary>The common base of the editors and labels: a control that shows one inner Windows Forms control.</summary>
     public class BaseControl : Control
     {
-        private string toolTip;
+        private string toolTip = "";
         private ToolTipController toolTipController;
         private SuperToolTip superTip;
 
@@ -239,7 +239,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button; keeps the look, image and tool tip it is given.</summary>
     public class SimpleButton : Button
     {
-        private string toolTip;
+        private string toolTip = "";
         private ToolTipController toolTipController;
         private SuperToolTip superTip;
 

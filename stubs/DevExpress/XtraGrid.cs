@@ -480,7 +480,7 @@ namespace DevExpress.XtraGrid.Columns
         public int MaxWidth { get; set; }
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public ColumnView View { get; internal set; }
-        public string ToolTip { get; set; }
+        public string ToolTip { get; set; } = "";
         public object Tag { get; set; }
         public FixedStyle Fixed { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();

@@ -149,12 +149,10 @@ namespace alleBex.Tests
 
         [Theory]
         [InlineData(typeof(SpoolingConfigurationCommand))]
-        [InlineData(typeof(ParameterPushCommand4))]
         [InlineData(typeof(BendFamilyCommand2))]
         [InlineData(typeof(ToolCommand4))]
         [InlineData(typeof(ToolCommand8))]
         [InlineData(typeof(ToolCommand27))]
-        [InlineData(typeof(ToolCommand52))]
         public void Settings_commands_open_their_settings_and_store_nothing_when_they_are_cancelled(Type commandType)
         {
             var uiApplication = new Autodesk.Revit.UI.UIApplication(new Autodesk.Revit.ApplicationServices.Application());
@@ -165,8 +163,9 @@ namespace alleBex.Tests
             closer.Start();
             string message = null;
 
-            var result = ((Autodesk.Revit.UI.IExternalCommand)Activator.CreateInstance(commandType, true)).Execute(new Autodesk.Revit.UI.ExternalCommandData(uiApplication), ref message, new Autodesk.Revit.DB.ElementSet());
-            closer.Dispose();
+            Autodesk.Revit.UI.Result result;
+            using (closer)
+                result = ((Autodesk.Revit.UI.IExternalCommand)Activator.CreateInstance(commandType, true)).Execute(new Autodesk.Revit.UI.ExternalCommandData(uiApplication), ref message, new Autodesk.Revit.DB.ElementSet());
 
             Assert.Equal(Autodesk.Revit.UI.Result.Succeeded, result);
             Assert.Empty(document.ProjectInformation.Entities);

@@ -23,6 +23,7 @@ namespace alleBex.Core.Properties
         internal static string GenerateExcelFileConfirmation => "";
         internal static string ExceptionShowInError => "";
         internal static string LoadTypesTransactionName => "";
+        internal static string strTitle => "";
         internal static System.Drawing.Image ExcelImage => null;
     }
 }

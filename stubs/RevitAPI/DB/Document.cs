@@ -185,10 +185,18 @@ namespace Autodesk.Revit.DB
 			family = null;
 			if (Elements.OfType<Family>().Any(f => f.Name == name) || !System.IO.File.Exists(filename))
 				return false;
-			family = AddElement(new Family { Name = name });
+			family = AddElement(new Family { Name = name, FilePath = filename });
 			var symbol = AddElement(new FamilySymbol { Family = family, Name = name, FamilyName = name });
 			family.SymbolIds.Add(symbol.Id);
 			return true;
+		}
+
+		/// <summary>Opens the family's own document, named by the file the family was loaded from.</summary>
+		public Document EditFamily(Family loadedFamily)
+		{
+			if (!loadedFamily.IsEditable)
+				throw new System.ArgumentException("The family is not editable.", nameof(loadedFamily));
+			return new Document { PathName = loadedFamily.FilePath ?? string.Empty, Title = loadedFamily.Name, IsFamilyDocument = true };
 		}
 
 		public bool LoadFamily(string filename, out Family family) => LoadFamily(filename, null, out family);

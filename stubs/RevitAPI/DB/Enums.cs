@@ -41,7 +41,8 @@ namespace Autodesk.Revit.DB
 		OST_Views = -2000031,
 		OST_TitleBlocks = -2000033,
 		OST_GenericModel = -2000151,
-		OST_Walls = -2000032
+		OST_Walls = -2000032,
+		OST_IOSModelGroups = -2000034
 	}
 
 	/// <summary>The built-in parameters this add-in names; ids are negative as Revit's are.</summary>

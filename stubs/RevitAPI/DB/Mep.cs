@@ -483,6 +483,8 @@ namespace Autodesk.Revit.DB
 		internal Family() { }
 
 		internal readonly List<ElementId> SymbolIds = new List<ElementId>();
+		/// <summary>The file the family was loaded from.</summary>
+		internal string FilePath { get; set; }
 		public Category FamilyCategory { get; set; }
 		public bool IsEditable { get; internal set; } = true;
 		public bool IsInPlace { get; internal set; }

@@ -12,6 +12,13 @@ namespace alleBex.Core.Revit.Framework
     {
         public SheetSettingsData SheetSettings { get; set; } = new SheetSettingsData();
 
+        public HotKeySettings HotKeySettings { get; set; } = new HotKeySettings();
+
+        /// <summary>
+        /// The angle, in degrees, that the spool rotate command turns a spool by.
+        /// </summary>
+        public double SpoolRotationAngle { get; set; }
+
         public int ParameterSyncMainIndex { get; set; }
 
         public bool ParameterSyncRunOnDocumentOpen { get; set; }
@@ -29,7 +36,7 @@ namespace alleBex.Core.Revit.Framework
         /// <summary>
         /// The limits of the element property panels.
         /// </summary>
-        public ElementPropertiesBase.ExecutionLimits ExecutionLimits { get; set; } = new ElementPropertiesBase.ExecutionLimits();
+        public ExecutionLimitsData ExecutionLimits { get; set; } = new ExecutionLimitsData();
 
         /// <summary>
         /// Two options of the parameter push that the export command sets for its push and puts
@@ -44,6 +51,16 @@ namespace alleBex.Core.Revit.Framework
         /// the time of the last check.
         /// </summary>
         public (bool Enabled, double Interval, bool IncludeNormalPopup, DateTime LastCheckTime) Notifications { get; set; } = (false, 5, false, DateTime.MinValue);
+
+        /// <summary>
+        /// The folder the shared selection filters are kept in.
+        /// </summary>
+        public string SelectionFilterStorePath { get; set; } = "";
+
+        /// <summary>
+        /// The key that resets the view's selection filter.
+        /// </summary>
+        public string SelectionFilterResetHotKey { get; set; } = "";
 
         /// <summary>
         /// The messages a user has chosen not to be shown again.

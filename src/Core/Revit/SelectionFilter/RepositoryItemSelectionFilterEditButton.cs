@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Autodesk.Revit.DB;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
@@ -31,6 +32,30 @@ namespace alleBex.Core.Revit.SelectionFilter
         /// Categories the filter dialog offers; null offers all.
         /// </summary>
         public Func<Category, bool> AvailableCategoriesFilter { get; set; }
+
+        /// <summary>
+        /// The same categories filter, under the name the export utility sets.
+        /// </summary>
+        public Func<Category, bool> ElementSelectionFilter
+        {
+            get => AvailableCategoriesFilter;
+            set => AvailableCategoriesFilter = value;
+        }
+
+        /// <summary>
+        /// Whether the editor's buttons show.
+        /// </summary>
+        public bool Visible
+        {
+            get => Buttons.Count == 0 || Buttons[0].Visible;
+            set
+            {
+                foreach (EditorButton button in Buttons)
+                {
+                    button.Visible = value;
+                }
+            }
+        }
 
         public Stream IconStream { get; set; }
 

@@ -67,6 +67,13 @@ namespace alleBex.Core.Revit.SelectionFilter
             && string.Equals(TypeOfFilter, other.TypeOfFilter)
             && new HashSet<BuiltInCategory>(Categories).SetEquals(other.Categories);
 
+        /// <summary>
+        /// Set on a user's filter of a default filter's kind, which is kept as the user set it.
+        /// </summary>
+        public BuildSelectionFilter? ObjectsToKeep { get; set; }
+
+        public void AttachObjectsToKeep(BuildSelectionFilter build) => ObjectsToKeep = build;
+
         public string ToCustomSerializedString() => JsonConvert.SerializeObject(this);
 
         public static SelectionFilter FromCustomSerializedString(string value) =>

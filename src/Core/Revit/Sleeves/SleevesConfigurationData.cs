@@ -10,7 +10,7 @@ namespace alleBex.Core.Revit.Sleeves
 {
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public class SleevesConfigurationData : ConfigurationDataBase
+    public partial class SleevesConfigurationData : ConfigurationDataBase
     {
         /// <summary>
         /// Stored settings are found by this GUID and field name, so changing either leaves

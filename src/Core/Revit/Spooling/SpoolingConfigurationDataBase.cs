@@ -9,5 +9,10 @@ namespace alleBex.Core.Revit.Spooling
     public abstract class SpoolingConfigurationDataBase : ConfigurationDataBase
     {
         public bool DataLoaded { get; set; }
+
+        /// <summary>
+        /// The status a spool takes when it is exported; empty leaves the status as it is.
+        /// </summary>
+        public string ExportedStatus { get; set; }
     }
 }

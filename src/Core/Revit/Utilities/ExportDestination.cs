@@ -1,4 +1,5 @@
 using System;
+using alleBex.Core.Revit.Utilities.Model_Data_Exporter_Classes.API;
 
 namespace alleBex.Core.Revit.Utilities.Utilities
 {
@@ -13,6 +14,8 @@ namespace alleBex.Core.Revit.Utilities.Utilities
         public string LocationDisplay { get; set; }
 
         public alleBex.Core.Revit.SelectionFilter.SelectionFilter AppliesToSelectionFilter { get; set; }
+
+        public ModelDataExportFormat OutputFormat { get; set; }
 
         public bool Enabled { get; set; }
     }

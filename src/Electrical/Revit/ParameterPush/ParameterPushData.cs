@@ -6,7 +6,7 @@ namespace alleBex.Electrical.Revit.ParameterPush
 {
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public class ParameterPushData : ConfigurationDataBase
+    public partial class ParameterPushData : ConfigurationDataBase
     {
         /// <summary>
         /// Stored settings are found by this GUID and field name, so changing either leaves

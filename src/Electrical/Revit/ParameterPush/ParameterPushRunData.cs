@@ -8,7 +8,7 @@ namespace alleBex.Electrical.Revit.ParameterPush
     /// </summary>
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public class ParameterPushRunData
+    public partial class ParameterPushRunData
     {
         public string Id { get; set; }
 

@@ -49,6 +49,11 @@ namespace Talnelia.Autodesk.Revit
 			/// All scopes, including built-in, shared, type-level, and instance-level parameters.
 			/// </summary>
 			All = BuiltIn | Shared | Type | Instance,
+
+			/// <summary>
+			/// Parameters of the elements a call names, of every kind.
+			/// </summary>
+			Selected = 1 << 4,
 		}
 
 

@@ -35,7 +35,7 @@ namespace alleBex.Core.Revit.FamilyBrowser.Forms
 
             // Fill in the names shown in the caption of the default library check box
             DisableDefaultLibraryCheckEdit.Text = string.Format(DisableDefaultLibraryCheckEdit.Text,
-                                                                ActiveDocumentContext.ApplicationName,
+                                                                ActiveDocumentContext.ExtensionName,
                                                                 new ProductInfo().DefaultLibraryName);
 
             // Subscribe to event invoked by base class when its OK button is clicked and it passes
@@ -82,7 +82,7 @@ namespace alleBex.Core.Revit.FamilyBrowser.Forms
                                                 false);
 
                 // Show the configuration form
-                if (form.ShowDialog(ActiveDocumentContext.ActiveWindow) != DialogResult.OK)
+                if (form.ShowDialog(ActiveDocumentContext.MainWindowHandle) != DialogResult.OK)
                 {
                     // Cancelling leaves every setting as it was.
                     return false;
@@ -185,6 +185,66 @@ namespace alleBex.Core.Revit.FamilyBrowser.Forms
             // The folder offered is always the definition file's own folder, since the output was
             // placed there.
             UpdateLibraryLocation(Path.GetDirectoryName(outputFile));
+        }
+
+        /// <summary>
+        /// Asks for a library definition file and reads its rows into a content library; false
+        /// when the user cancels, or with the reason when the file cannot be read
+        /// </summary>
+        private static bool TryLoadContentLibrary(IWin32Window owner,
+                                                  out string libraryFile,
+                                                  out ContentLibraryData contentLibrary,
+                                                  out string errorMessage)
+        {
+            libraryFile = null;
+            contentLibrary = null;
+            errorMessage = null;
+
+            using (var fileDialog = new XtraOpenFileDialog { Filter = Resources.ExcelFileFilter, CheckFileExists = true })
+            {
+                if (fileDialog.ShowDialog(owner) != DialogResult.OK)
+                {
+                    return false;
+                }
+
+                libraryFile = fileDialog.FileName;
+            }
+
+            if (!ExcelFileHelper.TryReadRows(libraryFile, out List<Dictionary<string, string>> rows, out errorMessage))
+            {
+                return false;
+            }
+
+            contentLibrary = new ContentLibraryData
+                             {
+                                 ContentItems = rows.Select(row => new ContentItemData
+                                                                   {
+                                                                       Family = Cell(row, RequiredColumnNames.Family),
+                                                                       Type = Cell(row, RequiredColumnNames.Type),
+                                                                       TypeDisplay = Cell(row, RequiredColumnNames.TypeDisplay),
+                                                                       TypeDiplaySortable = ToSortableText(Cell(row, RequiredColumnNames.TypeDisplay)),
+                                                                       Path = Cell(row, RequiredColumnNames.FilePath),
+                                                                       CategoryId = Cell(row, RequiredColumnNames.CategoryId),
+                                                                       SubCategoryId = Cell(row, RequiredColumnNames.SubCategoryId),
+                                                                       SubCategoryIdSortable = ToSortableText(Cell(row, RequiredColumnNames.SubCategoryId)),
+                                                                       Manufacturer = Cell(row, RequiredColumnNames.Manufacturer),
+                                                                       Model = Cell(row, OptionalColumnNames.Model),
+                                                                       HardwareType = Cell(row, OptionalColumnNames.HardwareType),
+                                                                       HardwareSize = Cell(row, OptionalColumnNames.HardwareSize),
+                                                                       HardwareFinish = Cell(row, OptionalColumnNames.HardwareFinish),
+                                                                       CustomImageFile = Cell(row, OptionalColumnNames.CustomImage),
+                                                                       Custom1 = Cell(row, OptionalColumnNames.Custom1),
+                                                                       Custom2 = Cell(row, OptionalColumnNames.Custom2),
+                                                                       Custom3 = Cell(row, OptionalColumnNames.Custom3),
+                                                                       Custom4 = Cell(row, OptionalColumnNames.Custom4),
+                                                                       Custom5 = Cell(row, OptionalColumnNames.Custom5)
+                                                                   })
+                                                    .ToArray()
+                             };
+
+            return true;
+
+            string Cell(Dictionary<string, string> row, string column) => row.TryGetValue(column, out string value) ? value : string.Empty;
         }
 
         /// <summary>
@@ -344,7 +404,7 @@ namespace alleBex.Core.Revit.FamilyBrowser.Forms
             }
 
             // Cancelling the generator choice returns before any file or workbook is created.
-            if (!GenerateExcelFileDialog.ShowGenerateExcelFile(CreateDefinitionFileButton.Text,
+            if (!GenerateExcelFileDialog.TryGenerateExcelFile(CreateDefinitionFileButton.Text,
                                                                libraryPath,
                                                                out generator))
             {
@@ -460,7 +520,7 @@ namespace alleBex.Core.Revit.FamilyBrowser.Forms
         /// <summary>
         /// Class that holds required column name constants
         /// </summary>
-        private static class RequiredColumnNames
+        internal static class RequiredColumnNames
         {
             public const string Family = "Family";
             public const string Type = "Type";

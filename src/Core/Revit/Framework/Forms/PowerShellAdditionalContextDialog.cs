@@ -30,7 +30,7 @@ namespace alleBex.Core.Revit.Framework.Forms
             var containedElementCategories = new[] { Autodesk.Revit.DB.BuiltInCategory.OST_FabricationHangers, Autodesk.Revit.DB.BuiltInCategory.OST_FabricationContainment };
             // Here {1} receives the category names joined by ", ", so this label's resource text
             // must accept two arguments.
-            ContainedElementsLabelControl.Text = System.String.Format(ContainedElementsLabelControl.Text, System.Environment.NewLine, System.String.Join(", ", containedElementCategories.Select(item => item.GetName())));
+            ContainedElementsLabelControl.Text = System.String.Format(ContainedElementsLabelControl.Text, System.Environment.NewLine, System.String.Join(", ", containedElementCategories.Select(item => item.GetCategoryName())));
 
             NestedElementsCheckEdit.Text = "Include Nested Elements?";
             NestedElementsLabelControl.Text = System.String.Format(NestedElementsLabelControl.Text, System.Environment.NewLine);
@@ -41,7 +41,7 @@ namespace alleBex.Core.Revit.Framework.Forms
             LinkedModelsCheckEdit.Text = "Include Linked Models?";
             // Unlike the other labels, {0} here receives the link category name rather than a line
             // break.
-            LinkedModelsLabelControl.Text = System.String.Format(LinkedModelsLabelControl.Text, Autodesk.Revit.DB.BuiltInCategory.OST_RvtLinks.GetName());
+            LinkedModelsLabelControl.Text = System.String.Format(LinkedModelsLabelControl.Text, Autodesk.Revit.DB.BuiltInCategory.OST_RvtLinks.GetCategoryName());
 
             TraversalCheckEdit.Text = "Perform Traversal?";
             TraversalLabelControl.Text = System.String.Format(TraversalLabelControl.Text, System.Environment.NewLine);

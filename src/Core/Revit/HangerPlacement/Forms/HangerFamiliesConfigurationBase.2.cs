@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using DevExpress.XtraEditors;
+using alleBex.Core.Properties;
 
 namespace alleBex.Core.Revit.HangerPlacement.Forms
 {

@@ -45,9 +45,9 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
                 }
             };
 
-            DXValidationProvider
-                .GetValidationRule(ResetViewHotKeyTextEdit)
-                .Add(c =>
+            Validator
+                .Validate(ResetViewHotKeyTextEdit, null)
+                .Rule(c =>
                 {
                     string hotkey = c.EditValue as string;
                     // Returning null marks the hotkey valid. An empty hotkey passes, and so does

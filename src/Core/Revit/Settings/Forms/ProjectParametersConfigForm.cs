@@ -48,7 +48,7 @@ namespace alleBex.Core.Revit.Settings.Forms
 
         private void OnLoad(object sender, EventArgs e)
         {
-            ShowInSpoolManagerColumn.Caption = new SpoolManagerCommand().DisplayName;
+            ShowInSpoolManagerColumn.Caption = new ToolCommand4().DisplayName;
             ShowInLocationBreakdownColumn.Caption = new LocationBreakdownCommand().DisplayName;
 
             ParametersGridControl.DataSource = ParameterData;

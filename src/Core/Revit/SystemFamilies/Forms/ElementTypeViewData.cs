@@ -27,6 +27,11 @@ internal class ElementTypeViewData : ExportSetting
 
     public SystemTypeDataEntry SystemTypeData { get; }
 
+    /// <summary>
+    /// Whether the row is ticked for loading.
+    /// </summary>
+    public bool IsChecked { get; set; }
+
     public virtual string FamilyName => this.SystemTypeData.FamilyName;
 
     public virtual string FamilyTypeName => "";

@@ -3,12 +3,29 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Newtonsoft.Json;
 using alleBex.Core.Revit.UI;
 
 namespace alleBex.Core.Revit.SystemFamilies.Forms
 {
     internal sealed partial class SystemFamilyConfigurationForm : ValidatableForm
     {
+        public SystemFamilyConfigurationForm()
+        {
+            InitializeComponent();
+            Load += SystemFamilyConfigurationForm_Load;
+            Validator.Validate(ReferenceProjectTextEdit, null).Rule(ValidateReferenceProject, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+
+            // The stored configuration, or an empty one, is the one shown and the saved baseline.
+            var referenceDataPath = TextUtilities.ValueOrDefault(
+                SystemFamilySettings.Default.ReferenceDataPath,
+                Path.Combine(ReferenceLibrary.DirectoryPath, "SystemFamilyConfiguration.json"));
+            LastSavedConfiguration = File.Exists(referenceDataPath)
+                ? JsonConvert.DeserializeObject<SystemTypeConfiguration>(File.ReadAllText(referenceDataPath))
+                : new SystemTypeConfiguration();
+            SavingUIConfiguration = LastSavedConfiguration;
+        }
+
         private SystemTypeConfiguration LastSavedConfiguration { get; set; }
 
         /// <summary>

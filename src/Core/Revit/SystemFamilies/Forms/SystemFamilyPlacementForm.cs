@@ -11,8 +11,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using alleBex.Core.Properties;
 
 namespace alleBex.Core.Revit.SystemFamilies.Forms {
@@ -27,6 +29,53 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms {
         Dictionary<string, FamilyPlacementControl> ControlLookup { get; }
 
         internal object SelectedType { get; private set; }
+
+        public SystemFamilyPlacementForm() {
+            InitializeComponent();
+            // Each tab is paired with its placement data; both lookups are keyed by the tab's
+            // caption.
+            var placements = SystemFamilyPlacementCommand.GetSystemFamilyTypePlacements(this);
+            DataLookup = placements.ToDictionary(placement => placement.Item1.Text, placement => placement.Item2);
+            ControlLookup = placements.ToDictionary(placement => placement.Item1.Text, placement => placement.Item1.Controls.OfType<FamilyPlacementControl>().First());
+            foreach (var control in ControlLookup.Values) {
+                control.TypeGridView.DoubleClick += OnTypeGridControlDoubleClick;
+                control.TypeGridView.ShowingEditor += OnTypeViewBeforeGridShow;
+                control.TypeGridView.CustomUnboundColumnData += OnTypeViewCustomColumnDataEvent;
+            }
+            TabControl.SelectedPageChanged += OnSelectedTabPageChanged;
+            LoadTypesButton.Click += OnLoadTypesButtonClick;
+            Load += LoadConfigurationSettingsAction;
+            FormClosed += OnFormClosed;
+        }
+
+        /// <summary>
+        /// Fills each tab's rows with the type entries of the system type configuration file.
+        /// </summary>
+        void LoadConfigurationSettings(LoadConfigurationSettingsArgs args) {
+            var referenceDataPath = TextUtilities.ValueOrDefault(
+                SystemFamilySettings.Default.ReferenceDataPath,
+                Path.Combine(ReferenceLibrary.DirectoryPath, "SystemFamilyConfiguration.json"));
+            if (!ConfigurationFile.IsValid(referenceDataPath, args.Required)) {
+                throw new ConfigurationReferenceFileIsBadException();
+            }
+            var configuration = File.Exists(referenceDataPath)
+                ? JsonConvert.DeserializeObject<SystemTypeConfiguration>(File.ReadAllText(referenceDataPath))
+                : new SystemTypeConfiguration();
+            foreach (var pair in DataLookup) {
+                Sequences.ReplaceWith(pair.Value.Data, pair.Value.GetTypeEntries(configuration).Select(entry => new ElementTypeViewData(entry)));
+                ControlLookup[pair.Key].TypeGridControl.DataSource = pair.Value.Data;
+            }
+            OnSelectedTabPageChanged();
+        }
+
+        /// <summary>
+        /// Loads the checked types of the selected tab, once the form passes its checks.
+        /// </summary>
+        void LoadTypes() {
+            if (Validator.Check() && FormValidator.IsValid) {
+                RunValidatedTransaction();
+            }
+        }
 
         void OnTypeGridControlDoubleClick(object sender, EventArgs e) {
             var view = (GridView)sender;
@@ -63,7 +112,7 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms {
             if (e.IsGetData) {
                 // Formatted columns on loaded types show the parameter's display string, or ""
                 // when the parameter is absent. Other rows fall through to the raw value.
-                if (DataLookup[TabControl.SelectedTabPage.Text].FormattedColumns.Contains(e.Column)) {
+                if (DataLookup[TabControl.SelectedTabPage.Text].ColumnsToUseValueStringOn.Contains(e.Column)) {
                     if (typeViewData is LoadedTypeViewData loaded) {
                         e.Value = ConnectorFilters.GetParameter((Element)loaded.ElementType, parameterId)?.AsValueString() ?? "";
                         return;
@@ -366,7 +415,7 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms {
 
         bool HasCheckedTypes() {
             // An empty type list gives false.
-            return DataLookup[TabControl.SelectedTabPage.Text].Types.Any(typeViewData => typeViewData.IsChecked);
+            return DataLookup[TabControl.SelectedTabPage.Text].Data.Any(typeViewData => typeViewData.IsChecked);
         }
 
         /// <summary>
@@ -390,7 +439,7 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms {
         }
 
         void RefreshCheckedTypes() {
-            var checkedTypes = DataLookup[TabControl.SelectedTabPage.Text].Types.Where(typeViewData => typeViewData.IsChecked);
+            var checkedTypes = DataLookup[TabControl.SelectedTabPage.Text].Data.Where(typeViewData => typeViewData.IsChecked);
             SequenceHelpers.ForEach(checkedTypes, typeViewData => typeViewData.Refresh());
         }
     }

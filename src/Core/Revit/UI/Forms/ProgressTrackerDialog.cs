@@ -10,7 +10,7 @@ namespace alleBex.Core.Revit.UI.Forms
     /// user cancel between steps. The work reports each step through <see cref="Increment"/> or
     /// <see cref="PerformStep"/>; a cancel ends it there with an <see cref="OperationCanceledException"/>.
     /// </summary>
-    internal sealed class ProgressTrackerDialog : XtraForm
+    internal sealed partial class ProgressTrackerDialog : XtraForm
     {
         private readonly LabelControl messageLabel = new LabelControl();
         private readonly ProgressBar progressBar = new ProgressBar();

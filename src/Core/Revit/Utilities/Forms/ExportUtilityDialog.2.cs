@@ -11,6 +11,7 @@ using alleBex.Core.Revit.SelectionFilter;
 using alleBex.Core.Revit.Utilities.Filters;
 using alleBex.Core.Revit.Utilities.Utilities;
 using ExportSourceFilter = alleBex.Core.Revit.Utilities.Utilities.ExportSourceFilter;
+using API = alleBex.Core.Revit.Utilities.Model_Data_Exporter_Classes.API;
 
 namespace alleBex.Core.Revit.Utilities.Forms
 {

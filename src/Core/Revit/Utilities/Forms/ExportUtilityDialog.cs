@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Controls;
 using alleBex.Core.Library;
 using alleBex.Core.Library.Extensions;
 using alleBex.Core.Revit.Utilities.Model_Data_Exporter_Classes;
+using alleBex.Core.Revit.Utilities.Utilities;
 
 namespace alleBex.Core.Revit.Utilities.Forms
 {
@@ -24,13 +25,13 @@ namespace alleBex.Core.Revit.Utilities.Forms
 
 		private IDictionary<string, IModelDataExportDestination> ExporterInstances { get; }
 
-		private BindingList<ExportSourceFilter> SourceFilters { get; } = new BindingList<ExportSourceFilter>();
+		internal BindingList<ExportSourceFilter> SourceFilters { get; } = new BindingList<ExportSourceFilter>();
 
-		private BindingList<SourceItem> SourceItems { get; } = new BindingList<SourceItem>();
+		internal BindingList<SourceItem> SourceItems { get; } = new BindingList<SourceItem>();
 
-		private BindingList<ExportDestination> Destinations { get; } = new BindingList<ExportDestination>();
+		internal BindingList<ExportDestination> Destinations { get; } = new BindingList<ExportDestination>();
 
-		private BindingList<PreviewItem> PreviewItems { get; } = new BindingList<PreviewItem>();
+		internal BindingList<PreviewItem> PreviewItems { get; } = new BindingList<PreviewItem>();
 
 		public ExportUtilityDialog()
 		{

@@ -52,7 +52,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
             new BaseControl[] { SystemMismatchCheckEdit, SystemMismatchColorEdit }.ForEach(ConfigureSystemMismatchControl);
             new BaseControl[] { MaximumFillLabelControl, MaximumFillSpinEdit }.ForEach(ConfigureMaximumFillControl);
             new BaseControl[] { WireDescriptionFormatLabelControl, WireDescriptionFormatLookUpEdit }.ForEach(ConfigureWireDescriptionFormatControl);
-            EnableSystemColorsCheckEdit.ToolTip = string.Format(EnableSystemColorsCheckEdit.ToolTip, new ColorRuleProvider().DisplayName);
+            EnableSystemColorsCheckEdit.ToolTip = string.Format(EnableSystemColorsCheckEdit.ToolTip, new SystemColorCommand().DisplayName);
             SystemColorNameGridColumn.ToolTip = string.Format(SystemColorNameGridColumn.ToolTip, RunScheduleTabPage.Text);
             new BaseControl[] { OnAssignRunIdLabel, StatusOnAssignLookUpEdit }.ForEach(ConfigureStatusOnAssignControl);
             StatusColorColumn.ToolTip = string.Format(StatusColorColumn.ToolTip, RunScheduleTabPage.Text, RunStatusGridColumn.Caption);
@@ -118,8 +118,16 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
 
         public ParameterPushData Settings
         {
-            get => new ParameterPushData { Runs = ((System.Collections.Generic.IEnumerable<ParameterPushRunData>)RunGridControl.DataSource ?? Enumerable.Empty<ParameterPushRunData>()).ToArray() };
-            set => RunGridControl.DataSource = new System.ComponentModel.BindingList<ParameterPushRunData>(value.Runs.ToList());
+            get => new ParameterPushData
+            {
+                Runs = ((System.Collections.Generic.IEnumerable<ParameterPushRunData>)RunGridControl.DataSource ?? Enumerable.Empty<ParameterPushRunData>()).ToArray(),
+                SystemColors = ((System.Collections.Generic.IEnumerable<SystemColorData>)SystemColorGridControl.DataSource ?? Enumerable.Empty<SystemColorData>()).ToArray()
+            };
+            set
+            {
+                RunGridControl.DataSource = new System.ComponentModel.BindingList<ParameterPushRunData>(value.Runs.ToList());
+                SystemColorGridControl.DataSource = new System.ComponentModel.BindingList<SystemColorData>(value.SystemColors.ToList());
+            }
         }
     }
 }

@@ -104,7 +104,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms {
                         if (Sequences.HasAny(RunData)) {
                             AssignedRunIds = new HashSet<string>();
                         } else {
-                            var progressDialog = new ProgressDialogState().Description(SelectRunResource.LoadingRunDataForSelectedCircuits).Title(SelectRunResource.LoadingRunData).Start(LoadAssignedRuns);
+                            var progressDialog = new ProgressTrackerDialog().Description(SelectRunResource.LoadingRunDataForSelectedCircuits).Title(SelectRunResource.LoadingRunData).Start(LoadAssignedRuns);
                         }
                     }
                 }

@@ -22,7 +22,7 @@ namespace alleBex.Electrical.Revit.PathwayRouting.Forms
 	///   The place conduit runs form.
 	/// </summary>
 	/// <seealso cref="Core.Revit.ValidatableForm" />
-	internal sealed class PlaceRunsForm : ValidatableForm
+	internal sealed partial class PlaceRunsForm : ValidatableForm
 	{
 		private IContainer components;
 		private ConfigurationFormAction ConfigurationFormAction;
@@ -104,7 +104,7 @@ namespace alleBex.Electrical.Revit.PathwayRouting.Forms
 
 			ControlBindings.SetFormattedToolTip(
 				ExtendToEquipmentCheckEdit,
-				ToolTipSource,
+				ToolTipController,
 				ExtendToEquipmentCheckEdit,
 				Array.Empty<string>());
 
@@ -155,7 +155,7 @@ namespace alleBex.Electrical.Revit.PathwayRouting.Forms
 				.SetSummary(FinishGridColumn, runData => runData.Finish, null, true, false, false, false, null, null, null)
 				.SetSummary(ParallelQuantityGridColumn, runData => runData.ParallelQuantity, null, true, false, false, false, null, null, null)
 				.SetSummary(TypeGridColumn, runData => runData.Type, null, true, false, false, false, null, null, null)
-				.SetSummary(SizeGridColumn, runData => runData.Size, null, true, false, false, false, null, null, ParameterKey.Length)
+				.SetSummary(SizeGridColumn, runData => runData.Size, null, true, false, false, false, null, null, UnitTypeMap.Length)
 				.Build()
 				.TrackSummaryBarControl();
 		}

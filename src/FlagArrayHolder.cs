@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class FlagArrayHolder
+    {
+        internal static readonly bool[] Flags = null;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ForgeTypeIdHolder
+    {
+        internal static ForgeTypeId TypeId => new ForgeTypeId();
+    }
+}

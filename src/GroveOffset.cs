@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class GroveOffset
+    {
+        internal static double Invoke(ItemSpec spec) => spec.Offset;
+    }
+}

@@ -1,0 +1,14 @@
+using Autodesk.Revit.Attributes;
+
+namespace alleBex
+{
+    /// <summary>
+    /// The packages tool whose name the selection configuration shows; the add-in holds no code for the tool
+    /// itself: pressing it changes nothing.
+    /// </summary>
+    [Regeneration(RegenerationOption.Manual)]
+    [Transaction(TransactionMode.Manual)]
+    internal sealed class PackagesCommand : CommandBase2
+    {
+    }
+}

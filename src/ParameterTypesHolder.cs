@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class ParameterTypesHolder
+    {
+        internal static readonly Type[] ParameterTypes = null;
+    }
+}

@@ -1,0 +1,7 @@
+namespace alleBex
+{
+    internal static class PlacementInfoConverter
+    {
+        internal static PlacementInfo Invoke(BranchPlacementContext context) => context.Placement;
+    }
+}

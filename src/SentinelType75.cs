@@ -1,0 +1,9 @@
+using alleBex.Electrical.Revit;
+
+namespace alleBex
+{
+    internal static class SentinelType75
+    {
+        internal static Application.ConfigurationFactory Create() => new Application.ConfigurationFactory();
+    }
+}
