@@ -57,6 +57,16 @@ namespace alleBex.Core.Revit.Framework
         public Result OnStartup(UIControlledApplication application)
         {
             Current = this;
+            string productTabName = ProductName;
+            application.CreateRibbonTab(productTabName);
+            BuildRibbon(application, productTabName);
+
+            // Revit makes panels only on the add-in's own tabs, so the Modify panel is built there
+            // and then moved to the Modify tab.
+            RibbonPanel modifyPanel = application.CreateRibbonPanel(productTabName, productTabName);
+            BuildModifyPanel(modifyPanel);
+            RibbonHelper.TryMovePanel(productTabName, RibbonHelper.ModifyTabName, modifyPanel.Name);
+
             ActiveDocumentContext.Initialize(application, ProductName, GetType().Assembly, GlobalUserSettingsDataBase.DataFolder);
             UserSettings = LoadUserSettingsData();
 
@@ -67,16 +77,6 @@ namespace alleBex.Core.Revit.Framework
                     startedComponents.Add(component);
                 }
             }
-
-            string productTabName = ProductName;
-            application.CreateRibbonTab(productTabName);
-            BuildRibbon(application, productTabName);
-
-            // Revit makes panels only on the add-in's own tabs, so the Modify panel is built there
-            // and then moved to the Modify tab.
-            RibbonPanel modifyPanel = application.CreateRibbonPanel(productTabName, productTabName);
-            BuildModifyPanel(modifyPanel);
-            RibbonHelper.TryMovePanel(productTabName, RibbonHelper.ModifyTabName, modifyPanel.Name);
             return Result.Succeeded;
         }
 
