@@ -18,16 +18,18 @@ namespace alleBex
             {
                 return schema;
             }
+            // Revit takes letters, digits and underscores alone in schema and field names, so a dotted name is written with underscores.
+            string name = fieldName.Replace('.', '_');
             var builder = new SchemaBuilder(schemaGuid);
-            builder.SetSchemaName(fieldName);
+            builder.SetSchemaName(name);
             builder.SetVendorId(vendorId);
             if (typeof(T).IsGenericType && typeof(T).GetGenericTypeDefinition() == typeof(IList<>))
             {
-                builder.AddArrayField(fieldName, typeof(T).GetGenericArguments()[0]);
+                builder.AddArrayField(name, typeof(T).GetGenericArguments()[0]);
             }
             else
             {
-                builder.AddSimpleField(fieldName, typeof(T));
+                builder.AddSimpleField(name, typeof(T));
             }
             return builder.Finish();
         }

@@ -21,7 +21,8 @@ namespace alleBex
         internal static T Load<T>(Document document) where T : ConfigurationDataBase, new()
         {
             var data = new T();
-            string text = ReadText(document, data) ?? data.DefaultConfigurationData;
+            // A selection configuration's default text is its category list, not JSON: its filters' defaults come from TryGetDefaultSelectionFilter.
+            string text = ReadText(document, data) ?? (data is Core.Revit.Settings.SelectionConfigurationDataBase ? null : data.DefaultConfigurationData);
             return Deserialize<T>(text);
         }
 
@@ -77,7 +78,7 @@ namespace alleBex
             Schema schema = GetSchema(data);
             Element owner = document.ProjectInformation;
             var entity = new Entity(schema);
-            entity.Set(schema.GetField(data.RevitFieldName), text);
+            entity.Set(schema.GetField(FieldName(data)), text);
             using (var transaction = new Transaction(document, data.RevitFieldName))
             {
                 transaction.Start();
@@ -164,7 +165,7 @@ namespace alleBex
             {
                 return null;
             }
-            string text = entity.Get<string>(schema.GetField(data.RevitFieldName));
+            string text = entity.Get<string>(schema.GetField(FieldName(data)));
             return string.IsNullOrEmpty(text) ? null : text;
         }
 
@@ -178,9 +179,14 @@ namespace alleBex
             var builder = new SchemaBuilder(data.RevitStorageSchemaGuid);
             builder.SetSchemaName(data.GetType().Name);
             builder.SetVendorId(ApplicationBase.VendorId);
-            builder.AddSimpleField(data.RevitFieldName, typeof(string));
+            builder.AddSimpleField(FieldName(data), typeof(string));
             return builder.Finish();
         }
+
+        /// <summary>
+        /// Revit takes letters, digits and underscores alone in a field name, so a dash of the stored key is written as an underscore.
+        /// </summary>
+        private static string FieldName(ConfigurationDataBase data) => data.RevitFieldName.Replace('-', '_');
 
         private static string GetUserFilePath(ConfigurationDataBase data)
         {

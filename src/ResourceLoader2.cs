@@ -17,7 +17,7 @@ namespace alleBex
         {
             string[] names = assembly.GetManifestResourceNames();
             string resourceName = names.FirstOrDefault(n => n == name)
-                ?? names.FirstOrDefault(n => n.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0);
+                ?? (string.IsNullOrEmpty(name) ? null : names.FirstOrDefault(n => n.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0));
             return resourceName != null ? assembly.GetManifestResourceStream(resourceName) : null;
         }
 

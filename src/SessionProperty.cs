@@ -149,7 +149,7 @@ namespace alleBex
         private static void EnsureInstanceGenerator()
         {
             if (InstanceGenerator == null)
-                InstanceGenerator = Expression.Lambda<Func<T>>(Expression.New(typeof(T).GetConstructor(Type.EmptyTypes))).Compile();
+                InstanceGenerator = Expression.Lambda<Func<T>>(Expression.New(typeof(T))).Compile();
         }
 
         /// <summary>

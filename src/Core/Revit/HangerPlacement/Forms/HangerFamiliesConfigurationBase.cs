@@ -116,6 +116,11 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
 
         private Dictionary<string, string> ClashView3dSelections { get; }
 
+        protected HangerFamiliesConfigurationBase()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Validation only applies while there is a selected profile whose settings are being
         /// edited.

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Electrical;
+using Autodesk.Revit.UI;
+using alleBex.Core.Revit.Renumber;
+using alleBex.Core.Revit.Sleeves;
+using alleBex.Electrical.Revit.RunAlignment;
+using Xunit;
+using Picks = Autodesk.Revit.UI.Selection.Selection;
+using SelectionFilter = alleBex.Core.Revit.SelectionFilter.SelectionFilter;
+
+namespace alleBex.Tests
+{
+    /// <summary>Ribbon commands from S to W and the startup components, run on a small stand-in model.</summary>
+    public class CommandTestsStoW
+    {
+        /// <summary>A session with one open model holding a single conduit, as Revit hands it to a command and as the start records it.</summary>
+        private static (UIApplication Session, Document Document, Conduit Conduit) OpenModel()
+        {
+            var session = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
+            var document = new Document();
+            var type = document.AddElement(new ConduitType());
+            var conduit = Conduit.Create(document, type.Id, XYZ.Zero, new XYZ(10, 0, 0), ElementId.InvalidElementId);
+            session.Open(document);
+            ActiveDocumentContext.RevitUIApplication = session;
+            Picks.Picks.Clear();
+            return (session, document, conduit);
+        }
+
+        /// <summary>Presses the button while a timer answers each dialog that opens with the given result, and lists the dialogs in order.</summary>
+        private static Result Press(IExternalCommand command, UIApplication session, DialogResult answer, List<string> dialogs)
+        {
+            string message = null;
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        dialogs.Add(open.GetType().Name);
+                        open.DialogResult = answer;
+                    }
+                };
+                closer.Start();
+                return command.Execute(new ExternalCommandData(session), ref message, new ElementSet());
+            }
+        }
+
+        [Fact]
+        public void SleevesConfigurationCommand_reports_a_sleeve_family_neither_loaded_nor_on_disk_then_stores_what_OK_accepts()
+        {
+            var (session, document, _) = OpenModel();
+            var stored = new SleevesConfigurationData
+            {
+                SleevePlacementDefinitions = new[] { new SleevePlacementDefinition { SleeveFamilyName = "Round Sleeve", SleeveFamilyType = "4 inch", SleeveFamilyFilePath = "/nonexistent/Round Sleeve.rfa" } }
+            };
+            JsonDeserializer.Save(document, stored);
+            var entity = document.ProjectInformation.Entities.Single().Value;
+            var dialogs = new List<string>();
+
+            Assert.Equal(Result.Succeeded, Press(new SleevesConfigurationCommand(), session, DialogResult.OK, dialogs));
+
+            Assert.Equal(nameof(Core.Revit.Sleeves.Forms.SleevesConfigurationDialog), dialogs.Last());
+            Assert.True(dialogs.IndexOf(nameof(Core.Revit.Sleeves.Forms.SleevesConfigurationDialog)) > 0);
+            Assert.NotSame(entity, document.ProjectInformation.Entities.Single().Value);
+            var definition = Assert.Single(JsonDeserializer.Load<SleevesConfigurationData>(document).SleevePlacementDefinitions);
+            Assert.Equal(("Round Sleeve", "4 inch"), (definition.SleeveFamilyName, definition.SleeveFamilyType));
+        }
+
+        [Fact]
+        public void WorksetManagerCommand_fails_on_a_model_that_is_not_workshared_and_changes_nothing()
+        {
+            var (session, document, _) = OpenModel();
+            int count = document.Elements.Count();
+            var dialogs = new List<string>();
+
+            Assert.Equal(Result.Failed, Press(new WorksetManagerCommand(), session, DialogResult.OK, dialogs));
+
+            Assert.NotEmpty(dialogs);
+            Assert.Equal(count, document.Elements.Count());
+            Assert.Empty(document.ProjectInformation.Entities);
+        }
+
+        [Fact]
+        public void SleevePlacementCommand_is_cancelled_by_Esc_at_the_structural_pick_and_places_nothing()
+        {
+            var (session, document, conduit) = OpenModel();
+            int count = document.Elements.Count();
+            Picks.Picks.Enqueue(conduit.Id);
+
+            Assert.Equal(Result.Cancelled, Press(new SleevePlacementCommand(), session, DialogResult.Cancel, new List<string>()));
+
+            Assert.Empty(Picks.Picks);
+            Assert.Equal(count, document.Elements.Count());
+        }
+
+        [Fact]
+        public void AddinComponent1_hands_the_commands_the_documents_stored_configuration_and_the_spooling_profile()
+        {
+            var (session, document, _) = OpenModel();
+            JsonDeserializer.Save(document, new RunAlignmentConfigurationData { SpacingBySize = new Dictionary<double, double> { [0.0625] = 0.25 } });
+
+            Assert.True(new AddinComponent1().TryStart(new UIControlledApplication(session)));
+
+            Assert.Equal(0.25, RunAlignmentCommand.GetRunAlignmentConfigurationData(document).GetSpacing(0.0625));
+            Assert.IsType<ToolCommand1>(SpoolCommand.GetGenerateSpoolCommand());
+        }
+
+        [Fact]
+        public void AutoRenumberApplication_keeps_for_renumbering_the_added_elements_that_a_stored_rule_selects()
+        {
+            var (session, document, conduit) = OpenModel();
+            var level = Level.Create(document, 0);
+            var rule = new RenumberConfigurationRulesData
+            {
+                Name = "Conduits",
+                SelectionFilter = new SelectionFilter { TypeOfFilter = nameof(SelectionFilter.Categories), Categories = new List<BuiltInCategory> { BuiltInCategory.OST_Conduit } }
+            };
+            JsonDeserializer.Save(document, new RenumberConfigurationData { RenumberRules = new[] { rule } });
+
+            var application = new UIControlledApplication(session);
+            ActiveDocumentContext.RevitUIControlledApplication = application;
+            new AutoRenumberApplication().TryStart(application);
+            AutoRenumberApplication.AutoRenumberUpdater.Execute(new UpdaterData(document, new[] { conduit.Id, level.Id }, new ElementId[0], new ElementId[0]));
+
+            Assert.Equal(new[] { conduit.Id }, AutoRenumberApplication.SessionAddedElementIds.Value);
+        }
+    }
+}
