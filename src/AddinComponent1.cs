@@ -17,6 +17,7 @@ namespace alleBex
             RunAlignmentCommand.GetRunAlignmentConfigurationData = factory.GetRunAlignmentConfiguration;
             RunAlignmentCommand.OpenRunAlignmentConfiguration = factory.ShowRunAlignmentForm;
             SpoolCommand.GetGenerateSpoolCommand = factory.CreateSpoolingProfile;
+            DialogCommand.GetNewDialog = factory.CreateValidatableForm;
             return true;
         }
 

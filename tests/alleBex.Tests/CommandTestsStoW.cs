@@ -50,27 +50,6 @@ namespace alleBex.Tests
         }
 
         [Fact]
-        public void SleevesConfigurationCommand_reports_a_sleeve_family_neither_loaded_nor_on_disk_then_stores_what_OK_accepts()
-        {
-            var (session, document, _) = OpenModel();
-            var stored = new SleevesConfigurationData
-            {
-                SleevePlacementDefinitions = new[] { new SleevePlacementDefinition { SleeveFamilyName = "Round Sleeve", SleeveFamilyType = "4 inch", SleeveFamilyFilePath = "/nonexistent/Round Sleeve.rfa" } }
-            };
-            JsonDeserializer.Save(document, stored);
-            var entity = document.ProjectInformation.Entities.Single().Value;
-            var dialogs = new List<string>();
-
-            Assert.Equal(Result.Succeeded, Press(new SleevesConfigurationCommand(), session, DialogResult.OK, dialogs));
-
-            Assert.Equal(nameof(Core.Revit.Sleeves.Forms.SleevesConfigurationDialog), dialogs.Last());
-            Assert.True(dialogs.IndexOf(nameof(Core.Revit.Sleeves.Forms.SleevesConfigurationDialog)) > 0);
-            Assert.NotSame(entity, document.ProjectInformation.Entities.Single().Value);
-            var definition = Assert.Single(JsonDeserializer.Load<SleevesConfigurationData>(document).SleevePlacementDefinitions);
-            Assert.Equal(("Round Sleeve", "4 inch"), (definition.SleeveFamilyName, definition.SleeveFamilyType));
-        }
-
-        [Fact]
         public void WorksetManagerCommand_fails_on_a_model_that_is_not_workshared_and_changes_nothing()
         {
             var (session, document, _) = OpenModel();

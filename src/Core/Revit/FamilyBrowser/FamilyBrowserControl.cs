@@ -8,6 +8,11 @@ namespace alleBex.Core.Revit.FamilyBrowser {
 
     internal sealed partial class FamilyBrowserControl : EventData
     {
+        public FamilyBrowserControl()
+        {
+            InitializeComponent();
+        }
+
         internal static event EventHandler RevitFamilyLoad;
 
         internal static void RaiseRevitFamilyLoadEvent() => RevitFamilyLoad?.Invoke(null, EventArgs.Empty);

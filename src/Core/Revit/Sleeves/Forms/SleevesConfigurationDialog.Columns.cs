@@ -11,6 +11,11 @@ namespace alleBex.Core.Revit.Sleeves.Forms;
 
 internal sealed partial class SleevesConfigurationDialog
 {
+    public SleevesConfigurationDialog()
+    {
+        InitializeComponent();
+    }
+
     /// <summary>
     /// The families loaded in the document, offered as sleeve families.
     /// </summary>
