@@ -153,6 +153,8 @@ namespace alleBex.Tests
         [InlineData(typeof(ToolCommand4))]
         [InlineData(typeof(ToolCommand8))]
         [InlineData(typeof(ToolCommand27))]
+        [InlineData(typeof(ValidationTarget))]
+        [InlineData(typeof(LocationConfigurationCommand))]
         public void Settings_commands_open_their_settings_and_store_nothing_when_they_are_cancelled(Type commandType)
         {
             var uiApplication = new Autodesk.Revit.UI.UIApplication(new Autodesk.Revit.ApplicationServices.Application());
