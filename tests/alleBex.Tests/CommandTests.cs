@@ -10,7 +10,7 @@ namespace alleBex.Tests
     public class CommandTests
     {
         /// <summary>A session with one open model holding a single conduit, as Revit hands it to a command.</summary>
-        private static (ExternalCommandData Data, Document Document, Conduit Conduit) OpenModel()
+        internal static (ExternalCommandData Data, Document Document, Conduit Conduit) OpenModel()
         {
             var uiApplication = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
             var document = new Document();

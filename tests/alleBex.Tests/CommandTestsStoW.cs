@@ -20,14 +20,10 @@ namespace alleBex.Tests
         /// <summary>A session with one open model holding a single conduit, as Revit hands it to a command and as the start records it.</summary>
         private static (UIApplication Session, Document Document, Conduit Conduit) OpenModel()
         {
-            var session = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
-            var document = new Document();
-            var type = document.AddElement(new ConduitType());
-            var conduit = Conduit.Create(document, type.Id, XYZ.Zero, new XYZ(10, 0, 0), ElementId.InvalidElementId);
-            session.Open(document);
-            ActiveDocumentContext.RevitUIApplication = session;
+            var (data, document, conduit) = CommandTests.OpenModel();
+            ActiveDocumentContext.RevitUIApplication = data.Application;
             Picks.Picks.Clear();
-            return (session, document, conduit);
+            return (data.Application, document, conduit);
         }
 
         /// <summary>Presses the button while a timer answers each dialog that opens with the given result, and lists the dialogs in order.</summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using Xunit;
@@ -11,16 +10,6 @@ namespace alleBex.Tests
     /// <summary>The ribbon slots ToolCommand1 to ToolCommand53, pressed on a model holding one conduit.</summary>
     public class ToolCommandTests
     {
-        private static (ExternalCommandData Data, Document Document, Conduit Conduit) OpenModel()
-        {
-            var uiApplication = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
-            var document = new Document();
-            var type = document.AddElement(new ConduitType());
-            var conduit = Conduit.Create(document, type.Id, XYZ.Zero, new XYZ(10, 0, 0), ElementId.InvalidElementId);
-            uiApplication.Open(document);
-            return (new ExternalCommandData(uiApplication), document, conduit);
-        }
-
         private static Result Press(int slot, ExternalCommandData data)
         {
             var command = (IExternalCommand)System.Activator.CreateInstance(typeof(CommandBase2).Assembly.GetType("alleBex.ToolCommand" + slot), true);
@@ -37,7 +26,7 @@ namespace alleBex.Tests
         [MemberData(nameof(SlotsThatChangeNothing))]
         public void Slots_that_change_nothing_succeed_and_leave_the_model_as_it_was(int slot)
         {
-            var (data, document, _) = OpenModel();
+            var (data, document, _) = CommandTests.OpenModel();
             int count = document.Elements.Count();
 
             Assert.Equal(Result.Succeeded, Press(slot, data));
@@ -49,7 +38,7 @@ namespace alleBex.Tests
         [Fact]
         public void Wall_route_slot_cancelled_at_the_destination_pick_routes_no_conduit()
         {
-            var (data, document, conduit) = OpenModel();
+            var (data, document, conduit) = CommandTests.OpenModel();
             int count = document.Elements.Count();
             Selection.Picks.Enqueue(conduit.Id);
 

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 
 namespace alleBex.Core.Revit.Framework
 {
@@ -54,6 +57,21 @@ namespace alleBex.Core.Revit.Framework
 
         internal virtual (string, string)[] GetScheduleFilters() => Array.Empty<(string, string)>();
 
-        public string SerializeToString() => JsonConvert.SerializeObject(this, GetType(), Formatting.Indented, null);
+        public string SerializeToString() => JsonConvert.SerializeObject(this, GetType(), Formatting.Indented, new JsonSerializerSettings { ContractResolver = StoredMembersResolver.Instance });
+
+        /// <summary>
+        /// Leaves out the members marked [XmlIgnore]: the data classes mark so the views over their stored members.
+        /// </summary>
+        private sealed class StoredMembersResolver : DefaultContractResolver
+        {
+            internal static readonly StoredMembersResolver Instance = new StoredMembersResolver();
+
+            protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
+            {
+                JsonProperty property = base.CreateProperty(member, memberSerialization);
+                property.Ignored |= member.IsDefined(typeof(XmlIgnoreAttribute), true);
+                return property;
+            }
+        }
     }
 }

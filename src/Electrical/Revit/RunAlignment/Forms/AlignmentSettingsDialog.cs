@@ -64,6 +64,14 @@ namespace alleBex.Electrical.Revit.RunAlignment.Forms
         private CheckEdit OffsetCheckEdit;
         private CheckEdit ContinuousAlignmentCheckEdit;
 
+        public AlignmentSettingsDialog()
+        {
+            InitializeComponent();
+            FormClosing += OnEdit_FormClosing;
+            OffsetCheckEdit.CheckedChanged += OffsetCheckEdit_CheckedChanged;
+            EdgeToEdgeGapTextEdit.Validating += EdgeToEdgeGapTextEdit_Validating;
+        }
+
         /// <summary>
         /// Returns false and leaves the preferences untouched when the dialog is not confirmed.
         /// Returns true once the choices have been saved.
