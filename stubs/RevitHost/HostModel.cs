@@ -16,7 +16,8 @@ namespace RevitHost
 	/// A model file (JSON): "levels" [{name, elevation}], "elements" [{category, family, type, level (index),
 	/// point [x,y,z] or curve [[x,y,z],[x,y,z]], parameters [{name, storage, value}], connectors [{origin,
 	/// direction, domain}]}], "selection" [element indices] and "picks" [{element: i} | {id: n} |
-	/// {elements: [i, …]} | {point: [x,y,z]}]. Lengths are in feet, as Revit keeps them. A curve element
+	/// {elements: [i, …]} | {point: [x,y,z]}], and "dialogs" ["OK" | "Cancel" | …]: the user's answers to the
+	/// dialogs the command opens, in order. Lengths are in feet, as Revit keeps them. A curve element
 	/// (conduit, cable tray, pipe, duct) gets its two end connectors from its curve; the connectors listed
 	/// for it name those ends. Connectors of different elements at one point are joined.
 	/// </summary>
@@ -34,6 +35,7 @@ namespace RevitHost
 		internal List<Element> Elements { get; } = new List<Element>();
 		internal List<ElementId> Selected { get; } = new List<ElementId>();
 		internal List<object> Picks { get; } = new List<object>();
+		internal Queue<System.Windows.Forms.DialogResult> Dialogs { get; } = new Queue<System.Windows.Forms.DialogResult>();
 
 		internal static HostModel Load(string path)
 		{
@@ -60,6 +62,8 @@ namespace RevitHost
 				model.Selected.Add(model.Elements[(int)token].Id);
 			foreach (var token in json["picks"] ?? new JArray())
 				model.Picks.Add(model.Pick(token));
+			foreach (var token in json["dialogs"] ?? new JArray())
+				model.Dialogs.Enqueue((System.Windows.Forms.DialogResult)Enum.Parse(typeof(System.Windows.Forms.DialogResult), (string)token));
 			return model;
 		}
 

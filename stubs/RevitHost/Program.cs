@@ -252,16 +252,30 @@ namespace RevitHost
 
 			var before = HostModel.Snapshot(document);
 			var message = string.Empty;
-			try
+			// The user answers each dialog the command opens with the model file's next answer; with none left, Cancel (Esc).
+			using (var user = new System.Windows.Forms.Timer { Interval = 200 })
 			{
-				var command = (IExternalCommand)Activator.CreateInstance(type, true);
-				var result = command.Execute(new ExternalCommandData(uiApplication), ref message, new ElementSet());
-				Console.WriteLine("Result: " + result);
-			}
-			catch (Exception exception)
-			{
-				PrintException(type.FullName + ".Execute", exception);
-				Console.WriteLine("Result: " + Result.Failed);
+				user.Tick += (sender, e) =>
+				{
+					foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+					{
+						var answer = model.Dialogs.Count > 0 ? model.Dialogs.Dequeue() : System.Windows.Forms.DialogResult.Cancel;
+						Console.WriteLine($"Dialog {form.GetType().Name} \"{form.Text}\": {answer}");
+						form.DialogResult = answer;
+					}
+				};
+				user.Start();
+				try
+				{
+					var command = (IExternalCommand)Activator.CreateInstance(type, true);
+					var result = command.Execute(new ExternalCommandData(uiApplication), ref message, new ElementSet());
+					Console.WriteLine("Result: " + result);
+				}
+				catch (Exception exception)
+				{
+					PrintException(type.FullName + ".Execute", exception);
+					Console.WriteLine("Result: " + Result.Failed);
+				}
 			}
 			Console.WriteLine($"Message: \"{message}\"");
 			Console.WriteLine($"Picks left: {Autodesk.Revit.UI.Selection.Selection.Picks.Count}");
