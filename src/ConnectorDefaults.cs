@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class ConnectorDefaults
-    {
-        internal static readonly Connector Default = null;
-    }
-}

@@ -1,7 +1,0 @@
-namespace alleBex
-{
-    internal static class ConstantHolderD
-    {
-        internal static ConduitRouter.DelegateCache Call() => new ConduitRouter.DelegateCache();
-    }
-}

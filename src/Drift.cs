@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class Drift
-    {
-        internal static XYZ Invoke(IntersectionResult result) => result.XYZPoint;
-    }
-}

@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class FamilyTypeNameResolver
-    {
-        internal static string Resolve(FamilySymbol symbol) => symbol.FamilyName;
-    }
-}

@@ -1,9 +1,0 @@
-using alleBex.Electrical.Revit.SystemFamilies;
-
-namespace alleBex
-{
-    internal static class InstanceHolder0122
-    {
-        internal static double Get(BendFamilyConfigurationLookupItem item) => item.Radius;
-    }
-}

@@ -1,8 +1,0 @@
-namespace alleBex
-{
-    // The first commit hides these values; they are not recovered: every member yields its type's default.
-    internal static class LangUtil
-    {
-        internal static string GetID() => "";
-    }
-}

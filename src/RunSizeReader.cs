@@ -1,9 +1,0 @@
-using alleBex.Electrical.Revit.ParameterPush;
-
-namespace alleBex
-{
-    internal static class RunSizeReader
-    {
-        internal static double Get(ParameterPushRunData run) => run.MakeupLength;
-    }
-}

@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class SecondaryPoint
-    {
-        internal static XYZ Invoke(Sleeve sleeve) => sleeve.Intersection2;
-    }
-}

@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class SymbolActiveCheck
-    {
-        internal static bool Invoke(FamilySymbol symbol) => symbol.IsActive;
-    }
-}

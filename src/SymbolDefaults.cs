@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class SymbolDefaults
-    {
-        internal static readonly FamilySymbol Default = null;
-    }
-}

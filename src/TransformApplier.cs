@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class TransformApplier
-    {
-        internal static XYZ Invoke(Transform transform, XYZ point) => transform.OfPoint(point);
-    }
-}

@@ -1,9 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace alleBex
-{
-    internal static class VectorConstant
-    {
-        internal static XYZ Call() => XYZ.Zero;
-    }
-}

@@ -1,9 +1,0 @@
-using System.Collections.Generic;
-
-namespace alleBex
-{
-    internal static class ViewCropCache
-    {
-        internal static TKey GetKey<TKey, TValue>(ref KeyValuePair<TKey, TValue> entry) => entry.Key;
-    }
-}
