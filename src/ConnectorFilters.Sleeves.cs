@@ -47,8 +47,7 @@ namespace alleBex
         /// <summary>
         /// The levels of the document, lowest first.
         /// </summary>
-        public static Level[] ForDocument(this Document document) =>
-            new FilteredElementCollector(document).OfClass(typeof(Level)).Cast<Level>().OrderBy(level => level.Elevation).ToArray();
+        public static Level[] ForDocument(this Document document) => Lookup(document);
 
         public static void UpdateConnectors(this Document document) => document.Regenerate();
     }
