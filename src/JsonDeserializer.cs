@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.ExtensibleStorage;
 using alleBex.Core.Revit.Framework;
+using alleBex.Core.Revit.Settings.Forms;
 using Newtonsoft.Json;
 
 namespace alleBex
@@ -93,15 +94,12 @@ namespace alleBex
         /// </summary>
         internal static DialogResult Edit<T>(Document document) where T : ConfigurationDataBase, new()
         {
-            Type formType = typeof(T).Assembly.GetTypes().Select(type => type.IsGenericTypeDefinition ? CloseOver<T>(type) : type).FirstOrDefault(type => type != null && typeof(Form).IsAssignableFrom(type) && !type.IsAbstract
-                && typeof(IConfigurable<>).MakeGenericType(typeof(T)).IsAssignableFrom(type) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null);
-            if (formType == null)
-            {
-                return DialogResult.None;
-            }
+            Type formType = typeof(T).Assembly.GetTypes().Where(type => type != typeof(ConfigurationDataForm<>)).Select(type => type.IsGenericTypeDefinition ? CloseOver<T>(type) : type).FirstOrDefault(type => type != null && typeof(Form).IsAssignableFrom(type) && !type.IsAbstract
+                && typeof(GenericSourceType<T>).IsAssignableFrom(type) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                ?? typeof(ConfigurationDataForm<T>);
             using (var form = (Form)Activator.CreateInstance(formType, nonPublic: true))
             {
-                var configurable = (IConfigurable<T>)form;
+                var configurable = (GenericSourceType<T>)form;
                 configurable.Settings = Load<T>(document);
                 DialogResult result = form.ShowDialog();
                 if (result == DialogResult.OK)
@@ -114,17 +112,40 @@ namespace alleBex
 
         /// <summary>
         /// A form written for any data of a kind, closed over this data; null where the data does not fit.
+        /// A second type argument is the one that the first one's constraint fixes, as the parameter
+        /// data of ProjectParametersConfigForm's configuration.
         /// </summary>
         private static Type CloseOver<T>(Type definition)
         {
+            Type[] parameters = definition.GetGenericArguments();
             try
             {
-                return definition.GetGenericArguments().Length == 1 ? definition.MakeGenericType(typeof(T)) : null;
+                return parameters.Length == 1 ? definition.MakeGenericType(typeof(T))
+                    : parameters.Length == 2 && ConstraintArgument(typeof(T), parameters[0]) is Type second ? definition.MakeGenericType(typeof(T), second) : null;
             }
             catch (ArgumentException)
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The type argument of the base of <paramref name="type"/> that the generic constraint of
+        /// <paramref name="parameter"/> names; null where none fits.
+        /// </summary>
+        private static Type ConstraintArgument(Type type, Type parameter)
+        {
+            foreach (Type constraint in parameter.GetGenericParameterConstraints().Where(constraint => constraint.IsGenericType))
+            {
+                for (Type baseType = type; baseType != null; baseType = baseType.BaseType)
+                {
+                    if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == constraint.GetGenericTypeDefinition())
+                    {
+                        return baseType.GetGenericArguments()[0];
+                    }
+                }
+            }
+            return null;
         }
 
         internal static DialogResult ShowDialog<T>(Document document) where T : ConfigurationDataBase, new() => Edit<T>(document);

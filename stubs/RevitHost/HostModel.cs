@@ -17,7 +17,7 @@ namespace RevitHost
 	/// point [x,y,z] or curve [[x,y,z],[x,y,z]], parameters [{name, storage, value}], connectors [{origin,
 	/// direction, domain}]}], "selection" [element indices] and "picks" [{element: i} | {id: n} |
 	/// {elements: [i, …]} | {point: [x,y,z]}], and "dialogs" ["OK" | "Cancel" | …]: the user's answers to the
-	/// dialogs the command opens, in order. Lengths are in feet, as Revit keeps them. A curve element
+	/// dialogs the command opens, in order; "workshared": true makes a workshared model. Lengths are in feet, as Revit keeps them. A curve element
 	/// (conduit, cable tray, pipe, duct) gets its two end connectors from its curve; the connectors listed
 	/// for it name those ends. Connectors of different elements at one point are joined.
 	/// </summary>
@@ -40,7 +40,7 @@ namespace RevitHost
 		internal static HostModel Load(string path)
 		{
 			var json = JObject.Parse(File.ReadAllText(path));
-			var document = new Document { Title = Path.GetFileNameWithoutExtension(path), PathName = Path.ChangeExtension(path, ".rvt") };
+			var document = new Document { Title = Path.GetFileNameWithoutExtension(path), PathName = Path.ChangeExtension(path, ".rvt"), IsWorkshared = (bool?)json["workshared"] ?? false };
 			var model = new HostModel(document);
 
 			foreach (var token in json["levels"] ?? new JArray())
