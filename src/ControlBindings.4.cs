@@ -38,6 +38,21 @@ namespace alleBex
                 GridColumnValueFactory.Call(format, formatArgs));
         }
 
+        /// <summary>
+        /// The same for buttons, which take their tooltip format from another button.
+        /// </summary>
+        public static void SetFormattedToolTip(
+            this SimpleButton control,
+            ToolTipController toolTipController, SimpleButton sourceControl,
+            params string[] args)
+        {
+            if (control != sourceControl)
+                TextUtilities.Validate(control.ToolTip);
+            control.ToolTipController = toolTipController;
+            EnablementBinder.Invoke(control,
+                GridColumnValueFactory.Call(sourceControl.ToolTip, args));
+        }
+
         public static IEnumerable<int> GetDataRowHandles(this ColumnView view)
         {
             // Views that are not grid views give no handles. A null selection counts as empty, and

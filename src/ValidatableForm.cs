@@ -196,6 +196,7 @@ namespace alleBex.Core.Revit
                 {
                     if (Validator.Check() && FormValidator.IsValid)
                     {
+                        CheckNetworkLocation();
                         OkClicked?.Invoke(this, args);
                     }
                 };
@@ -203,7 +204,6 @@ namespace alleBex.Core.Revit
             }
             BindConfiguration();
             LoadConfigurationFile();
-            CheckNetworkLocation();
             base.OnLoad(e);
         }
 

@@ -78,5 +78,10 @@ namespace alleBex.Core.Revit.Framework
                 .ToArray();
             ApplicationBase.Update();
         }
+
+        /// <summary>
+        /// Whether the selection filter designer hides the categories a filter does not hold.
+        /// </summary>
+        public bool HideUncheckedCategories { get; set; }
     }
 }

@@ -86,5 +86,11 @@ namespace alleBex.Core.Revit.SelectionFilter
 
         public static SelectionFilter Decode(string value) =>
             string.IsNullOrEmpty(value) ? null : FromCustomSerializedString(Encoding.UTF8.GetString(Convert.FromBase64String(value)));
+
+        /// <summary>
+        /// The operations of the filter's rule tree, as the designer built them.
+        /// </summary>
+        [JsonIgnore]
+        public List<SelectionFilterOperation> Rules { get; } = new List<SelectionFilterOperation>();
     }
 }

@@ -23,5 +23,9 @@ namespace alleBex.Core.Revit.SelectionFilter
             if (filter != null)
                 EditValue = filter;
         }
+
+        public T GetSelectedValue<T>() where T : class => EditValue as T;
+
+        public bool IsEmpty() => EditValue == null;
     }
 }

@@ -24,5 +24,7 @@ namespace alleBex.Core.Revit.SelectionFilter
         public int ParentId { get; }
 
         public bool IsEnabled { get; set; } = true;
+
+        public SelectionFilterOperand Operand { get; set; }
     }
 }

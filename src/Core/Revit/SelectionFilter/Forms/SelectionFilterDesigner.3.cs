@@ -13,7 +13,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         private bool IsCategoryVisible(Category category)
         {
             // Falls back to the default predicate when none was supplied.
-            Predicate<Category> predicate = categoryPredicate ?? DefaultCategoryPredicate;
+            Predicate<Category> predicate = CategoryAllowed ?? DefaultCategoryFilter;
             return predicate(category);
         }
 

@@ -47,7 +47,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
       {
         if (allowEmpty)
         {
-          if (PriceTable.IsEmpty(Designer.filter))
+          if (PriceTable.IsEmpty(Designer.EditFilter))
           {
             return MessageDialog.Confirm(InstanceHolder010.GetMessage(), MessageIcons.Value);
           }
@@ -60,7 +60,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         // When empty filters are not allowed, at least one category must be selected.
         if (!allowEmpty)
         {
-          return InstanceHolder1099.GetCategoryIds(Designer.filter).Any();
+          return InstanceHolder1099.GetCategoryIds(Designer.EditFilter).Any();
         }
         return StateCodes.GetConstant(120120) != 0;
       }
@@ -70,7 +70,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         if (!allowEmpty)
         {
           // The predicate delegate is created on first use and cached, so later checks reuse it.
-          return Sequences.HasAny<SelectionFilterOperation>(SelfInstanceHolder24.GetOperations(Holder1163.GetRuleGroup(Designer.filter)), OperationPredicate ?? (OperationPredicate = new Func<SelectionFilterOperation, bool>(MatchesSelectedOperand)));
+          return Sequences.HasAny<SelectionFilterOperation>(SelfInstanceHolder24.GetOperations(Holder1163.GetRuleGroup(Designer.EditFilter)), OperationPredicate ?? (OperationPredicate = new Func<SelectionFilterOperation, bool>(MatchesSelectedOperand)));
         }
         return StateCodes.GetConstant(120124) != 0;
       }
