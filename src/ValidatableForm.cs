@@ -196,7 +196,6 @@ namespace alleBex.Core.Revit
                 {
                     if (Validator.Check() && FormValidator.IsValid)
                     {
-                        CheckNetworkLocation();
                         OkClicked?.Invoke(this, args);
                     }
                 };
@@ -237,6 +236,7 @@ namespace alleBex.Core.Revit
                 }
                 else
                 {
+                    CheckNetworkLocation();
                     RunValidatedTransaction();
                 }
             }

@@ -515,7 +515,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeList TreeList { get; internal set; }
         public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
         public object Tag { get; set; }
-        public string ToolTip { get; set; }
+        public string ToolTip { get; set; } = "";
         public Type UnboundDataType { get; set; }
 
         public bool Visible

@@ -42,7 +42,27 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
             RulesTreeList.DataSource = OperationList;
             CategoryTreeList.DataSource = CategoryList;
             operationViews = new OperationViews(RulesTreeList, OperationList, EditFilter);
+            DesignerHandlers handlers = new DesignerHandlers { Designer = this };
+            FormClosed += handlers.HandleFormClosed;
+            CheckAllCategoriesButton.Click += (sender, e) => CategoryTreeList.AllNodes.ToList().ForEach(new NodeCheckSetter { check = true }.ApplyCheck);
+            UncheckAllCategoriesButton.Click += (sender, e) => CategoryTreeList.AllNodes.ToList().ForEach(new NodeCheckSetter { check = false }.ApplyCheck);
             UpdateDesigner();
+        }
+
+        /// <summary>
+        /// Takes the name, groups and checked categories into the filter when the designer closes
+        /// with OK.
+        /// </summary>
+        protected override void RunValidatedTransaction()
+        {
+            EditFilter.Name = NameTextEdit.Text;
+            EditFilter.Group = GroupTextEdit.Text;
+            EditFilter.SubGroup = SubGroupTextEdit.Text;
+            EditFilter.Categories = CategoryTreeList.GetAllCheckedNodes()
+                .Select(node => ((CategoryNode)CategoryTreeList.GetDataRecordByNode(node)).Category)
+                .Where(category => category != null)
+                .Select(category => (BuiltInCategory)category.Id.IntegerValue)
+                .ToList();
         }
 
         /// <summary>
@@ -81,6 +101,10 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
             foreach (Category category in AvailableCategories)
             {
                 CategoryList.Add(builder.CreateCategoryNode(category));
+            }
+            foreach (TreeListNode node in CategoryTreeList.AllNodes)
+            {
+                ConstantHolder077.SetChecked(node, ((CategoryNode)CategoryTreeList.GetDataRecordByNode(node)).IsSelected);
             }
         }
 
