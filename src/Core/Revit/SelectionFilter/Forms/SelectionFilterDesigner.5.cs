@@ -42,6 +42,17 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
             RulesTreeList.DataSource = OperationList;
             CategoryTreeList.DataSource = CategoryList;
             operationViews = new OperationViews(RulesTreeList, OperationList, EditFilter);
+            // The rule tree hangs under one group; a filter without rules starts with an empty And
+            // group, so the add buttons have an operation to add to.
+            foreach (SelectionFilterOperation operation in EditFilter.Rules)
+            {
+                OperationList.Add(operation);
+            }
+            if (OperationList.Count == 0)
+            {
+                operationViews.Add(new SelectionFilterOperation(SelectionFilterOperationType.And, EditFilter, 0));
+            }
+            new OperationSelection { Designer = this, selected = OperationList[0] }.ApplySelection();
             DesignerHandlers handlers = new DesignerHandlers { Designer = this };
             FormClosed += handlers.HandleFormClosed;
             CheckAllCategoriesButton.Click += (sender, e) => CategoryTreeList.AllNodes.ToList().ForEach(new NodeCheckSetter { check = true }.ApplyCheck);
@@ -157,12 +168,10 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
 
         private void EditPowerShellScript_Click(object sender, EventArgs e)
         {
+            // The PowerShell options of the filter: which elements the script is given.
             using (Framework.Forms.PowerShellAdditionalContextDialog dialog = new Framework.Forms.PowerShellAdditionalContextDialog())
             {
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                {
-                    PowerShellFields = PowerShellFields ?? new PowerShellTestRule();
-                }
+                dialog.ShowDialog(this);
             }
         }
 
