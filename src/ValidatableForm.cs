@@ -203,7 +203,6 @@ namespace alleBex.Core.Revit
             }
             BindConfiguration();
             LoadConfigurationFile();
-            CheckNetworkLocation();
             base.OnLoad(e);
         }
 
@@ -237,6 +236,7 @@ namespace alleBex.Core.Revit
                 }
                 else
                 {
+                    CheckNetworkLocation();
                     RunValidatedTransaction();
                 }
             }
