@@ -396,5 +396,16 @@ namespace alleBex
 		private static readonly UnitTypeMap wattage = ForgeTypeUnitConverter.ConvertUnit(WattageSpec.Get());
 
 		private static readonly UnitTypeMap wireSize = ForgeTypeUnitConverter.ConvertUnit(WireSizeSpec.Get());
+
+		/// <summary>
+		/// No specification: the default instance, whose id is null.
+		/// </summary>
+		public static UnitTypeMap Default
+		{
+			get
+			{
+				return default(UnitTypeMap);
+			}
+		}
 	}
 }

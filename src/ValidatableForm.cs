@@ -251,5 +251,16 @@ namespace alleBex.Core.Revit
             }
             base.Dispose(disposing);
         }
+
+        /// <summary>
+        /// Sets the dialog up with its stored layout; a non-null key becomes its title, under which
+        /// the layout is stored.
+        /// </summary>
+        internal void RestoreLayout(string key, XtraForm parent, bool configure) => this.ShowForm(key, parent, configure);
+
+        /// <summary>
+        /// Adds rules to the dialog's <see cref="Validator"/>.
+        /// </summary>
+        internal Validator CreateValidator() => Validator;
     }
 }

@@ -90,6 +90,10 @@ namespace alleBex.Core.Revit
         /// The first message of a failing rule, or null.
         /// </summary>
         internal string GetMessage() => rules.Select(rule => rule.Check()).FirstOrDefault(message => !string.IsNullOrEmpty(message));
+
+        internal EditorRule<T> AddTextEdit<T>(T editor, LabelControl label) where T : Control => Validate(editor, label);
+
+        internal void AddCustomRule(Func<bool> isValid, string message) => AddRule(isValid, message);
     }
 
     /// <summary>
@@ -131,5 +135,10 @@ namespace alleBex.Core.Revit
             this.condition = condition;
             return this;
         }
+
+        /// <summary>
+        /// Limits the rules to when the check box is in the given state.
+        /// </summary>
+        internal EditorRule<T> ValidateIf(CheckEdit checkEdit, bool isChecked) => When(() => checkEdit.Checked == isChecked);
     }
 }

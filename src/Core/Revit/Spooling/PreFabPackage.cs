@@ -8,7 +8,7 @@ namespace alleBex.Core.Revit.Spooling
     /// A prefabrication package: an assembly of the parts that are built together, with the sheet
     /// that documents it.
     /// </summary>
-    internal sealed class PreFabPackage
+    internal sealed class PreFabPackage : Sheets.Forms.SheetData
     {
         public PreFabPackage(AssemblyInstance assembly)
         {
@@ -19,15 +19,33 @@ namespace alleBex.Core.Revit.Spooling
 
         public string SpoolName => Assembly.Name;
 
+        public string Name => Assembly.PreFabPackageNameValue();
+
+        public string Status => Assembly.GetSpoolStatus();
+
+        /// <summary>
+        /// Empty, not null, when no member has a level.
+        /// </summary>
+        public string Level => Assembly.GetSpoolLevel()?.Name ?? string.Empty;
+
         public ViewSheet ViewSheet { get; private set; }
 
         /// <summary>
-        /// Finds the package's sheet among the given sheets, by sheet number, and keeps it.
+        /// The names of the sheet's title block and its type, set with the sheet.
+        /// </summary>
+        public string TitleBlock { get; set; }
+
+        public string TitleBlockType { get; set; }
+
+        /// <summary>
+        /// Finds the package's sheet among the given sheets, by sheet number, and keeps it with
+        /// its title block.
         /// </summary>
         public ViewSheet GetViewSheet(IEnumerable<ViewSheet> viewSheets)
         {
             string sheetNumber = SpoolName.ToSpoolSheetNumber();
             ViewSheet = viewSheets.FirstOrDefault(sheet => sheet.SheetNumber == sheetNumber);
+            this.ApplyTitleBlock();
             return ViewSheet;
         }
 

@@ -66,7 +66,7 @@ namespace alleBex.Core.Revit.Reporting.Forms {
 				return;
 			}
 
-			Validators.Add(() => DataGridView.GetSelectedRows().Any() ? null : Resources.SelectAtLeastOneRow);
+			Validator.Rule(() => DataGridView.GetSelectedRows().Any() ? null : Resources.SelectAtLeastOneRow);
 		}
 
 		public static DataRow[] SelectRows(IWin32Window owner, string title, string instructions, DataTable table, bool allowMultipleSelection, Predicate<DataRow> isRowSelected = null, bool allowEmptySelection = true) {

@@ -61,9 +61,9 @@ namespace alleBex.Core.Revit.Spooling.Forms
             if (FindAndReplaceCheckEdit.Checked)
             {
                 var result = new FindReplaceSpoolRenameAlgorithm();
-                result.StringToFind = FindTextEdit.Text;
-                result.IsCaseSensitive = CaseSensitiveCheckEdit.Checked;
-                result.ReplacementString = ReplaceTextEdit.Text;
+                result.FindText = FindTextEdit.Text;
+                result.MatchCase = CaseSensitiveCheckEdit.Checked;
+                result.ReplaceText = ReplaceTextEdit.Text;
                 return result;
             }
 
@@ -86,6 +86,14 @@ namespace alleBex.Core.Revit.Spooling.Forms
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        ///     Shows the prefix in the dynamic name provider, as the start of the new name.
+        /// </summary>
+        private void ApplyNamePrefix(string nameProviderPrefix)
+        {
+            NewValueDynamicNameTextEdit.Text = nameProviderPrefix;
         }
     }
 }
