@@ -39,6 +39,7 @@ namespace alleBex.Core.Revit.Points.Forms
         private PointManagerData(Transform coordinateSystem)
         {
             CoordinateSystemValue = coordinateSystem;
+            InverseTransform = coordinateSystem.Inverse;
         }
 
         /// <summary>
