@@ -20,5 +20,21 @@ namespace alleBex
                 MessageDialog.ShowWarning(string.Join(Environment.NewLine, messages), caption);
             }
         }
+
+        internal static void SetChangeState(IStatusProvider record, ChangeTrackerState state) => record.StatusInfo.State = state;
+
+        internal static void SetTrackerState(IStatusProvider record, ChangeTrackerState state) => record.StatusInfo.State = state;
+
+        /// <summary>
+        /// Throws with the record's validation message when it fails its validation.
+        /// </summary>
+        internal static void Validate(ExportSetting record)
+        {
+            string message = (record as IStatusProvider)?.StatusInfo.ValidationMessage;
+            if (!string.IsNullOrEmpty(message))
+            {
+                throw new InvalidOperationException(message);
+            }
+        }
     }
 }

@@ -38,7 +38,7 @@ namespace alleBex.Electrical.Revit.ParameterPush
 
         public string Voltage { get; set; }
 
-        public string Amperage { get; set; }
+        public double Amperage { get; set; }
 
         public string WireDescription { get; set; }
 

@@ -10,6 +10,8 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
     {
         internal sealed partial class DocumentHolder
         {
+            public Autodesk.Revit.DB.Document document;
+
             /// <summary>
             /// Writes the values of a run into the row of the given store
             /// </summary>

@@ -19,6 +19,8 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
 #region Class - ParameterValueWriter
         internal sealed partial class ParameterValueWriter
         {
+            public Autodesk.Revit.DB.Document document;
+
             /// <summary>
             /// Populates the wire specification data from the given dictionary parameters
             /// </summary>

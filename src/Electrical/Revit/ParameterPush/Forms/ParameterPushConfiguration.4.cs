@@ -99,7 +99,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
         {
             /// <summary>
             /// Reads one wire size record from excelRow, looking up each column through headers.
-            /// Two of the values are resolved against document by ConnectorFilters.Load, so the
+            /// Two of the values are resolved against document by ConnectorFilters.ParseSizeValue, so the
             /// same row can give different results in different documents.
             /// </summary>
             internal WireSizeData BuildWireSize(IParameterStore worksheet, Dictionary<string, int> headers, int excelRow)
@@ -107,9 +107,9 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
                 WireSizeData wireSize = InstanceHolderNine3.Create();
                 LazyLoader.Assign(wireSize, InstanceHolder723.Clean(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(289795)))));
                 SessionCache.Assign(wireSize, InstanceHolder723.Clean(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(413665)))));
-                ProtectedSingletonE.Assign(wireSize, ConnectorFilters.Load(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(414081))), document, InstanceHolder050.Create()));
+                ProtectedSingletonE.Assign(wireSize, ConnectorFilters.ParseSizeValue(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(414081))), document, InstanceHolder050.Create()));
                 ProtectedInstanceHolder3.Assign(wireSize, InstanceHolder723.Clean(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(414098)))));
-                SentinelEta.Assign(wireSize, ConnectorFilters.Load(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(414105))), document, StateHolder79.Create()));
+                SentinelEta.Assign(wireSize, ConnectorFilters.ParseSizeValue(worksheet.GetCellValue<string>(excelRow, SingletonHolder0547.Lookup(headers, MessageCatalog.GetString(414105))), document, StateHolder79.Create()));
                 // The tracker state is set only after every field has been assigned.
                 DestinationTabLinker.SetTrackerState(wireSize, (ChangeTrackerState)StateCodes.GetConstant(132840));
                 return wireSize;
@@ -136,9 +136,9 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
             /// </summary>
             internal void PushRuns(ParameterPushRunData runData)
             {
-                runData.LoadRuns(
+                runData.LoadElements(
                     ActiveDocumentContext.ActiveDocument, 
-                    new ConnectionState(ActiveDocumentContext.ActiveDocument, StateCodes.GetConstant(132844) != 0, ElementFilterCache.ElementFilter), 
+                    new ParameterOptions(ActiveDocumentContext.ActiveDocument, StateCodes.GetConstant(132844) != 0, ElementFilterCache.ElementFilter), 
                     skipLoadRuns, 
                     StateCodes.GetConstant(132848) != 0);
             }

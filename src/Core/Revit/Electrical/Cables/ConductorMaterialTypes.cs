@@ -1,0 +1,8 @@
+namespace alleBex.Core.Revit.Electrical.Cables
+{
+    internal enum ConductorMaterialTypes
+    {
+        Copper,
+        Aluminium
+    }
+}
