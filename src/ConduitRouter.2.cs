@@ -215,7 +215,7 @@ namespace alleBex
                 {
                     // `!(a > b)` is also true when the distance is NaN, so such points go through
                     // GeoCoder too.
-                    if (!(global::DistanceCalculator.Apply(point, MinCorner) > StateCodes.GetDouble(150320)))
+                    if (!(DistanceCalculator.Apply(point, MinCorner) > StateCodes.GetDouble(150320)))
                     {
                         return GeoCoder.Invoke(point);
                     }
@@ -224,7 +224,7 @@ namespace alleBex
 
                 internal XYZ ClampMax(XYZ point)
                 {
-                    if (!(global::DistanceCalculator.Apply(point, MaxCorner) > StateCodes.GetDouble(150328)))
+                    if (!(DistanceCalculator.Apply(point, MaxCorner) > StateCodes.GetDouble(150328)))
                     {
                         return GeoCoder.Invoke(point);
                     }

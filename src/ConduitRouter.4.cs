@@ -127,12 +127,12 @@ namespace alleBex
 
             internal bool IsAlmostZero(double value)
             {
-                return ToleranceComparer.IsAlmostEqual(value, StateCodes.GetDouble(134820), new double?(DefaultTolerance.Call()));
+                return ToleranceComparer.IsAlmostEqual(value, StateCodes.GetDouble(134820), null);
             }
 
             internal Line CreateConnectorLine(Connector connector)
             {
-                return ConnectorGeometry.GetLine(connector, StateCodes.GetInt32(134828) != 0);
+                return ConnectorLines.CreateLine(connector, StateCodes.GetInt32(134828) != 0);
             }
 
             internal IntersectionResult IntersectLine(Line line, XYZ point)
@@ -268,7 +268,7 @@ namespace alleBex
 
             internal Line CreateConnectorSegment(Connector connector)
             {
-                return ConnectorGeometry.GetLine(connector, StateCodes.GetInt32(134872) != 0);
+                return ConnectorLines.CreateLine(connector, StateCodes.GetInt32(134872) != 0);
             }
 
             internal (ElementId, ConduitType) PairConduitWithType(Conduit conduit, ConduitType conduitType)
@@ -314,7 +314,7 @@ namespace alleBex
 
             internal Line CreateConnectorSpan(Connector connector)
             {
-                return ConnectorGeometry.GetLine(connector, StateCodes.GetInt32(134876) != 0);
+                return ConnectorLines.CreateLine(connector, StateCodes.GetInt32(134876) != 0);
             }
 
             internal IntersectionResult IntersectLineWithConnector(Line line, Connector connector)
@@ -779,7 +779,7 @@ namespace alleBex
 
             internal (FamilySymbol, int) FindSymbolIndex(FamilySymbol symbol)
             {
-                bool found = ConnectorGeometry.TryGetSymbolIndex(symbol, filterContext, out int index, out bool matched);
+                bool found = RecordHelpers.TryGetRecordValue(symbol, filterContext, out int index, out bool matched);
                 // When the lookup fails, state takes a stored integer directly. The test below
                 // ANDs it with 0 or 1, so only its lowest bit matters.
                 int state = !found

@@ -61,7 +61,7 @@ namespace alleBex
                 {
                     if (!this.UseTolerance)
                     {
-                        double distance = global::DistanceCalculator.Distance(this.Origin, StateHolder152.Get());
+                        double distance = DistanceCalculator.Distance(this.Origin, StateHolder152.Get());
                         double expected = StateCodes.GetDouble(134356);
                         NullableDoubleResetter.ResetNullableDouble(ref tolerance);
                         if (DoubleTolerance.IsAlmostEqual(distance, expected, tolerance))

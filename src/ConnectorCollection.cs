@@ -25,5 +25,21 @@ namespace alleBex
         {
             return this.Intersect(other).Any();
         }
+
+        /// <summary>
+        /// The mean of the connectors' origins.
+        /// </summary>
+        internal XYZ GetCenter()
+        {
+            return this.Select(connector => connector.Origin).Aggregate((sum, origin) => sum + origin) / Count;
+        }
+
+        /// <summary>
+        /// The distance between the centres of the two collections.
+        /// </summary>
+        internal double DistanceTo(ConnectorCollection other)
+        {
+            return GetCenter().DistanceTo(other.GetCenter());
+        }
     }
 }

@@ -12,6 +12,12 @@ namespace alleBex
 {
     internal static partial class ConnectorFilters
     {
+        /// <summary>
+        /// The kind of conduit: its type's name read as a kind; a name that is no kind gives the default.
+        /// </summary>
+        public static PushValue GetKind(this Autodesk.Revit.DB.Electrical.Conduit conduit) =>
+            Enum.TryParse(conduit.Document.GetElement(conduit.GetTypeId())?.Name, out PushValue kind) ? kind : default;
+
         private static readonly Dictionary<ACADVersion, string> acadVersionNames;
         private static readonly Dictionary<ACAObjectPreference, string> acaObjectPreferenceNames;
         private static readonly Dictionary<AssemblyDetailViewOrientation, string> assemblyDetailViewOrientationNames;

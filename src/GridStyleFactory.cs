@@ -11,5 +11,7 @@ namespace alleBex
         protected internal static readonly GridStyleFactory Default = new GridStyleFactory();
 
         internal static readonly GridStyleFactory Instance = new GridStyleFactory();
+
+        internal static System.Collections.Generic.IEnumerable<(Connector, Connector)> Apply(ConnectorEndpoint endpoint) => System.Linq.Enumerable.Zip(endpoint.StartConnectors, endpoint.EndConnectors, (start, end) => (start, end));
     }
 }

@@ -97,7 +97,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
                 // The shared overlay variable is what lets the close action reach the form of the
                 // selection that is running.
                 overlay = new UserSelectionOverlay();
-                ControlBindings.Bind(overlay, null, true);
+                ControlBindings.ShowForm(overlay, (CommandBase2)null, true);
                 if (preSelection != null)
                 {
                     // This is queued before the form is shown, so the preselection is highlighted
@@ -150,7 +150,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
         Queue<Action> actions = Actions;
         // The handler is removed in the finally block, so view switching is blocked only while
         // this selection runs.
-        ActiveDocumentContext.UIApplication.ViewActivating += OnViewActivating;
+        ActiveDocumentContext.RevitUIApplication.ViewActivating += OnViewActivating;
         Filter = filter;
         Prompt = prompt;
         SubTransaction? subTransaction = null;
@@ -171,7 +171,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
                 transaction.Start();
             }
 
-            Show(ActiveDocumentContext.MainWindow);
+            Show(ActiveDocumentContext.MainWindowHandle);
             // Picks run on this thread inside a pumped loop rather than in a modal dialog, so the
             // form stays responsive while Revit's pick methods block. A null action ends the loop,
             // and an empty queue is polled again every 100 ms.
@@ -197,7 +197,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
 
                 // Revit is brought to the front before each action so the pick receives the user's
                 // input.
-                User32.SetForegroundWindow(ActiveDocumentContext.MainWindow.Handle);
+                User32.SetForegroundWindow(ActiveDocumentContext.MainWindowHandle.Handle);
                 action();
             }
         }
@@ -205,7 +205,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
         {
             subTransaction?.RollBack();
             transaction?.Dispose();
-            ActiveDocumentContext.UIApplication.ViewActivating -= OnViewActivating;
+            ActiveDocumentContext.RevitUIApplication.ViewActivating -= OnViewActivating;
         }
 
         // The result is read before closing. A cancelled selection throws only after the form is
@@ -297,16 +297,16 @@ internal sealed partial class UserSelectionOverlay : XtraForm
                         if (sender != SingleSelectionCheckEdit)
                         {
                             elementIds = Filter == null
-                                ? ConnectorFilters.ToElementIds(ActiveDocumentContext.UIDocument.Selection.PickElementsByRectangle(Prompt))
-                                : ConnectorFilters.ToElementIds(ActiveDocumentContext.UIDocument.Selection.PickElementsByRectangle(Filter, Prompt));
+                                ? ConnectorFilters.ToElementIds(ActiveDocumentContext.ActiveUIDocument.Selection.PickElementsByRectangle(Prompt))
+                                : ConnectorFilters.ToElementIds(ActiveDocumentContext.ActiveUIDocument.Selection.PickElementsByRectangle(Filter, Prompt));
                         }
                         else if (Filter == null)
                         {
-                            elementIds = new SingleItemList<ElementId>(ActiveDocumentContext.UIDocument.Selection.PickObject(ObjectType.Element, Prompt).ElementId);
+                            elementIds = new SingleItemList<ElementId>(ActiveDocumentContext.ActiveUIDocument.Selection.PickObject(ObjectType.Element, Prompt).ElementId);
                         }
                         else
                         {
-                            elementIds = new SingleItemList<ElementId>(ActiveDocumentContext.UIDocument.Selection.PickObject(ObjectType.Element, Filter, Prompt).ElementId);
+                            elementIds = new SingleItemList<ElementId>(ActiveDocumentContext.ActiveUIDocument.Selection.PickObject(ObjectType.Element, Filter, Prompt).ElementId);
                         }
 
                         UpdateSelectionObjects(elementIds.ToList());
@@ -366,7 +366,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
     /// </summary>
     private static void SendEscapeToRevit()
     {
-        User32.SetForegroundWindow(ActiveDocumentContext.MainWindow.Handle);
+        User32.SetForegroundWindow(ActiveDocumentContext.MainWindowHandle.Handle);
         User32.keybd_event((byte)Keys.Escape, 0, 0, 0);
         User32.keybd_event((byte)Keys.Escape, 0, 2, 0);
     }
@@ -380,7 +380,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
         IntPtr currentForegroundWindow = User32.GetForegroundWindow();
         // The foreground check runs on the form's thread because this method is called from the
         // timer thread.
-        Invoke(new Func<bool>(() => isFocused = currentForegroundWindow == ActiveDocumentContext.MainWindow.Handle || currentForegroundWindow == Handle));
+        Invoke(new Func<bool>(() => isFocused = currentForegroundWindow == ActiveDocumentContext.MainWindowHandle.Handle || currentForegroundWindow == Handle));
         if (isFocused)
         {
             MonitorFormActiveKeys(Keys.M, MultiSelectionCheckEdit);
@@ -451,10 +451,10 @@ internal sealed partial class UserSelectionOverlay : XtraForm
             ConnectorFilters.ClearGraphicOverrides(view, elements, null, true, false);
         }
 
-        ConnectorFilters.ClearSelection(ActiveDocumentContext.UIDocument.Selection);
+        ConnectorFilters.ClearSelection(ActiveDocumentContext.ActiveUIDocument.Selection);
         // Regeneration comes before the refresh so the changed overrides are shown.
         view.Document.Regenerate();
-        ActiveDocumentContext.UIApplication.ActiveUIDocument.RefreshActiveView();
+        ActiveDocumentContext.RevitUIApplication.ActiveUIDocument.RefreshActiveView();
     }
 
     protected override void Dispose(bool disposing)

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class ConnectorDefaults
+    {
+        internal static readonly Connector Default = null;
+    }
+}

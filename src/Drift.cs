@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class Drift
+    {
+        internal static XYZ Invoke(IntersectionResult result) => result.XYZPoint;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class EmptyTag
+    {
+        internal static int Count(IReadOnlyList<Connector> connectors) => connectors.Count;
+    }
+}

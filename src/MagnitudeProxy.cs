@@ -1,0 +1,9 @@
+using System;
+
+namespace alleBex
+{
+    internal static class MagnitudeProxy
+    {
+        internal static double Call(double value) => Math.Abs(value);
+    }
+}

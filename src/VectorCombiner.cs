@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class VectorCombiner
+    {
+        internal static XYZ Invoke(XYZ first, XYZ second) => first.Add(second);
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class VectorConstant
+    {
+        internal static XYZ Call() => XYZ.Zero;
+    }
+}

@@ -1,0 +1,9 @@
+using Autodesk.Revit.DB;
+
+namespace alleBex
+{
+    internal static class Zephyr2
+    {
+        internal static bool Invoke(FamilyInstance instance) => instance.IsValidObject;
+    }
+}
