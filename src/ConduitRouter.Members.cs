@@ -29,6 +29,10 @@ namespace alleBex
             {
                 return Result.Cancelled;
             }
+            if (!connectors.Any() || !otherConnectors.Any())
+            {
+                return Result.Failed;
+            }
             var geometry = new ConnectorGeometry(ConnectorOrigin.Invoke(connectors.First()));
             if (!geometry.TryMatchConnectors(connectors, otherConnectors))
             {
@@ -91,7 +95,8 @@ namespace alleBex
 
             /// <summary>
             /// Groups the connectors, checks that the groups hold every connector and matches the
-            /// closest connectors of each group; the matches are in <see cref="MatchedPairs"/>.
+            /// closest connectors of each group; the matches are in <see cref="MatchedPairs"/>, and
+            /// true tells that there are any.
             /// </summary>
             internal bool TryMatchConnectors(List<Connector> connectors, List<Connector> otherConnectors)
             {
@@ -106,7 +111,11 @@ namespace alleBex
                 }
                 StartEntries.AddRange(startGroups.Select(group => new ConnectorCollection(group)));
                 EndEntries.AddRange(endGroups.Select(group => new ConnectorCollection(group)));
-                return endpoints.All(endpoint => MatchClosestConnectors(endpoint.StartConnectors.ToList(), endpoint.EndConnectors.ToList()));
+                foreach (ConnectorEndpoint endpoint in endpoints)
+                {
+                    MatchClosestConnectors(endpoint.StartConnectors.ToList(), endpoint.EndConnectors.ToList());
+                }
+                return MatchedPairs.Any();
             }
 
             private static bool NeedsMatching(List<Connector> connectors)
