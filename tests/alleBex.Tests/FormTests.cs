@@ -18,7 +18,7 @@ namespace alleBex.Tests
     public class FormTests
     {
         /// <summary>Shows the form modally and runs one step each timer tick until the steps are done or the form closes.</summary>
-        private static DialogResult ShowAndPress(Form form, params Action[] steps)
+        internal static DialogResult ShowAndPress(Form form, params Action[] steps)
         {
             var timer = new Timer { Interval = 50 };
             int next = 0;

@@ -18,30 +18,6 @@ namespace alleBex.Tests
     /// <summary>The selection filter designer and the selection filter settings form, opened under Xvfb.</summary>
     public class SelectionFilterScreenTests
     {
-        /// <summary>Shows the form modally and runs one step each timer tick until the steps are done or the form closes.</summary>
-        private static DialogResult ShowAndPress(Form form, params Action[] steps)
-        {
-            var timer = new Timer { Interval = 50 };
-            int next = 0;
-            timer.Tick += (sender, e) =>
-            {
-                if (next < steps.Length)
-                    steps[next++]();
-                else
-                    form.DialogResult = DialogResult.Abort;
-            };
-            form.Shown += (sender, e) => timer.Start();
-            try
-            {
-                return form.ShowDialog();
-            }
-            finally
-            {
-                timer.Dispose();
-                form.Dispose();
-            }
-        }
-
         private static void PressOk(Form form) =>
             form.Controls.OfType<ConfigurationFormAction>().Single().OKButton.PerformClick();
 
@@ -103,7 +79,7 @@ namespace alleBex.Tests
             view.Columns.Add(hotkeyColumn);
             var form = new alleBex.Core.Revit.SelectionFilter.Forms.SelectionFilterSettings(hotkeyColumn, "F8");
 
-            var result = ShowAndPress(form,
+            var result = FormTests.ShowAndPress(form,
                 () => form.Controls.Find("ResetViewHotKeyTextEdit", true).Single().Text = "F9",
                 () => PressOk(form));
 
