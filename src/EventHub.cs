@@ -1,13 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
 namespace alleBex
 {
     /// <summary>
-    /// Hands document events to the handlers subscribed to their kind. A handler that throws is
-    /// reported to the error handler, and the remaining handlers still run.
+    /// Hands the application's document events to the handlers subscribed to their kind. A
+    /// handler that throws is reported to the error handler, and the remaining handlers still run.
     /// </summary>
     internal sealed class EventHub
     {
@@ -18,6 +20,23 @@ namespace alleBex
         {
             Application = application;
             this.errorHandler = errorHandler;
+            ControlledApplication events = application.ControlledApplication;
+            events.DocumentClosed += (sender, e) => Forward(FamilyRecord.Closed, null);
+            events.DocumentClosing += (sender, e) => Forward(FamilyRecord.Closing, e.Document);
+            events.DocumentCreated += (sender, e) => Forward(FamilyRecord.Created, e.Document);
+            events.DocumentCreating += (sender, e) => Forward(FamilyRecord.Creating, null);
+            events.DocumentOpened += (sender, e) => Forward(FamilyRecord.Opened, e.Document);
+            events.DocumentOpening += (sender, e) => Forward(FamilyRecord.Opening, null);
+            events.DocumentPrinted += (sender, e) => Forward(FamilyRecord.Printed, e.Document);
+            events.DocumentPrinting += (sender, e) => Forward(FamilyRecord.Printing, e.Document);
+            events.DocumentSaved += (sender, e) => Forward(FamilyRecord.Saved, e.Document);
+            events.DocumentSavedAs += (sender, e) => Forward(FamilyRecord.SavedAs, e.Document);
+            events.DocumentSaving += (sender, e) => Forward(FamilyRecord.Saving, e.Document);
+            events.DocumentSavingAs += (sender, e) => Forward(FamilyRecord.SavingAs, e.Document);
+            events.DocumentSynchronizedWithCentral += (sender, e) => Forward(FamilyRecord.SynchronizedWithCentral, e.Document);
+            events.DocumentSynchronizingWithCentral += (sender, e) => Forward(FamilyRecord.SynchronizingWithCentral, e.Document);
+            events.FamilyLoadedIntoDocument += (sender, e) => Forward(FamilyRecord.FamilyLoaded, e.Document);
+            events.FamilyLoadingIntoDocument += (sender, e) => Forward(FamilyRecord.FamilyLoading, e.Document);
         }
 
         public UIControlledApplication Application { get; }
@@ -40,6 +59,15 @@ namespace alleBex
                     errorHandler?.Invoke(exception);
                 }
             }
+        }
+
+        /// <summary>
+        /// Hands on an application event of the given kind, with the document it happened to (none
+        /// before a document is opened or created, or after it is closed).
+        /// </summary>
+        private void Forward(FamilyRecord kind, Document document)
+        {
+            Raise(kind, new WorksharingEventArgs(kind, document));
         }
 
         internal IDisposable Subscribe(FamilyRecord[] kinds, Action<WorksharingEventArgs> handler)

@@ -13,18 +13,21 @@ namespace alleBex
         private readonly string name;
         private readonly ChangePriority priority;
 
-        public ParameterPushUpdater(UpdaterId id, string name, ChangePriority priority, IReadOnlyList<ArrayItem> triggers)
+        public ParameterPushUpdater(UpdaterId id, string name, ChangePriority priority, IReadOnlyList<ArrayItem> triggers, bool isOptional)
         {
             this.id = id;
             this.name = name;
             this.priority = priority;
             Triggers = triggers;
+            IsOptional = isOptional;
         }
 
         /// <summary>
         /// The elements and changes the updater is to be triggered by.
         /// </summary>
         internal IReadOnlyList<ArrayItem> Triggers { get; }
+
+        internal bool IsOptional { get; }
 
         public event EventHandler<UpdaterData> Executed;
 
@@ -51,7 +54,7 @@ namespace alleBex
         /// </summary>
         internal void Register()
         {
-            UpdaterRegistry.RegisterUpdater(this, true);
+            UpdaterRegistry.RegisterUpdater(this, IsOptional);
             foreach (ArrayItem trigger in Triggers)
                 UpdaterRegistry.AddTrigger(id, trigger.Filter, trigger.ChangeType);
         }

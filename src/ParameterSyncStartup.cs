@@ -72,12 +72,6 @@ namespace alleBex
             }
             ParameterSyncSettings.RunOnDocumentOpen.Value = UserSettings.Current.ParameterSyncRunOnDocumentOpen;
 
-            string defaultRules = ResourceLoader2.ReadText(ResourceLoader2.GetResourceStream(Assembly.GetExecutingAssembly(), ResourceStrings.Get(220966)));
-            // Defaults are appended after whatever RuleNames already holds. Because Rules keeps
-            // the first entry for each name, an existing rule overrides a default rule with the
-            // same name.
-            RuleNames.AddRange(defaultRules.FromXml<ParameterSyncData>(true, false).Rules.Select(rule => rule.ToXml()));
-
             string updaterPrefix = string.Format(UpdaterNames.Format, new ParameterSyncCommand().Title);
             string[] featureTitles =
             {
@@ -111,6 +105,15 @@ namespace alleBex
             // Both updaters share one handler, which uses the sender to get the rules that
             // triggered.
             ParameterSyncUpdaters.ForEach(updater => updater.Executed += ParameterSyncExecute);
+            // The updaters are added to each document as it opens; the rules they read include the
+            // default rules loaded below.
+            ActiveDocumentContext.DocumentManager.ForKinds(new[] { FamilyRecord.Opened }).Subscribe(args => RegisterUpdaters(args.Document));
+
+            string defaultRules = ResourceLoader2.ReadText(ResourceLoader2.GetResourceStream(Assembly.GetExecutingAssembly(), ResourceStrings.Get(220966)));
+            // Defaults are appended after whatever RuleNames already holds. Because Rules keeps
+            // the first entry for each name, an existing rule overrides a default rule with the
+            // same name.
+            RuleNames.AddRange(defaultRules.FromXml<ParameterSyncData>(true, false).Rules.Select(rule => rule.ToXml()));
 
             return true;
         }

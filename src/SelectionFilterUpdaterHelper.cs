@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
+using alleBex.Core.Revit.ParameterSync;
 using alleBex.Core.Revit.SelectionFilter;
 
 namespace alleBex
@@ -16,10 +17,38 @@ namespace alleBex
         private static readonly ConditionalWeakTable<ParameterPushUpdater, Func<Document, IEnumerable<SelectionFilterUpdaterRule>>> RuleProviders =
             new ConditionalWeakTable<ParameterPushUpdater, Func<Document, IEnumerable<SelectionFilterUpdaterRule>>>();
 
+        /// <summary>
+        /// Keeps the updater's rule provider, and registers the updater for each document that
+        /// opens, with the triggers of the rules read from that document.
+        /// </summary>
         internal static void RegisterRuleProvider(ParameterPushUpdater updater, Func<Document, IEnumerable<SelectionFilterUpdaterRule>> provider)
         {
             RuleProviders.Remove(updater);
             RuleProviders.Add(updater, provider);
+            ActiveDocumentContext.DocumentManager.ForKinds(new[] { FamilyRecord.Opened }).Subscribe(args =>
+            {
+                if (!UpdaterRegistry.IsUpdaterRegistered(updater.GetUpdaterId(), args.Document))
+                    UpdaterRegistry.RegisterUpdater(updater, args.Document, updater.IsOptional);
+                AddTriggers(updater.GetUpdaterId(), args.Document, provider(args.Document));
+            });
+        }
+
+        /// <summary>
+        /// Adds to the updater one trigger for each change each rule runs on, over the elements
+        /// its selection filter picks.
+        /// </summary>
+        internal static void AddTriggers(UpdaterId id, Document document, IEnumerable<SelectionFilterUpdaterRule> rules)
+        {
+            foreach (SelectionFilterUpdaterRule rule in rules)
+            {
+                if (rule.SelectionFilter == null)
+                    continue;
+                ElementFilter filter = rule.SelectionFilter.CreateFilter();
+                if (rule.ExecuteOnCommand.HasFlag(ExecuteOn.Added))
+                    UpdaterRegistry.AddTrigger(id, document, filter, Element.GetChangeTypeElementAddition());
+                if (rule.ExecuteOnCommand.HasFlag(ExecuteOn.Modified))
+                    UpdaterRegistry.AddTrigger(id, document, filter, Element.GetChangeTypeAny());
+            }
         }
 
         /// <summary>

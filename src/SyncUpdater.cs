@@ -51,16 +51,7 @@ namespace alleBex
         {
             if (!UpdaterRegistry.IsUpdaterRegistered(id))
                 UpdaterRegistry.RegisterUpdater(this, document, optional || isOptional);
-            foreach (SelectionFilterUpdaterRule rule in ruleProvider(document))
-            {
-                if (rule.SelectionFilter == null)
-                    continue;
-                ElementFilter filter = rule.SelectionFilter.CreateFilter();
-                if (rule.ExecuteOnCommand.HasFlag(ExecuteOn.Added))
-                    UpdaterRegistry.AddTrigger(id, document, filter, Element.GetChangeTypeElementAddition());
-                if (rule.ExecuteOnCommand.HasFlag(ExecuteOn.Modified))
-                    UpdaterRegistry.AddTrigger(id, document, filter, Element.GetChangeTypeAny());
-            }
+            SelectionFilterUpdaterHelper.AddTriggers(id, document, ruleProvider(document));
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace alleBex
         private Guid updaterGuid;
         private string name;
         private ChangePriority priority;
+        private bool isOptional = true;
 
         public UpdaterTriggerBuilder WithOwner(AddInId addInId)
         {
@@ -55,10 +56,14 @@ namespace alleBex
         }
 
         /// <summary>
-        /// Marks the updater optional under the given key; the updater is always registered as
-        /// optional, so this changes nothing in what it builds.
+        /// Sets whether the updater is registered as optional (it is unless this says otherwise);
+        /// no file shows what the key changes, so it is not used further.
         /// </summary>
-        public UpdaterTriggerBuilder WithTrigger(bool optional, string key) => this;
+        public UpdaterTriggerBuilder WithTrigger(bool optional, string key)
+        {
+            isOptional = optional;
+            return this;
+        }
 
         public UpdaterTriggerBuilder AddTrigger(ArrayItem trigger)
         {
@@ -73,7 +78,7 @@ namespace alleBex
         }
 
         public ParameterPushUpdater Build() =>
-            new ParameterPushUpdater(new UpdaterId(owner ?? new AddInId(Guid.Empty), updaterGuid), name, priority, triggers.ToArray());
+            new ParameterPushUpdater(new UpdaterId(owner ?? new AddInId(Guid.Empty), updaterGuid), name, priority, triggers.ToArray(), isOptional);
 
         /// <summary>
         /// Builds the updater and registers it with its triggers.

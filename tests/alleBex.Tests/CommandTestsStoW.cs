@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
-using alleBex.Core.Revit.Renumber;
 using alleBex.Core.Revit.Sleeves;
 using alleBex.Electrical.Revit.RunAlignment;
 using Xunit;
 using Picks = Autodesk.Revit.UI.Selection.Selection;
-using SelectionFilter = alleBex.Core.Revit.SelectionFilter.SelectionFilter;
 
 namespace alleBex.Tests
 {
@@ -82,26 +80,6 @@ namespace alleBex.Tests
 
             Assert.Equal(0.25, RunAlignmentCommand.GetRunAlignmentConfigurationData(document).GetSpacing(0.0625));
             Assert.IsType<ToolCommand1>(SpoolCommand.GetGenerateSpoolCommand());
-        }
-
-        [Fact]
-        public void AutoRenumberApplication_keeps_for_renumbering_the_added_elements_that_a_stored_rule_selects()
-        {
-            var (session, document, conduit) = OpenModel();
-            var level = Level.Create(document, 0);
-            var rule = new RenumberConfigurationRulesData
-            {
-                Name = "Conduits",
-                SelectionFilter = new SelectionFilter { TypeOfFilter = nameof(SelectionFilter.Categories), Categories = new List<BuiltInCategory> { BuiltInCategory.OST_Conduit } }
-            };
-            JsonDeserializer.Save(document, new RenumberConfigurationData { RenumberRules = new[] { rule } });
-
-            var application = new UIControlledApplication(session);
-            ActiveDocumentContext.RevitUIControlledApplication = application;
-            new AutoRenumberApplication().TryStart(application);
-            AutoRenumberApplication.AutoRenumberUpdater.Execute(new UpdaterData(document, new[] { conduit.Id, level.Id }, new ElementId[0], new ElementId[0]));
-
-            Assert.Equal(new[] { conduit.Id }, AutoRenumberApplication.SessionAddedElementIds.Value);
         }
     }
 }

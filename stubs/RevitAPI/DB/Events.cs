@@ -72,6 +72,59 @@ namespace Autodesk.Revit.DB.Events
 	{
 	}
 
+	public class DocumentCreatingEventArgs : RevitAPIPreEventArgs
+	{
+	}
+
+	public class DocumentOpeningEventArgs : RevitAPIPreEventArgs
+	{
+	}
+
+	public class DocumentPrintingEventArgs : RevitAPIPreDocEventArgs
+	{
+		public DocumentPrintingEventArgs(Document document) : base(document) { }
+	}
+
+	public class DocumentSavingEventArgs : RevitAPIPreDocEventArgs
+	{
+		public DocumentSavingEventArgs(Document document) : base(document) { }
+	}
+
+	public class DocumentSavingAsEventArgs : RevitAPIPreDocEventArgs
+	{
+		public DocumentSavingAsEventArgs(Document document) : base(document) { }
+	}
+
+	public class DocumentSynchronizingWithCentralEventArgs : RevitAPIPreDocEventArgs
+	{
+		public DocumentSynchronizingWithCentralEventArgs(Document document) : base(document) { }
+	}
+
+	public class FamilyLoadingIntoDocumentEventArgs : RevitAPIPreDocEventArgs
+	{
+		public FamilyLoadingIntoDocumentEventArgs(Document document) : base(document) { }
+	}
+
+	public class DocumentPrintedEventArgs : RevitAPIPostDocEventArgs
+	{
+		public DocumentPrintedEventArgs(Document document) : base(document) { }
+	}
+
+	public class DocumentSavedAsEventArgs : RevitAPIPostDocEventArgs
+	{
+		public DocumentSavedAsEventArgs(Document document) : base(document) { }
+	}
+
+	public class DocumentSynchronizedWithCentralEventArgs : RevitAPIPostDocEventArgs
+	{
+		public DocumentSynchronizedWithCentralEventArgs(Document document) : base(document) { }
+	}
+
+	public class FamilyLoadedIntoDocumentEventArgs : RevitAPIPostDocEventArgs
+	{
+		public FamilyLoadedIntoDocumentEventArgs(Document document) : base(document) { }
+	}
+
 	public class ApplicationInitializedEventArgs : RevitAPIEventArgs
 	{
 	}

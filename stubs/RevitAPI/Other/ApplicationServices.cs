@@ -90,6 +90,18 @@ namespace Autodesk.Revit.ApplicationServices
 		public event EventHandler<DocumentClosingEventArgs> DocumentClosing;
 		public event EventHandler<DocumentSavedEventArgs> DocumentSaved;
 		public event EventHandler<DocumentChangedEventArgs> DocumentChanged;
+		public event EventHandler<DocumentClosedEventArgs> DocumentClosed;
+		public event EventHandler<DocumentCreatingEventArgs> DocumentCreating;
+		public event EventHandler<DocumentOpeningEventArgs> DocumentOpening;
+		public event EventHandler<DocumentPrintedEventArgs> DocumentPrinted;
+		public event EventHandler<DocumentPrintingEventArgs> DocumentPrinting;
+		public event EventHandler<DocumentSavedAsEventArgs> DocumentSavedAs;
+		public event EventHandler<DocumentSavingEventArgs> DocumentSaving;
+		public event EventHandler<DocumentSavingAsEventArgs> DocumentSavingAs;
+		public event EventHandler<DocumentSynchronizedWithCentralEventArgs> DocumentSynchronizedWithCentral;
+		public event EventHandler<DocumentSynchronizingWithCentralEventArgs> DocumentSynchronizingWithCentral;
+		public event EventHandler<FamilyLoadedIntoDocumentEventArgs> FamilyLoadedIntoDocument;
+		public event EventHandler<FamilyLoadingIntoDocumentEventArgs> FamilyLoadingIntoDocument;
 
 		internal void RaiseApplicationInitialized() => ApplicationInitialized?.Invoke(this, new ApplicationInitializedEventArgs());
 
@@ -159,6 +171,78 @@ namespace Autodesk.Revit.ApplicationServices
 		{
 			add => Application.DocumentChanged += value;
 			remove => Application.DocumentChanged -= value;
+		}
+
+		public event EventHandler<DocumentClosedEventArgs> DocumentClosed
+		{
+			add => Application.DocumentClosed += value;
+			remove => Application.DocumentClosed -= value;
+		}
+
+		public event EventHandler<DocumentCreatingEventArgs> DocumentCreating
+		{
+			add => Application.DocumentCreating += value;
+			remove => Application.DocumentCreating -= value;
+		}
+
+		public event EventHandler<DocumentOpeningEventArgs> DocumentOpening
+		{
+			add => Application.DocumentOpening += value;
+			remove => Application.DocumentOpening -= value;
+		}
+
+		public event EventHandler<DocumentPrintedEventArgs> DocumentPrinted
+		{
+			add => Application.DocumentPrinted += value;
+			remove => Application.DocumentPrinted -= value;
+		}
+
+		public event EventHandler<DocumentPrintingEventArgs> DocumentPrinting
+		{
+			add => Application.DocumentPrinting += value;
+			remove => Application.DocumentPrinting -= value;
+		}
+
+		public event EventHandler<DocumentSavedAsEventArgs> DocumentSavedAs
+		{
+			add => Application.DocumentSavedAs += value;
+			remove => Application.DocumentSavedAs -= value;
+		}
+
+		public event EventHandler<DocumentSavingEventArgs> DocumentSaving
+		{
+			add => Application.DocumentSaving += value;
+			remove => Application.DocumentSaving -= value;
+		}
+
+		public event EventHandler<DocumentSavingAsEventArgs> DocumentSavingAs
+		{
+			add => Application.DocumentSavingAs += value;
+			remove => Application.DocumentSavingAs -= value;
+		}
+
+		public event EventHandler<DocumentSynchronizedWithCentralEventArgs> DocumentSynchronizedWithCentral
+		{
+			add => Application.DocumentSynchronizedWithCentral += value;
+			remove => Application.DocumentSynchronizedWithCentral -= value;
+		}
+
+		public event EventHandler<DocumentSynchronizingWithCentralEventArgs> DocumentSynchronizingWithCentral
+		{
+			add => Application.DocumentSynchronizingWithCentral += value;
+			remove => Application.DocumentSynchronizingWithCentral -= value;
+		}
+
+		public event EventHandler<FamilyLoadedIntoDocumentEventArgs> FamilyLoadedIntoDocument
+		{
+			add => Application.FamilyLoadedIntoDocument += value;
+			remove => Application.FamilyLoadedIntoDocument -= value;
+		}
+
+		public event EventHandler<FamilyLoadingIntoDocumentEventArgs> FamilyLoadingIntoDocument
+		{
+			add => Application.FamilyLoadingIntoDocument += value;
+			remove => Application.FamilyLoadingIntoDocument -= value;
 		}
 	}
 }
