@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace alleBex
 {
@@ -57,7 +58,10 @@ namespace alleBex
 
         internal static bool IsEqual(string text, string other) => string.Equals(text, other, StringComparison.Ordinal);
 
-        internal static bool IsMatch(string text, string other) => string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
+        /// <summary>
+        /// Whether the text matches the regular expression; no text matches none.
+        /// </summary>
+        internal static bool IsMatch(string text, string pattern) => text != null && Regex.IsMatch(text, pattern);
 
         internal static bool StartsWith(string text, string prefix) => text != null && prefix != null && text.StartsWith(prefix, StringComparison.OrdinalIgnoreCase);
 
