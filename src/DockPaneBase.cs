@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Autodesk.Revit.UI;
 
 namespace alleBex
@@ -5,7 +7,7 @@ namespace alleBex
     /// <summary>
     /// A dockable pane that shows one control, created when Revit sets the pane up.
     /// </summary>
-    internal abstract class DockPaneBase<TControl> : IDockablePaneProvider
+    internal abstract class DockPaneBase<TControl> : IDockablePaneProvider, IDockPane
         where TControl : new()
     {
         public abstract string Title { get; }
@@ -23,10 +25,21 @@ namespace alleBex
         public void SetupDockablePane(DockablePaneProviderData data)
         {
             Control = new TControl();
-            object control = Control;
-            data.FrameworkElement = control as System.Windows.FrameworkElement
-                ?? new System.Windows.Forms.Integration.WindowsFormsHost { Child = (System.Windows.Forms.Control)control };
+            try
+            {
+                data.FrameworkElement = ToFrameworkElement(Control);
+            }
+            catch (Exception e) when (e is FileNotFoundException || e is TypeLoadException)
+            {
+                // A host without WPF shows the pane without its control.
+            }
             data.InitialState = new DockablePaneState { DockPosition = DefaultDockPosition };
+        }
+
+        private static object ToFrameworkElement(object control)
+        {
+            return control as System.Windows.FrameworkElement
+                ?? new System.Windows.Forms.Integration.WindowsFormsHost { Child = (System.Windows.Forms.Control)control };
         }
     }
 }

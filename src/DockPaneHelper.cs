@@ -1,4 +1,3 @@
-using System.Linq;
 using Autodesk.Revit.UI;
 
 namespace alleBex
@@ -6,12 +5,11 @@ namespace alleBex
     internal static class DockPaneHelper
     {
         /// <summary>
-        /// Shows the registered pane that holds a control of the given type; fails when no such
-        /// pane is registered.
+        /// Shows the registered pane of the given type; fails when no such pane is registered.
         /// </summary>
-        internal static Result ShowDockPane<TControl>() where TControl : new()
+        internal static Result ShowDockPane<TPane>() where TPane : class, IDockPane
         {
-            DockPaneBase<TControl> pane = DockPaneRegistry.panes.Values.OfType<DockPaneBase<TControl>>().FirstOrDefault();
+            TPane pane = DockPaneRegistry.GetPane<TPane>();
             if (pane == null)
             {
                 return Result.Failed;

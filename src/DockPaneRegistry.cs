@@ -8,7 +8,7 @@ namespace alleBex
     /// </summary>
     internal static class DockPaneRegistry
     {
-        internal static readonly Dictionary<Type, object> panes = new Dictionary<Type, object>();
+        private static readonly Dictionary<Type, object> panes = new Dictionary<Type, object>();
 
         internal static TPane Register<TPane, TControl>()
             where TPane : DockPaneBase<TControl>, new()

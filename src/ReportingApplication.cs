@@ -44,6 +44,7 @@ namespace alleBex
             SequenceHelpers.ForEach(ResourceLoader2.CreateInstances<ReportCustomFunctionOperatorBase>(IconResourceNames.Get()), DelegateCache.customFunctionHandler ?? (DelegateCache.customFunctionHandler = DelegateCache.Instance.RegisterCustomFunction));
 
             DockPaneRegistry.Register<FindElementsDockPane, FindElementsDockPaneControl>();
+            DockPaneRegistry.Register<Core.Revit.SelectionFilter.SelectionFilterDockPane, Core.Revit.SelectionFilter.SelectionFilterDockPaneControl>();
             Stack2.Get(ResourceStrings.GetString(103605), new CreateJunctionBoxesCommand().ToolTip);
             Stack2.Get(ResourceStrings.GetString(105749), new UpdateWelldonesLayersCommand().ToolTip);
 

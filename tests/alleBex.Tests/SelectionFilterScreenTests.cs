@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
@@ -20,6 +24,47 @@ namespace alleBex.Tests
     {
         private static void PressOk(Form form) =>
             form.Controls.OfType<ConfigurationFormAction>().Single().OKButton.PerformClick();
+
+        /// <summary>Registers the selection filter pane over a new store folder that holds two saved filters.</summary>
+        private static void RegisterPaneOverStore(UIApplication session)
+        {
+            ActiveDocumentContext.RevitUIApplication = session;
+            ActiveDocumentContext.RevitUIControlledApplication = new UIControlledApplication(session);
+            alleBex.Electrical.Revit.Application.UserSettingsData ??= new GlobalUserSettingsData();
+            string store = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(store);
+            File.WriteAllText(Path.Combine(store, "Runs"), new SelectionFilter { Name = "Runs" }.ToCustomSerializedString());
+            File.WriteAllText(Path.Combine(store, "Trays"), new SelectionFilter { Name = "Trays" }.ToCustomSerializedString());
+            Registry.PathUserSelectionFilterStore = store;
+            DockPaneRegistry.Register<SelectionFilterDockPane, SelectionFilterDockPaneControl>();
+            Registry.PathUserSelectionFilterStore = "";
+            Directory.Delete(store, true);
+        }
+
+        [Fact]
+        public void Selection_Filter_button_shows_the_registered_pane_with_the_names_of_the_filters_saved_in_the_store()
+        {
+            var (data, _, _) = CommandTests.OpenModel();
+            RegisterPaneOverStore(data.Application);
+            string message = null;
+
+            Assert.Equal(Result.Succeeded, ((IExternalCommand)new ShowSelectionFilterCommand()).Execute(data, ref message, new ElementSet()));
+
+            var names = DockPaneRegistry.GetPane<SelectionFilterDockPane>().Control.Controls.OfType<ListBox>().Single().Items.Cast<string>();
+            Assert.Equal(new[] { "Runs", "Trays" }, names.OrderBy(name => name).ToArray());
+        }
+
+        [Fact]
+        public void Selection_filter_picker_is_made_over_the_registered_pane_s_filters()
+        {
+            var (data, _, _) = CommandTests.OpenModel();
+            RegisterPaneOverStore(data.Application);
+
+            using var picker = (SelectSelectionFilter)Activator.CreateInstance(typeof(SelectSelectionFilter), true);
+
+            var rows = (IEnumerable<SelectionFilter>)typeof(SelectSelectionFilter).GetProperty("SelectionFilterData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
+            Assert.Equal(new[] { "Runs", "Trays" }, rows.Select(filter => filter.Name).OrderBy(name => name).ToArray());
+        }
 
         [Fact]
         public void Filter_edit_button_opens_the_designer_on_its_categories_and_OK_gives_back_a_copy_with_the_checked_ones()
