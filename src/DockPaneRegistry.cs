@@ -15,8 +15,9 @@ namespace alleBex
             where TControl : new()
         {
             TPane pane = new TPane();
-            ActiveDocumentContext.RevitUIControlledApplication.RegisterDockablePane(pane.PaneId, pane.Title, pane);
+            // Kept first, so the pane's control finds it while Revit sets the pane up.
             panes[typeof(TPane)] = pane;
+            ActiveDocumentContext.RevitUIControlledApplication.RegisterDockablePane(pane.PaneId, pane.Title, pane);
             return pane;
         }
 
