@@ -18,13 +18,17 @@ namespace alleBex
         internal static bool? Mode { get; set; }
 
         /// <summary>
-        /// The value a rule writes: its template text. Formula rules have no evaluator and report
-        /// an error.
+        /// The value a rule writes: its template with each parameter item replaced by the
+        /// element's value of that parameter, empty where the element lacks it. Formula rules have
+        /// no evaluator and report an error.
         /// </summary>
         internal static object GetValue(ParameterSyncDataRule rule, Element element, StorageType storageType, out bool isError, bool isFormula, string template, View view, bool useDisplayUnits)
         {
             isError = isFormula;
-            return isFormula ? null : template;
+            return isFormula ? null : ExportItem.ParameterItemRegex.Replace(template ?? string.Empty, match =>
+                ConnectorFilters.TryGetParameter(element, match.Groups[1].Value, out Parameter parameter)
+                    ? ConnectorFilters.GetParameterValueString(parameter, useDisplayUnits) ?? string.Empty
+                    : string.Empty);
         }
 
         /// <summary>

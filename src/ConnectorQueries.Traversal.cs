@@ -217,10 +217,12 @@ namespace alleBex
 
         /// <summary>
         /// Chains of straight elements joined end to end, through fittings of two connectors; an
-        /// element with more connectors ends a chain.
+        /// element with more connectors ends a chain. Chains that <see cref="CanConnect"/> accepts
+        /// are merged into one run.
         /// </summary>
         private IEnumerable<ElectricalRun> BuildRuns(Element[] members)
         {
+            var runs = new List<ElectricalRun>();
             var linear = new HashSet<ElementId>(members.Where(element => ConnectorFilters.GetLocationLine(element) != null).Select(element => element.Id));
             var memberIds = new HashSet<ElementId>(members.Select(element => element.Id));
             var done = new HashSet<ElementId>();
@@ -251,16 +253,28 @@ namespace alleBex
                         }
                     }
                 }
-                ConnectorEnd[] ends = chain.Select(member =>
+                runs.Add(CreateRun(chain.Select(member =>
                 {
                     Line line = ConnectorFilters.GetLocationLine(member);
                     return new ConnectorEnd(member, new LineSegment(line, new[] { line.GetEndPoint(0), line.GetEndPoint(1) }));
-                }).ToArray();
-                var run = new ElectricalRun(ends);
-                run.Line = GetConnectorLine(ends);
-                yield return run;
+                }).ToArray()));
             }
+            for (int i = 0; i < runs.Count; i++)
+            {
+                for (int j = i + 1; j < runs.Count; j++)
+                {
+                    if (CanConnect(runs[i], runs[j]))
+                    {
+                        runs[i] = CreateRun(runs[i].Ends.Concat(runs[j].Ends).ToArray());
+                        runs.RemoveAt(j);
+                        j = i;
+                    }
+                }
+            }
+            return runs;
         }
+
+        private ElectricalRun CreateRun(ConnectorEnd[] ends) => new ElectricalRun(ends) { Line = GetConnectorLine(ends) };
 
         /// <summary>
         /// What the traversal keeps for one element.

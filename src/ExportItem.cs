@@ -24,6 +24,11 @@ namespace alleBex
     /// read a single time.
     /// </summary>
     private static readonly Regex itemRegex = InstanceHolder204.Invoke(MessageFormatter2.Invoke(ResourceStrings.Get(141476), (object) (char) StateCodes.GetConstant(27804), (object) (char) StateCodes.GetConstant(27808)));
+    /// <summary>
+    /// A parameter item of a dynamic name: the parameter's name between the open and close
+    /// characters. The dynamic names' readers replace each item with a value.
+    /// </summary>
+    internal static readonly Regex ParameterItemRegex = new Regex($"{ItemOpenChar}([^{ItemOpenChar}{ItemCloseChar}]+){ItemCloseChar}");
     private Match lastKnownItem;
     private bool cancelNextPopup;
 
@@ -132,6 +137,11 @@ namespace alleBex
     private void RefreshItems()
     {
       InstanceHolder0687.Call(this);
+      // The list offers the names given to the editor, less those it must not offer.
+      BindingList<string> items = ErrorCatalog.Invoke(this);
+      items.Clear();
+      foreach (string value in this.Items.Values.Where(value => !this.Items.ExcludedValues.Contains(value)))
+        items.Add(value);
       ItemsBinder.Call(this.Items, StaticHolder65.Invoke(this));
       SharedInstanceHolder119.Call(this);
       // The caret position is saved before rebinding and restored afterwards, so refreshing the

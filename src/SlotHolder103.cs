@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class SlotHolder103
     {
-        internal static bool Invoke(Control control) => control.InvokeRequired;
+        internal static bool Invoke(Control control) => control.IsHandleCreated;
     }
 }

@@ -8,8 +8,9 @@ using DevExpress.XtraEditors.ViewInfo;
 namespace alleBex
 {
     /// <summary>
-    /// The settings of an <see cref="ExportItem"/>: the document whose names it offers, values it
-    /// must not offer, and how its list pops up.
+    /// The settings of an <see cref="ExportItem"/>: the names it offers, values it must not offer,
+    /// and how its list pops up. It keeps the document it is given; it offers only the names given
+    /// to it.
     /// </summary>
     internal sealed class SyncTargetType : RepositoryItemPopupContainerEdit
     {
@@ -39,7 +40,7 @@ namespace alleBex
         public HashSet<string> ExcludedValues { get; } = new HashSet<string>();
 
         /// <summary>
-        /// The names the editor offers besides the document's.
+        /// The names the editor offers.
         /// </summary>
         public List<string> Values { get; } = new List<string>();
 

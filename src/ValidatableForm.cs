@@ -156,7 +156,7 @@ namespace alleBex.Core.Revit
         /// <summary>
         /// Asks the user whether unsaved changes may be discarded.
         /// </summary>
-        internal virtual bool ConfirmDiscard() => true;
+        internal virtual bool ConfirmDiscard() => MessageDialog.AskYesNo("Discard the unsaved changes?", Text);
 
         protected virtual void BindConfiguration()
         {

@@ -147,6 +147,21 @@ namespace alleBex.Tests
             Assert.Equal(new object[] { entry }, rows);
         }
 
+        [Fact]
+        public void Dynamic_name_editor_offers_the_names_added_to_it_less_the_excluded_ones_when_the_user_types()
+        {
+            var form = new XtraForm();
+            var edit = new ExportItem();
+            form.Controls.Add(edit);
+            edit.Items.AddRange(new[] { "Mark", "Comments", "Level" });
+            edit.Items.ExcludedValues.Add("Comments");
+            string[] offered = null;
+
+            ShowAndPress(form, () => edit.Text = "<", () => offered = edit.ValidItems.ToArray());
+
+            Assert.Equal(new[] { "Mark", "Level" }, offered);
+        }
+
         [Theory]
         [InlineData(typeof(SpoolingConfigurationCommand))]
         [InlineData(typeof(BendFamilyCommand2))]

@@ -134,7 +134,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
             SelectionFilterOperation focused = FocusedOperation;
             if (focused != null)
             {
-                operationViews.Add(new SelectionFilterOperation(focused.Type, operationViews.Filter, focused.ParentId));
+                operationViews.Add(new SelectionFilterOperation(focused.Type, operationViews.Filter, focused.ParentId) { Operand = focused.Operand, IsEnabled = focused.IsEnabled });
             }
         }
 

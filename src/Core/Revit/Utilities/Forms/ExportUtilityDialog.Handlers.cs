@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -14,11 +13,6 @@ namespace alleBex.Core.Revit.Utilities.Forms
 {
     internal sealed partial class ExportUtilityDialog
     {
-        /// <summary>
-        /// A parameter's name in a dynamic name, between the angle brackets the name editors insert.
-        /// </summary>
-        private static readonly Regex ParameterItemRegex = new Regex("<([^<>]+)>");
-
         private static SourceItem CreateSourceItem(API.View view)
         {
             var sheet = view as API.ViewSheet;
@@ -70,7 +64,7 @@ namespace alleBex.Core.Revit.Utilities.Forms
         private string GetOutputName(API.View view)
         {
             string pattern = view is API.ViewSheet ? DestinationSheetDynamicNameTextEdit.Text : DestinationViewDynamicNameTextEdit.Text;
-            return ParameterItemRegex.Replace(pattern ?? string.Empty, match =>
+            return ExportItem.ParameterItemRegex.Replace(pattern ?? string.Empty, match =>
             {
                 API.Parameter parameter = view.LookupParameter(match.Groups[1].Value);
                 return parameter == null ? string.Empty : parameter.AsString() ?? parameter.AsValueString() ?? string.Empty;
