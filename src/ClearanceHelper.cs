@@ -85,6 +85,10 @@ namespace alleBex
         internal static void MoveClearance(Document document, IEnumerable<IEnumerable<Element>> groups, IEnumerable<DirectShape> replaced, ClearanceSettings settings) =>
             CreateClearanceElements(document, groups, replaced, settings);
 
+        /// <summary>
+        /// The same as <see cref="CreateClearanceElements"/>: the first commit holds no shaft matching, and
+        /// no file reads the shaft placement and continuity that ClearanceCommand2 sets.
+        /// </summary>
         internal static void MatchShaft(Document document, IEnumerable<IEnumerable<Element>> groups, IEnumerable<DirectShape> replaced, ClearanceSettings settings) =>
             CreateClearanceElements(document, groups, replaced, settings);
     }

@@ -165,7 +165,7 @@ namespace alleBex
 
         /// <summary>
         /// Connects the two connectors' elements and tells whether they are connected. The
-        /// caption names the change in messages.
+        /// caption names nothing: the first commit holds no code for its messages.
         /// </summary>
         internal static bool ConnectElements(Connector first, Connector second, Document document, string caption = null)
         {

@@ -172,7 +172,8 @@ namespace alleBex
         private static bool IsBoxOut(FamilySymbol symbol) => MatchesPrimarySymbol(symbol);
 
         /// <summary>
-        /// One box-out around all the sleeves, on the host of the first.
+        /// One box-out at the centre of the outline of all the sleeves, on the host of the first. It keeps its
+        /// family's default size: the first commit names no size parameters, so the outline's corners are dropped.
         /// </summary>
         private FamilyInstance PlaceBoxOut(Document document, SleevesConfigurationData configuration, Sleeve[] sleeves, BoxOutPlacementDefinition definition, ManualSleeveParameters manualParameters)
         {
@@ -192,7 +193,9 @@ namespace alleBex
         }
 
         /// <summary>
-        /// Records the placed fitting on the sleeve it was placed for.
+        /// Records the placed fitting on the sleeve it was placed for, and only that: the record's size, offsets
+        /// and measures are dropped, as the first commit names no sleeve size parameters to write them to, so
+        /// the placed sleeve keeps its family's default size.
         /// </summary>
         private static void CommitSleeve(FamilyInstance fitting, SleevesConfigurationData configuration, DisplayRecord record, bool first, bool second)
         {

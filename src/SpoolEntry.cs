@@ -7,7 +7,8 @@ namespace alleBex
 {
     /// <summary>
     /// A package: the elements of a document that carry one name, with the sheets and elements
-    /// it is exported to and with.
+    /// it is exported to and with. <see cref="Sheets"/> and <see cref="Elements"/> keep what
+    /// SetSheets and SetElements were given; nothing reads them.
     /// </summary>
     internal sealed class SpoolEntry
     {

@@ -33,7 +33,7 @@ namespace alleBex.Core.Revit.Framework
         internal static ConfigurationList Configurations { get; } = new ConfigurationList();
 
         /// <summary>
-        /// The last status message set.
+        /// The last status message set; nothing shows it.
         /// </summary>
         internal static string StatusMessage { get; private set; }
 
@@ -99,6 +99,9 @@ namespace alleBex.Core.Revit.Framework
             Current?.SaveUserSettingsData();
         }
 
+        /// <summary>
+        /// Shows the message in a task dialog; a status message is only kept (<see cref="SetStatusMessage"/>).
+        /// </summary>
         internal static void ShowMessageBox(string title, string message, bool isStatusMessage = false)
         {
             if (isStatusMessage)
@@ -114,6 +117,9 @@ namespace alleBex.Core.Revit.Framework
             TaskDialog.Show(title, exception?.Message ?? string.Empty);
         }
 
+        /// <summary>
+        /// Keeps the text in <see cref="StatusMessage"/> only; the first commit holds no code that shows it.
+        /// </summary>
         internal static void SetStatusMessage(string title, string message)
         {
             StatusMessage = string.IsNullOrEmpty(title) ? message : title + ": " + message;
@@ -127,7 +133,9 @@ namespace alleBex.Core.Revit.Framework
         }
 
         /// <summary>
-        /// The named configurations the user can switch between, and the active one.
+        /// The named configurations the user can switch between, and the active one. It holds only the
+        /// items that SetActive was given, none at start, and Active is read by nothing: the first commit
+        /// holds no code that fills or applies the configurations, so DialogCommand's list starts empty.
         /// </summary>
         internal sealed class ConfigurationList
         {

@@ -4,7 +4,10 @@ using Autodesk.Revit.UI;
 namespace alleBex.Core.Revit.HangerPlacement
 {
     /// <summary>
-    /// A hanger placing command: its run is <see cref="TryPlaceHangers"/>.
+    /// A hanger placing command: its Execute runs <see cref="TryPlaceHangers"/> only. The first commit
+    /// holds no placement loop, so no hanger is placed: <see cref="RequiresLinkedModels"/> and
+    /// <see cref="IsUnsupportedElement"/> are read by nothing, and HangerPlacementButton's
+    /// MeasureSupportLength (the one caller of its GetSearchDirection) is called by nothing.
     /// </summary>
     internal abstract class HangerCommandBase : CommandBase2
     {
@@ -23,12 +26,12 @@ namespace alleBex.Core.Revit.HangerPlacement
         public new virtual string LongDescription => base.LongDescription;
 
         /// <summary>
-        /// Whether hangers are also placed on elements of linked models.
+        /// Whether hangers are also placed on elements of linked models; read by nothing.
         /// </summary>
         private protected virtual bool RequiresLinkedModels => false;
 
         /// <summary>
-        /// Whether the element takes no hanger from this command.
+        /// Whether the element takes no hanger from this command; called by nothing.
         /// </summary>
         private protected abstract bool IsUnsupportedElement(Element element);
 

@@ -9,7 +9,8 @@ using Newtonsoft.Json;
 namespace alleBex.Core.Revit.SelectionFilter
 {
     /// <summary>
-    /// A named, saved filter that picks model elements by category.
+    /// A named, saved filter that picks model elements by category. Only the categories are saved and
+    /// applied; the designer's rule tree (<see cref="Rules"/>) is neither.
     /// </summary>
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -88,7 +89,9 @@ namespace alleBex.Core.Revit.SelectionFilter
             string.IsNullOrEmpty(value) ? null : FromCustomSerializedString(Encoding.UTF8.GetString(Convert.FromBase64String(value)));
 
         /// <summary>
-        /// The operations of the filter's rule tree, as the designer built them.
+        /// The operations of the filter's rule tree, as the designer built them. Kept in memory only: not
+        /// saved, and not read by <see cref="CreateFilter"/> or <see cref="Matches"/>. The first commit holds
+        /// no leaf rules and no code to apply the tree (<see cref="SelectionFilterOperand"/> is empty).
         /// </summary>
         [JsonIgnore]
         public List<SelectionFilterOperation> Rules { get; } = new List<SelectionFilterOperation>();

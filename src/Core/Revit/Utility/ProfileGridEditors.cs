@@ -61,8 +61,8 @@ namespace alleBex.Core.Revit.Utility
     }
 
     /// <summary>
-    /// The checked list offers the given items; it is read-only on rows whose field holds the
-    /// given value.
+    /// Sets the checked list's null text to the given items, and nothing more: the first commit holds
+    /// no code that adds the items or makes rows read-only by the field and value.
     /// </summary>
     internal static RepositoryItem InitializeCheckItems( this RepositoryItem item, IEnumerable<string> captions, string fieldName, SelectionScope readOnlyValue )
     {
@@ -72,8 +72,8 @@ namespace alleBex.Core.Revit.Utility
     }
 
     /// <summary>
-    /// The look-up offers the values of the named column, as the grid's rows hold them when the
-    /// editor opens.
+    /// Sets the look-up's value and display member names to the named column, and nothing more: the
+    /// first commit holds no code that gives it the column's values.
     /// </summary>
     internal static RepositoryItem InitializeCheckItemsFromColumn( this RepositoryItem item, string fieldName )
     {

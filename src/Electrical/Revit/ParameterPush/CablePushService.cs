@@ -3,7 +3,9 @@ using Autodesk.Revit.DB;
 namespace alleBex.Electrical.Revit.ParameterPush
 {
     /// <summary>
-    /// Pushes the cable parameter data from a source element to the element at the end of its run.
+    /// Stands for the push of the cable parameter data from a source element to the element at the end
+    /// of its run. The first commit holds no code for that push (no file reads a member of
+    /// <see cref="CableParameterPushData"/>), so ParameterPush is empty and pushes nothing.
     /// </summary>
     internal static class CablePushService
     {

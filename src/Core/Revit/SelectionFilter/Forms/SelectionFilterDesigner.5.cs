@@ -168,7 +168,8 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
 
         private void EditPowerShellScript_Click(object sender, EventArgs e)
         {
-            // The PowerShell options of the filter: which elements the script is given.
+            // Opens the PowerShell options dialog and keeps nothing of it: SelectionFilter has no
+            // PowerShell fields, and the first commit holds no code for them.
             using (Framework.Forms.PowerShellAdditionalContextDialog dialog = new Framework.Forms.PowerShellAdditionalContextDialog())
             {
                 dialog.ShowDialog(this);

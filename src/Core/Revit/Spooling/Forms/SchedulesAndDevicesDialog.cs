@@ -5,7 +5,9 @@ using Autodesk.Revit.UI;
 namespace alleBex.Core.Revit.Spooling.Forms
 {
     /// <summary>
-    /// Asks which component schedules and devices a spool export takes, and the file it writes.
+    /// Stands for the dialog that asks which component schedules and devices a spool export takes, and
+    /// the file it writes. A form with no controls: it asks nothing, and its properties keep their
+    /// defaults; the first commit holds no code for its controls.
     /// </summary>
     internal sealed class SchedulesAndDevicesDialog : XtraForm
     {
