@@ -90,6 +90,7 @@ namespace alleBex
                     bool picking = ConstantTable.GetInt32(1820) != 0;
                     while (picking)
                     {
+                        sourceElement = null;
                         // Since && binds tighter than ||, a separate source is picked whenever
                         // spacing is on, or when aligning with a source run basis.
                         if (space || align && AlignmentBasisReader.Read(alignmentAndSpacingPreferences) == AlignmentBasis.SourceRun)
