@@ -180,7 +180,16 @@ namespace alleBex
                         UIDocument uiDocument = commandData.Application.OpenAndActivateDocument(item.FullPath);
                         // SaveAs writes the model under the target path. The source file is left
                         // as it was, and the open document now points at newPath.
-                        uiDocument.Document.SaveAs(newPath, saveOptions);
+                        try
+                        {
+                            uiDocument.Document.SaveAs(newPath, saveOptions);
+                        }
+                        catch
+                        {
+                            commandData.Application.OpenAndActivateDocument(document.PathName);
+                            uiDocument.Document.Close(false);
+                            throw;
+                        }
                         // Reactivate the original model before closing, because Revit cannot close
                         // the active document. This needs document.PathName, so unsaved models are
                         // rejected at the start.
