@@ -91,6 +91,11 @@ namespace alleBex
             // This relies on a non-empty selection, since First() throws on an empty array. The
             // processor found for the first instance is used for all of them.
             context.Configurator = BendFamilyProcessor.FindProcessor(context.Instances.First(), out processorError);
+            if (context.Configurator == null)
+            {
+                MessageDialog.ShowError(context.Instances.First().Symbol.FamilyName, ButtonStyles.Invoke());
+                return Result.Failed;
+            }
             ConnectorFilters.RunTransaction(document, ResourceStrings.GetString(305268), context.ProcessAllInstances);
             // Only InstanceOperationException from the placement computation is caught. The
             // configuration transaction above has already run when the error dialog appears.
