@@ -442,7 +442,7 @@ namespace alleBex
 		{
 			FamilyInstance bend = connector.Owner as FamilyInstance;
 
-			if (!IsStartConnector(connector))
+			if (IsStartConnector(connector))
 				return GetStartConnectorOffset(bend);
 
 			return GetEndConnectorOffset(bend);
