@@ -147,9 +147,9 @@ namespace alleBex
 		}
 		internal override void SetBendRadius(FamilyInstance fi, double value)
 		{
-			// Writes the parameter that the offset and length methods read into angle, so every
+			// Writes the parameter that the offset and length methods read into radius, so every
 			// computed offset follows this value.
-			ConnectorFilters.SetParamValue(fi, ResourceStrings.GetString(104488), value, StateCodes.GetConstant(73944) != 0, (ParameterScope)StateCodes.GetConstant(73948));
+			ConnectorFilters.SetParamValue(fi, ResourceStrings.GetString(257665), value, StateCodes.GetConstant(73944) != 0, (ParameterScope)StateCodes.GetConstant(73948));
 		}
 		internal override double GetBaseLength(FamilyInstance fi)
 		{
