@@ -66,6 +66,8 @@ namespace alleBex
 
             // Only the first picked element is used; any further picks are ignored.
             DirectShape ds = elementSelected.First() as DirectShape;
+            if (ds == null)
+                return Result.Cancelled;
             ClearanceSettings settings = ds.ClearanceSettings();
 
             // These settings are changed before matching so that MatchShaft receives shaft
