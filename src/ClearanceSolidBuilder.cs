@@ -690,7 +690,7 @@ namespace alleBex
 
             internal override XYZ EndPoint()
             {
-                return Juniper2.Invoke(Anchor2.Get(this));
+                return Juniper2.Invoke(Prism.Get(this));
             }
 
             /// <summary>
