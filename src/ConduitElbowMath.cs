@@ -70,9 +70,13 @@ namespace alleBex
                 return;
             }
 
-            // This branch has no matching check. A run longer than length gives Math.Sqrt a
-            // negative argument, which returns NaN, and that NaN carries into the angle. A zero
+            // A run longer than the length is taken as the whole length, so the rise is zero and
+            // the square root never gets a negative argument. A zero
             // run makes resultRise / run infinite, so Math.Atan returns π/2.
+            if (run > length)
+            {
+                run = length;
+            }
             resultRise = Math.Sqrt(length * length - run * run);
             resultAngle = isComplement ? StateCodes.GetDouble(55188) - Math.Atan(resultRise / run) : Math.Atan(resultRise / run);
             resultRun = run;
