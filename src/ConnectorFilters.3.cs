@@ -93,7 +93,7 @@ namespace alleBex
                             .FirstOrDefault();
 
                         double tolerance = min is null ? defaultValue : GetConnectorDiameter(min);
-                        if (isSysType)
+                        if (isSysType || enum2 == BuiltInCategory.OST_PipeFitting)
                         {
                             defaultValue = tolerance;
                         }
