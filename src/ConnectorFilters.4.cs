@@ -87,7 +87,7 @@ namespace alleBex
 
         public static double GetPartLength(this FabricationPart fabricationPart)
         {
-            Parameter slope = fabricationPart.get_Parameter(BuiltInParameter.RBS_CALCULATED_SLOPE);
+            Parameter slope = fabricationPart.get_Parameter(BuiltInParameter.FABRICATION_PART_LENGTH);
             String sVal = slope?.AsValueString();
 
             // A missing parameter or unparseable display text leaves 0, so the result is never an
@@ -221,7 +221,7 @@ namespace alleBex
                 || IsAlmostEqualTo(safePoint, pointTarget))
             {
                 intersection = null;
-                return true;
+                return false;
             }
             Plane plane = Plane.CreateByThreePoints(safePoint, pointTarget, pointSource + safePoint);
             intersection = plane.Normal;
@@ -235,7 +235,7 @@ namespace alleBex
             {
                 return false;
             }
-            return IsAlmostEqualTo((XYZ.Zero - vectorSource).CrossProduct(vectorTarget).Normalize(), XYZ.Zero);
+            return vectorSource.Normalize().DotProduct(vectorTarget.Normalize()).AlmostEquals(0d, UnitConstant.Zero);
         }
 
         public static bool IsParallelWithinTolerance(this XYZ vectorSource, XYZ vectorTarget, double rangeDegrees = 0.1)
@@ -253,7 +253,7 @@ namespace alleBex
         }
         public static bool IsNearlyPerpendicular(this XYZ vectorSource, XYZ vectorTarget, double rangeDegrees = 89.9)
         {
-            return vectorSource.IsParallelWithinTolerance(vectorTarget, rangeDegrees);
+            return !vectorSource.IsParallelOrAntiparallel(vectorTarget, rangeDegrees);
         }
         public static bool IsNearlyParallel(this XYZ vectorSource, XYZ vectorTarget, double rangeDegrees = 15)
         {
