@@ -19,8 +19,10 @@ namespace alleBex
         {
             if (line.IsVertical())
             {
-                double point1Z = line.GetEndPoint(0).Z;
-                double point2Z = line.GetEndPoint(1).Z;
+                double endZ0 = line.GetEndPoint(0).Z;
+                double endZ1 = line.GetEndPoint(1).Z;
+                double point1Z = System.Math.Min(endZ0, endZ1);
+                double point2Z = System.Math.Max(endZ0, endZ1);
 
                 // With no tolerance the elevation must lie strictly between the two end Z values.
                 maxDistance ??= 0.0;
