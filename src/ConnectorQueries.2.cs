@@ -149,9 +149,11 @@ namespace alleBex
 
             var direction = line.Direction;
             var origin = ConnectorFilters.FitLineThroughPoints(points, direction);
-            var sourceLine = Line.CreateBound(origin, direction);
+            var sourceLine = Line.CreateBound(origin, origin + direction);
 
-            var (min, max) = Sequences.MinMax(points.Select(point => sourceLine.Project(point).Parameter));
+            // Measured from origin along direction, as GetSubLine reads them on the unbound copy
+            // of sourceLine; Project would clamp them to the unit-long bound line.
+            var (min, max) = Sequences.MinMax(points.Select(point => (point - origin).DotProduct(direction)));
             return ConnectorFilters.GetSubLine(sourceLine, min, max);
         }
 
