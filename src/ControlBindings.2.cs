@@ -206,7 +206,7 @@ namespace alleBex
         public static void ConfigureDialog(this XtraForm form, System.IO.Stream icon, string helpLinkUrl, bool configure)
         {
             form.ShowForm(icon, null, configure);
-            form.HelpRequested += (sender, e) => ProcessUtils.StartProcessInfo(helpLinkUrl);
+            form.HelpRequested += (sender, e) => ProcessUtils.StartProcessInfo(helpLinkUrl)?.Dispose();
         }
 
         /// <summary>

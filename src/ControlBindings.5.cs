@@ -237,7 +237,7 @@ namespace alleBex
 			// joined into one script file that is run and then removed.
 			if (commandList.Count == 1)
 			{
-				ProcessUtils.StartProcessInfo(commandList.First<string>());
+				ProcessUtils.StartProcessInfo(commandList.First<string>())?.Dispose();
 				MessageDialog.Show(string.Format(SheetHolder095.Get(), ResourceStrings.GetString(1223), LanguagePack.Get()), MessageIcons.Value);
 				return;
 			}
@@ -249,6 +249,7 @@ namespace alleBex
 			// Gives the started process half a second to open the temporary script before it is
 			// deleted; any deletion error goes to error and is not shown.
 			Thread.Sleep(500);
+			process?.Dispose();
 			string error;
 			FileUtils.SafeDeleteFilename(text, out error);
 		}

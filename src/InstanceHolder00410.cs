@@ -4,6 +4,6 @@ namespace alleBex
 {
     internal static class InstanceHolder00410
     {
-        internal static void Call(string path) => Process.Start(path);
+        internal static void Call(string path) => Process.Start(path)?.Dispose();
     }
 }
