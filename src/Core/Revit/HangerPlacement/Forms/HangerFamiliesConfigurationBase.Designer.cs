@@ -979,7 +979,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             StretchIntervalTextEdit.Location = new System.Drawing.Point(2, 186);
             StretchIntervalTextEdit.MenuManager = BarManager;
             StretchIntervalTextEdit.Name = "StretchIntervalTextEdit";
-            StretchIntervalTextEdit.Size = new System.Drawing.Size(483, 24);
+            StretchIntervalTextEdit.Size = new System.Drawing.Size(191, 24);
             StretchIntervalTextEdit.TabIndex = 6;
             StretchIntervalTextEdit.ToolTip = "Specifies the incremental verification distance at which the engine will attempt to stretch the trapeze to find a valid hanger placement.";
             StretchIntervalTextEdit.ToolTipController = DefaultToolTipController;
@@ -1088,6 +1088,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             // 
             ClashSettingsGroupControl.Controls.Add(ClashViewGroupControl);
             ClashSettingsGroupControl.Controls.Add(ClashColorGroupControl);
+            ClashSettingsGroupControl.Dock = System.Windows.Forms.DockStyle.Bottom;
             ClashSettingsGroupControl.Name = "ClashSettingsGroupControl";
             ClashSettingsGroupControl.Size = new System.Drawing.Size(473, 150);
             ClashSettingsGroupControl.TabIndex = 8;
@@ -1138,7 +1139,7 @@ namespace alleBex.Core.Revit.HangerPlacement.Forms
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            Controls.Add(ClashSettingsGroupControl);
+            CollisionDetectionTabPage.Controls.Add(ClashSettingsGroupControl);
             Controls.Add(ConfigurationFormAction);
             Controls.Add(ProfileGroupControl);
             Controls.Add(barDockControlLeft);
