@@ -58,7 +58,7 @@ namespace alleBex.Core.Revit.Integration.Forms
 
       _ = ProfileSelectionFilterEditButton.SetSupportsTrueFalseButtons( true );
 
-      ProfileExpansionOptionsGridColumn.ColumnEdit = ProfileExpansionOptionsGridColumn.ColumnEdit.InitializeCheckItems(
+      ProfileLimitToFeaturesGridColumn.ColumnEdit = ProfileLimitToFeaturesGridColumn.ColumnEdit.InitializeCheckItems(
       ExpansionCategories
       .Select( ProfileFilters.Instance.GetCategoryName )
       .AppendItem( ResourceStrings.Get( 1228 ) ),
