@@ -157,7 +157,7 @@ namespace alleBex.Core.Revit.Points.Forms
             generationData.StartingPointNumber = dialog.StartingPointNumberTextEdit.Text;
             generationData.FamilyName = dialog.FamilyTypeComboBoxEdit.Text;
             generationData.Description =
-                existingPoint == null ? dialog.DescriptionTextEdit.Text : dialog.DescriptionDynamicNameTextEdit.Text;
+                names.Any() ? dialog.DescriptionDynamicNameTextEdit.Text : dialog.DescriptionTextEdit.Text;
             generationData.LayerName = dialog.LayerTextEdit.Text;
 
             return new ItemSpec(existingPoint != null ? PointKind.SinglePoint : dialog.PlacementOption,
