@@ -26,7 +26,6 @@ namespace alleBex.Core.Revit.Settings.Forms
             {
                 var result = Items
                     .Where(m => m.IsModified)
-                    .Where(m => !m.IsSuppressed)
                     .Where(m => !m.IsNew)
                     .ToArray();
 
