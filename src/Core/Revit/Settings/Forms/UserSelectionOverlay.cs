@@ -105,10 +105,18 @@ internal sealed partial class UserSelectionOverlay : XtraForm
                     overlay.EnqueueAction(() => overlay.UpdateSelectionObjects(preSelection.Select(reference => reference.ElementId).ToList()));
                 }
 
-                ElementId[]? elementIds = overlay.GetHostingElement(filter, prompt);
+                ElementId[]? elementIds;
+                try
+                {
+                    elementIds = overlay.GetHostingElement(filter, prompt);
+                }
+                finally
+                {
+                    // Once cleared, a later close request does nothing.
+                    overlay = null;
+                }
+
                 Element[]? elements = elementIds == null ? null : ConnectorFilters.ToElements(elementIds, document).ToArray();
-                // Once cleared, a later close request does nothing.
-                overlay = null;
                 return elements;
             }),
             () =>
@@ -278,7 +286,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
     private void SelectionModeCheckEdit_CheckedChanged(object? sender, System.EventArgs e)
     {
         CheckEdit checkEdit = (CheckEdit)sender!;
-        System.Diagnostics.Debug.Assert(checkEdit == MultiSelectionCheckEdit);
+        System.Diagnostics.Debug.Assert(checkEdit == SingleSelectionCheckEdit || checkEdit == MultiSelectionCheckEdit);
         CheckEdit checkEdit2 = ((checkEdit != SingleSelectionCheckEdit) ? SingleSelectionCheckEdit : MultiSelectionCheckEdit);
         if (checkEdit.Checked)
         {
