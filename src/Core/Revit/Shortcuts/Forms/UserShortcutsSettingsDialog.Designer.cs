@@ -20,6 +20,7 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null) components.Dispose();
+			if (disposing) foreach (var image in ImageCache.Values) image.Dispose();
 			base.Dispose(disposing);
 		}
 

@@ -85,6 +85,10 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 				if ( !( shortcut is null ) )
 				{
 					// Dropping the cached image makes the next draw load the new icon.
+					if ( ImageCache.TryGetValue( shortcut, out var cached ) )
+					{
+						cached?.Dispose();
+					}
 					ImageCache.Remove( shortcut );
 					UserShortcutsGridView.RefreshRow( e.RowHandle );
 				}
