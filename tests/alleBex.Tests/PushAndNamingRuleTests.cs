@@ -21,6 +21,7 @@ namespace alleBex.Tests
         [InlineData(false, "abc", "x$1", "S-Abc_REV_-abc", "S-x$1-x$1")]
         [InlineData(true, "abc", "x$1", "S-Abc_REV_-abc", "S-Abc-x$1")]
         [InlineData(false, "", "x", "A_REV_1", "A1")]
+        [InlineData(true, "", "x", "A_REV_1", "A1")]
         [InlineData(false, "X", "V_", "A_REX1", "A1")]
         public void Find_and_replace_renames_spools_literally_and_strips_the_revision_marker(bool matchCase, string find, string replace, string name, string expected)
         {

@@ -29,7 +29,7 @@ namespace alleBex.Core.Revit.Spooling.Forms
                         PreFabPackage = x.Item2,
                         OldName = x.Item2.SpoolName,
                         NewName = (MatchCase ?
-                                            x.Item2.SpoolName.Replace(FindText, ReplaceText) :
+                                            (string.IsNullOrEmpty(FindText) ? x.Item2.SpoolName : x.Item2.SpoolName.Replace(FindText, ReplaceText)) :
                                             ReplaceIgnoreCase(x.Item2.SpoolName, FindText, ReplaceText))
                                             .Replace("_REV_", "")
                     };
@@ -41,7 +41,7 @@ namespace alleBex.Core.Revit.Spooling.Forms
                         Spool = x.Item1,
                         OldName = x.Item1.SpoolName,
                         NewName = (MatchCase ?
-                                            x.Item1.SpoolName.Replace(FindText, ReplaceText) :
+                                            (string.IsNullOrEmpty(FindText) ? x.Item1.SpoolName : x.Item1.SpoolName.Replace(FindText, ReplaceText)) :
                                             ReplaceIgnoreCase(x.Item1.SpoolName, FindText, ReplaceText))
                                             .Replace("_REV_", "")
                     };
