@@ -93,7 +93,7 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms {
             if (parameterId != null) {
                 var typeViewData = gridView.GetFocusedRow() as ElementTypeViewData;
                 if (typeViewData != null) {
-                    if (typeViewData.IsParameterEditable(parameterId)) {
+                    if (!typeViewData.IsParameterEditable(parameterId)) {
                         e.Cancel = true;
                     }
                 }
