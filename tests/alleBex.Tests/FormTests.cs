@@ -127,6 +127,22 @@ namespace alleBex.Tests
         }
 
         [Fact]
+        public void GridState_restores_the_layout_of_a_column_with_a_non_ASCII_name()
+        {
+            var view = new DevExpress.XtraGrid.Views.Grid.GridView();
+            var column = view.Columns.AddVisible("L\u00e4nge");
+            column.Name = "L\u00e4ngeColumn";
+            column.Width = 120;
+            var stream = new System.IO.MemoryStream();
+            view.SaveLayoutToStream(stream);
+            var state = new GridState { Xml = System.Text.Encoding.UTF8.GetString(stream.ToArray()) };
+
+            column.Width = 40;
+            Assert.True(state.RestoreLayout(view));
+            Assert.Equal(120, column.Width);
+        }
+
+        [Fact]
         public void SystemTypeGridControl_shows_entries_added_after_it_is_bound()
         {
             var control = new SystemTypeGridControl();

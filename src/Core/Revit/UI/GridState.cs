@@ -23,7 +23,7 @@ namespace alleBex.Core.Revit.UI
     public bool AutoFitColumns { get; set; } = false;
     public bool EnableGridSum { get; set; } = false;
     /// <summary>
-    /// Captures the grid layout as ASCII text plus three view options, and returns whether the save
+    /// Captures the grid layout as UTF-8 text plus three view options, and returns whether the save
     /// succeeded.
     /// </summary>
     internal bool SaveLayout(GridView gridView)
@@ -36,7 +36,7 @@ namespace alleBex.Core.Revit.UI
             bool flag = RetryHelper.TryWithRetry((Action) (() =>
             {
               gridView.SaveLayoutToStream((Stream) outStream);
-              this.Xml = ASCIIEncoding.ASCII.GetString(outStream.ToArray());
+              this.Xml = Encoding.UTF8.GetString(outStream.ToArray());
               this.ShowGroupedColumns = gridView.OptionsView.ShowGroupedColumns;
               this.AutoFitColumns = gridView.OptionsView.ColumnAutoWidth;
               this.EnableGridSum = gridView.OptionsView.ShowFooter;
@@ -51,7 +51,7 @@ namespace alleBex.Core.Revit.UI
     /// </summary>
     internal bool RestoreLayout(GridView gridView)
     {
-      MemoryStream memoryStream = new MemoryStream(ASCIIEncoding.ASCII.GetBytes(this.Xml ?? ""));
+      MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(this.Xml ?? ""));
       using (memoryStream)
       {
         if (RetryHelper.TryWithRetry((Action) (() =>
