@@ -254,7 +254,8 @@ namespace alleBex.Core.Revit.UI
             Color itemColor = ColorFor(statusText);
             // An unknown status fills with Transparent, which leaves the existing background
             // visible.
-            e.Cache.FillRectangle(new SolidBrush(itemColor), e.Bounds);
+            using (SolidBrush itemBrush = new SolidBrush(itemColor))
+                e.Cache.FillRectangle(itemBrush, e.Bounds);
             
             Font font = e.Appearance.Font;
             // ComboBoxEdit means the item is drawn in the edit portion rather than the drop-down
@@ -329,6 +330,11 @@ namespace alleBex.Core.Revit.UI
 				if( components != null ) {
                     components.Dispose();
                 }
+                if( comboBox != null )
+                    comboBox.DrawItem -= ComboBoxDrawItemEventHandler;
+                if( selectedPen != null )
+                    selectedPen.Dispose();
+                blackBrush.Dispose();
 			}
 			base.Dispose( disposing );
 		}
