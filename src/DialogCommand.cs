@@ -241,9 +241,6 @@ namespace alleBex
                     path = TextUtilities.AreEqual(path, ParameterUpdaterBase.DefaultValue) ? MessageIcons.Value : path;
                     if (ParameterUpdaterBase.Exists(path, StateCodes.GetConstant(127936) != 0))
                     {
-                        // A passing rule also rewrites the edit from the stored value, so
-                        // validation changes the control's text as a side effect.
-                        Tag16.Invoke(filePathEdit, StateHolder059.Invoke(ImportWizard.Get()));
                         return null;
                     }
                     return Holder0332.Get(InstanceHolderThree4.Get(), CachedSlot.Invoke(fileGroup));
