@@ -28,8 +28,12 @@ namespace alleBex.Electrical.Revit.HangerPlacement.Forms
             // Unboxing cast: the editor must hold a boxed HardwareSize, and a null EditValue
             // throws here rather than falling back as the hanger type does.
             defaultProfile.MinerallacHardwareSize = (HardwareSize)MinerallacHardwareSizeLookUpEdit.EditValue;
-            // Same rule: the combo must hold a boxed double, not text or null.
-            defaultProfile.MinerallacMaxConduitSize = (double)MinerallacMaxConduitSizeComboBoxEdit.EditValue;
+            // The combo may hold a boxed double, typed text or null; unreadable values keep the default.
+            var maxConduitSizeValue = MinerallacMaxConduitSizeComboBoxEdit.EditValue;
+            if (maxConduitSizeValue is double maxConduitSize)
+                defaultProfile.MinerallacMaxConduitSize = maxConduitSize;
+            else if (double.TryParse(maxConduitSizeValue?.ToString(), out var parsedMaxConduitSize))
+                defaultProfile.MinerallacMaxConduitSize = parsedMaxConduitSize;
 
             return defaultProfile;
         }
