@@ -43,8 +43,8 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms
             ParallelRunNumberGridColumn.ToolTip = ParallelRunNumberGridColumn.ToolTip + FormatNote(ResourceStrings.Get(272916));
             ParallelRunLengthGridColumn.ToolTip = ParallelRunLengthGridColumn.ToolTip + FormatNote(ResourceStrings.Get(276296));
             ParallelRunStatusGridColumn.ToolTip = string.Format(ParallelRunStatusGridColumn.ToolTip, StatusNameGridColumn.Caption) + FormatNote(ResourceStrings.Get(278353));
-            new BaseControl[] { RunIdNotAssignedCheckEdit, RunIdDoesNotExistColorEdit }.ForEach(ConfigureRunIdNotAssignedControl);
-            new BaseControl[] { RunIdDoesNotExistCheckEdit, RunIdNotAssignedColorEdit }.ForEach(ConfigureRunIdDoesNotExistControl);
+            new BaseControl[] { RunIdNotAssignedCheckEdit, RunIdNotAssignedColorEdit }.ForEach(ConfigureRunIdNotAssignedControl);
+            new BaseControl[] { RunIdDoesNotExistCheckEdit, RunIdDoesNotExistColorEdit }.ForEach(ConfigureRunIdDoesNotExistControl);
             new BaseControl[] { SizeMismatchCheckEdit, SizeMismatchColorEdit }.ForEach(ConfigureSizeMismatchControl);
             new BaseControl[] { TypeMismatchCheckEdit, TypeMismatchColorEdit }.ForEach(ConfigureTypeMismatchControl);
             new BaseControl[] { StartMismatchCheckEdit, StartMismatchColorEdit }.ForEach(ConfigureStartMismatchControl);
