@@ -51,9 +51,9 @@ namespace alleBex.Electrical.Revit.PathwayRouting.Forms
 		private Func<ParameterPushRunData[]> RefreshRuns { get; }
 
 		/// <summary>
-		///   Gets the runs shown in the grid.
+		///   Gets the runs selected in the grid.
 		/// </summary>
-		/// <value>The runs shown in the grid.</value>
+		/// <value>The runs selected in the grid.</value>
 		internal ParameterPushRunData[] SelectedRuns => ControlBindings.GetDataRows<ParameterPushRunData>(RunsGridView).ToArray();
 
 		/// <summary>
@@ -263,6 +263,8 @@ namespace alleBex.Electrical.Revit.PathwayRouting.Forms
 			//
 			resources.ApplyResources(SystemGridColumn, "SystemGridColumn");
 			SystemGridColumn.Name = "SystemGridColumn";
+			SystemGridColumn.OptionsColumn.AllowEdit = false;
+			SystemGridColumn.OptionsColumn.ReadOnly = true;
 			//
 			// StartGridColumn
 			//
