@@ -106,6 +106,7 @@ namespace alleBex.Electrical.Revit.RunAlignment.Forms
             form.EdgeToEdgeCheckEdit.Checked = preferences.SelectedSpacingType == SpacingType.EDGE_TO_EDGE;
             form.DynamicSpacingCheckEdit.Checked = preferences.SelectedSpacingType == SpacingType.DYNAMIC;
             form.CommonSpacingCheckEdit.Checked = preferences.SelectedSpacingType == SpacingType.COMMON_DISTANCE;
+            form.ContinuousAlignmentCheckEdit.Checked = AlignmentAndSpacingPreferences.ContinuousAlignmentActive;
 
             // Nothing has been assigned yet, so returning here keeps the stored preferences
             // exactly as they were.
