@@ -88,7 +88,7 @@ namespace alleBex
 			{
 				if (left != null)
 				{
-					return EqualsInvoker.Invoke(left, right);
+					return !EqualsInvoker.Invoke(left, right);
 				}
 				return StateCodes.Get(31416) != 0;
 			}
@@ -111,7 +111,7 @@ namespace alleBex
 			{
 				if (other != null)
 				{
-					if (Inequality.Run(EqualityContractGetter.Run(this), EqualityContractGetter.Invoke(other)))
+					if (!Inequality.Run(EqualityContractGetter.Run(this), EqualityContractGetter.Invoke(other)))
 					{
 						if (ElementEquality.Invoke(ElementComparerProvider.Run(), element, other.element))
 						{

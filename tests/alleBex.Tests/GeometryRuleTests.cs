@@ -46,5 +46,15 @@ namespace alleBex.Tests
             Assert.True(Start(first).IsAlmostEqualTo(new XYZ(1, 0, 2)));
             Assert.True(Start(second).IsAlmostEqualTo(new XYZ(1, 5, 0)));
         }
+
+        [Fact]
+        public void ElementPoints_of_the_same_element_and_point_are_equal()
+        {
+            var element = new Document().AddElement(new ConduitType());
+            var point = new XYZ(1, 2, 3);
+
+            Assert.True(new ElementPoint(element, point).Equals(new ElementPoint(element, point)));
+            Assert.False(new ElementPoint(element, point) != new ElementPoint(element, point));
+        }
     }
 }
