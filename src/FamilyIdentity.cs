@@ -59,7 +59,7 @@ namespace alleBex
 		[DebuggerHidden]
 		public override string ToString()
 		{
-			string text = "<{0}>{1}Version = {3},{1} = {4},{1}}}";
+			string text = "{{ FamilySymbol = {1}, NameWithoutVersion = {2}, Version = {3} }}";
 			object[] obj = new object[5];
 			object[] array = obj;
 			int num = 1;
