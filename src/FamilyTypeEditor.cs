@@ -218,10 +218,11 @@ namespace alleBex
 						{
 							string[] typeNames = null;
 							// The first catalog line is a header. The type name is the text before
-							// the first comma of each later line.
+							// the first comma of each later line that has one.
 							RetryHelper.TryWithRetry(
 								() => typeNames = File.ReadAllLines(typeCatalogFilePath)
 									.Skip(1)
+									.Where(line => line.IndexOf(',') >= 0)
 									.Select(line => line.Substring(0, line.IndexOf(',')))
 									.ToArray(),
 								null,
