@@ -142,7 +142,12 @@ namespace alleBex {
                 ElectricalApplication.Cache.ApiCache?.Error(parentResult);
                 // A body that parses to null falls back to an empty Error, so the exception
                 // message alone is used.
-                var error = JsonConvert.DeserializeObject<Error>(parentResult) ?? new Error();
+                Error error;
+                try {
+                    error = JsonConvert.DeserializeObject<Error>(parentResult) ?? new Error();
+                } catch (JsonException) {
+                    error = new Error();
+                }
                 throw new Exception(string.Join(StringTable.Get(69615), new string[] { error.Message ?? ex.Message }
                     .Concat((error.Errors ?? new Dictionary<string, List<string>>()).SelectMany(kvp => kvp.Value))));
             }
@@ -306,11 +311,11 @@ namespace alleBex {
             var revisionQuery = string.Empty;
             Func<DrawingRegisterDocument, bool> filter = d => true;
             if (!projectNumber.HasNoValue()) {
-                numberQuery = string.Concat(StringTable.Get(77299), projectNumber);
+                numberQuery = string.Concat(StringTable.Get(77299), Uri.EscapeDataString(projectNumber));
                 filter = d => d.Identifier == projectNumber;
             }
             if (!revision.HasNoValue()) {
-                revisionQuery = string.Concat(StringTable.Get(77340), revision);
+                revisionQuery = string.Concat(StringTable.Get(77340), Uri.EscapeDataString(revision));
                 // When both number and revision are given, this replaces the number filter. The
                 // number then narrows results only through the query string.
                 filter = d => d.Revision == revision;
@@ -392,8 +397,9 @@ namespace alleBex {
                 ElectricalApplication.Cache.ApiCache?.Info(string.Concat(StringTable.Get(78205), item.Text));
                 // The image arrives as base64 text; an invalid string throws FormatException.
                 var pathAsBinary = Convert.FromBase64String(item.Image);
-                using (var templateMemoryStream = new MemoryStream(pathAsBinary, 0, pathAsBinary.Length)) {
-                    return Image.FromStream(templateMemoryStream);
+                using (var templateMemoryStream = new MemoryStream(pathAsBinary, 0, pathAsBinary.Length))
+                using (var streamImage = Image.FromStream(templateMemoryStream)) {
+                    return new Bitmap(streamImage);
                 }
             }
         }
