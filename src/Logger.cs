@@ -57,7 +57,7 @@ namespace alleBex
 
         public bool IsLevelEnabled(LogLevel logLevel)
         {
-            return LogLevelReceived.Value[(int)logLevel];
+            return LogLevelEnabled.Value[(int)logLevel];
         }
         public void RegisterSinks()
         {
