@@ -6,13 +6,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 
 namespace alleBex;
 
 /// <summary>
-/// Keeps all scheduler state in App.FlexValues under fixed keys instead of static fields, so each
+/// Keeps scheduler state other than the running-check count in App.FlexValues under fixed keys instead of static fields, so each
 /// reader of a key sees what the last writer stored.
 /// </summary>
 internal static class NotificationScheduler
@@ -22,6 +23,7 @@ internal static class NotificationScheduler
     private const string ShortcutsGuid = "3B63947C-6025-84A6-4C46-E9C1E8E8B3B7";
     private const string Publisher = "7D31B795-3806-C391-2841-D6C197296380";
     private const string TaskScheduler = "567156F6-4AE6-98E1-40AC-C1D494A90F83";
+    private static int _runningChecks;
 
     /// <summary>
     /// Creates and stores an empty list on first read, so buttons added to the returned list are
@@ -85,10 +87,14 @@ internal static class NotificationScheduler
         {
             // Wait until the next check is due, to avoid
             // flooding the foresite API.
-            if (DateTime.Now < _nextCheckDate)
+            if (DateTime.Now < _nextCheckDate || Interlocked.CompareExchange(ref _runningChecks, 1, 0) != 0)
             {
                 return;
             }
+        }
+        else
+        {
+            Interlocked.Increment(ref _runningChecks);
         }
 
         Task task = Task.Run(() =>
@@ -170,6 +176,10 @@ internal static class NotificationScheduler
                     // AggregateException.
                     throw new Exception(string.Concat(StringsRevit.NotifyCheckError, "\n", message));
                 }
+            }
+            finally
+            {
+                Interlocked.Decrement(ref _runningChecks);
             }
         });
 
