@@ -86,8 +86,8 @@ namespace alleBex
                     return true;
                 }
 
-                // Segments can join at the front only once the chain holds two or more segments.
-                if (ordered.Count == 1) return false;
+                // Segments can also join at the front, even when the chain holds only the seed.
+                if (ordered.Count == 0) return false;
 
                 var first = ordered[0];
                 if (ConnectorFilters.IsAlmostEqualTo(first.GetEndPoint(0), curve.GetEndPoint(1)))
