@@ -3,7 +3,7 @@ namespace alleBex
     [System.Flags]
     enum PageFlags
     {
-        All = 7,
+        All = Cached | Dirty | Locked | Pinned,
         Cached = 1,
         Dirty = 2,
         Locked = 4,
