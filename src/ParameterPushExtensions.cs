@@ -264,7 +264,7 @@ namespace alleBex
             };
 
             return parameterNames
-                .Select(parameterName => element.GetParamValueOrDefault<double>(parameterName, 1d))
+                .Select(parameterName => element.GetParamValueOrDefault<double>(parameterName, 0d))
                 .FirstOrDefault(loadValue => loadValue > 0);
         }
 
