@@ -25,9 +25,10 @@ namespace alleBex
                 return lines;
             }
 
-            lines = lines.OrderBy(line => line.Line.Length).ToList();
+            XYZ direction = lines[0].Line.Direction;
+            lines = lines.OrderBy(line => line.Line.GetEndPoint(0).DotProduct(direction)).ToList();
 
-            double minDistance = SequenceHelpers.Pairwise<ElementLine, double>(lines, (first, second) => first.Line.GetEndPoint(0).DistanceTo(second.Line.GetEndPoint(0))).Min();
+            double minDistance = SequenceHelpers.Pairwise<ElementLine, double>(lines, (first, second) => first.Line.GetEndPoint(0).DistanceTo(second.Line.GetEndPoint(0))).DefaultIfEmpty(spacing).Min();
 
             if (minDistance < spacing)
             {

@@ -56,5 +56,23 @@ namespace alleBex.Tests
             Assert.True(new ElementPoint(element, point).Equals(new ElementPoint(element, point)));
             Assert.False(new ElementPoint(element, point) != new ElementPoint(element, point));
         }
+
+        private sealed class StartedPath : PathBase
+        {
+            public StartedPath(XYZ start) { StartPoint = start; }
+        }
+
+        [Fact]
+        public void Resample_orders_lines_by_their_place_along_the_run_and_takes_a_single_line()
+        {
+            var path = new StartedPath(new XYZ(-5, 0, 0));
+            var near = new ElementLine(Line.CreateBound(XYZ.Zero, new XYZ(10, 0, 0)), null);
+            var far = new ElementLine(Line.CreateBound(new XYZ(20, 1, 0), new XYZ(22, 1, 0)), null);
+
+            var both = path.Resample(new[] { far, near }, 1);
+            Assert.Equal(-0.5, both[0].Line.GetEndPoint(1).X, 9);
+            Assert.Equal(19.5, both[1].Line.GetEndPoint(1).X, 9);
+            Assert.Single(path.Resample(new[] { near }, 1));
+        }
     }
 }
