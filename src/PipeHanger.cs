@@ -128,7 +128,7 @@ namespace alleBex
             if (FabHanger is not null)
             {
                 distance = FabHanger.GetFirstAncillaryValue();
-                if (distance != 0)
+                if (distance == 0)
                 {
                     distance = defaultOffset;
                 }
