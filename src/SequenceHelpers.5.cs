@@ -35,17 +35,18 @@ namespace alleBex
 				}
 
 				List<TSource> items = null;
+				int skipCount = SkipCount;
 
 				foreach (var item in Source)
 				{
-					if (SkipCount > StateCodes.GetConstant(153412) && Predicate(item))
+					if (skipCount > StateCodes.GetConstant(153412) && Predicate(item))
 					{
 						// The separator itself is dropped; a separator with nothing before it
 						// yields an empty group.
 						yield return ResultSelector(items ?? Enumerable.Empty<TSource>());
-						// Once SkipCount no longer passes the check above, later separators stay
+						// Once skipCount no longer passes the check above, later separators stay
 						// in the current group.
-						SkipCount -= StateCodes.GetConstant(153428);
+						skipCount -= StateCodes.GetConstant(153428);
 						items = null;
 					}
 					else
