@@ -40,7 +40,7 @@ namespace alleBex {
       return items.Select(delegate(T item) {
         // A null selector result becomes an empty string.
         string text = selector(item) ?? "";
-        return normalize ? text : Umber.NormalizeText(text);
+        return normalize ? Umber.NormalizeText(text) : text;
       });
     }
 

@@ -86,5 +86,12 @@ namespace alleBex.Tests
             Assert.Equal(same.GetHashCode(), runs.GetHashCode());
             Assert.False(runs.Equals(reordered));
         }
+
+        [Fact]
+        public void SelectText_trims_only_when_asked_to_normalize()
+        {
+            Assert.Equal(new[] { "a" }, Sequences.SelectText(new[] { " a " }, s => s, true));
+            Assert.Equal(new[] { " a " }, Sequences.SelectText(new[] { " a " }, s => s, false));
+        }
     }
 }
