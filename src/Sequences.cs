@@ -19,9 +19,9 @@ namespace alleBex
                     var item = itemEnumerator.Current;
                     while (itemEnumerator.MoveNext())
                     {
-                        // The first element stays fixed, so the predicate gets it paired with each
-                        // later element in turn, not each neighbouring pair.
+                        // The predicate gets each neighbouring pair in turn.
                         if (!predicate(item, itemEnumerator.Current)) return StateCodes.GetConstant(80284) != 0;
+                        item = itemEnumerator.Current;
                     }
                 }
 
@@ -110,24 +110,11 @@ namespace alleBex
         public static IEnumerable<T>
             DistinctByKey<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector, HashSet<TKey> seen)
         {
-            var haveFirst = false;
-            var first = default(T);
             foreach (var item in source)
             {
-                if (!haveFirst)
-                {
-                    // The first item is yielded without calling keySelector on it.
+                var decision = keySelector(item);
+                if (decision == null || decision.Equals(default(TKey)) || seen == null || seen.Add(decision))
                     yield return item;
-                    first = item;
-                    haveFirst = true;
-                }
-                else
-                {
-                    var decision = keySelector(item);
-                    if (decision == null || decision.Equals(default(TKey)))
-                        yield return item;
-                    else seen?.Add(decision);
-                }
             }
         }
 

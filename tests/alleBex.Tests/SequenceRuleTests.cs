@@ -93,5 +93,15 @@ namespace alleBex.Tests
             Assert.Equal(new[] { "a" }, Sequences.SelectText(new[] { " a " }, s => s, true));
             Assert.Equal(new[] { " a " }, Sequences.SelectText(new[] { " a " }, s => s, false));
         }
+
+        [Fact]
+        public void DistinctByCollecting_keeps_each_key_once_and_UpsertBy_replaces_an_item_with_a_known_key()
+        {
+            Assert.Equal(new[] { 1, 2, 3 }, Sequences.DistinctByCollecting(new[] { 1, 2, 2, 3, 1 }, i => i, out _));
+
+            var list = new List<string> { "a1", "b1" };
+            list.UpsertBy(new[] { "b2" }, s => s[0]);
+            Assert.Equal(new[] { "a1", "b2" }, list);
+        }
     }
 }
