@@ -40,11 +40,7 @@ namespace alleBex
 			if (viewSheetSet != null)
 			{
 				string fileName = "Sheets";
-				// Either call returning false cancels before the existing set is deleted.
-				if (!RevitCommands.PrintPDFsToFolder(validatableForm, fileName, FolderNameType.DONT_USE, FileNameType.DONT_USE, CombineType.DONT_USE, null, overwriteExisting: true, RevitCommands.AskOverwrite.PromptYesNoToAll))
-				{
-					return false;
-				}
+				// The call returning false cancels before the existing set is deleted.
 				if (!RevitCommands.PrintPDFsToFolder(validatableForm, fileName, FolderNameType.DONT_USE, FileNameType.DONT_USE, CombineType.DONT_USE, null, overwriteExisting: true, RevitCommands.AskOverwrite.PromptYesNoToAll))
 				{
 					return false;
@@ -70,6 +66,10 @@ namespace alleBex
 			{
 				ss.SaveAs(text);
 			});
+			if (transactionStatus2 != TransactionStatus.Committed)
+			{
+				return false;
+			}
 			// The ref value changes only on success.
 			folder = text;
 			MessageDialog.DisplayInfoMsgBox(Msg.SheetsPrinted, MessageIcons.Value);
