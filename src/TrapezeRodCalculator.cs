@@ -459,9 +459,9 @@ namespace alleBex
                 }
                 if (rowFlags[0] && rowFlags[1] && rowFlags[2] && !rowFlags[3])
                 {
-                    return spacing + farOffset;
+                    return spacing + farOffset + OneInch;
                 }
-                return spacing + clearance + headerRowHeight + additionalHeader + lowerHeader;
+                return spacing + clearance + headerRowHeight + additionalHeader + lowerHeader + OneInch;
             }
 
             // Same rule as in T3: the computed drop plus offset and insert, floored at the ring's
