@@ -313,10 +313,9 @@ namespace alleBex
 			if (UnitTypeMapCast.As(obj) != null)
 			{
 				UnitTypeMap other = (UnitTypeMap)obj;
-				// Equality rests only on the hash of the wrapped id, so any two values whose ids
-				// hash alike compare equal. Keep Equals and GetHashCode in step when changing
-				// either.
-				return this.GetHashCode() == other.GetHashCode();
+				// Equality compares the wrapped ids themselves. Keep Equals and GetHashCode in
+				// step when changing either.
+				return object.Equals(this.revitUnit, other.revitUnit);
 			}
 			return StateCodes.Get(87428) != 0;
 		}
@@ -329,7 +328,7 @@ namespace alleBex
 
 		public static bool IsEqualTo(UnitTypeMap left, UnitTypeMap right)
 		{
-			// Boxes right and goes through Equals(object), so the same hash-based rule decides the
+			// Boxes right and goes through Equals(object), so the same id comparison decides the
 			// result.
 			return left.Equals(right);
 		}
