@@ -55,7 +55,7 @@ namespace alleBex
         /// Places one elbow between the connectors at the same index of the two arrays and returns
         /// the elbows; supportFromFirst and allowReverse are ignored. The first commit holds no code
         /// that runs the route builder (RouteBuilderState, ConduitBuilderState, ConduitRouteState,
-        /// SegmentFilterState and SymbolMatcher in ConduitRouter.4.cs), which nothing calls.
+        /// SegmentFilterState and SymbolMatcher in ConduitRouter.RouteBuilder.cs), which nothing calls.
         /// </summary>
         internal static FamilyInstance[] FindConnectedInstance(Connector[] connectors1, Connector[] connectors2, bool supportFromFirst = false,
             bool allowReverse = false)
