@@ -88,7 +88,7 @@ namespace alleBex
             var mainWindowHandles = ChildWindowEnumerator.Call(window)
                 .Where(window.isDocumentViewFrame).ToArray();
 
-            if (Sequences.HasAny(mainWindowHandles))
+            if (Sequences.None(mainWindowHandles))
             {
                 return;
             }

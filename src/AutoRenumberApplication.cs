@@ -68,7 +68,7 @@ namespace alleBex
 
         private static void RenumberSessionElements()
         {
-            if (Sequences.HasAny<Autodesk.Revit.DB.ElementId>(SingletonHolder1156.Invoke().Value))
+            if (Sequences.None<Autodesk.Revit.DB.ElementId>(SingletonHolder1156.Invoke().Value))
             {
                 return;
             }

@@ -55,7 +55,7 @@ namespace alleBex
                     .Select(session.CreateItem)
                     .ToList();
 
-                if (Sequences.HasAny(session.items))
+                if (Sequences.None(session.items))
                 {
                     MessageDialog.ShowInformation(SheetHolder092.Get(), MessageIcons.Value);
                     return Result.Cancelled;

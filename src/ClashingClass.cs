@@ -38,7 +38,7 @@ namespace alleBex
                     .WhereDistinct(currentElement => currentElement.Id)
                     .Where(currentElement => currentElement is RevitLinkInstance || !currentElement.Document.IsLinked);
 
-            if (Sequences.HasAny(ChangeColorElement)) return;
+            if (Sequences.None(ChangeColorElement)) return;
 
             // One entity is built here and the same one is set on every highlighted element.
             var ClashFlagSchemaEntity = EntityFieldHelper.CreateEntity<bool>(

@@ -195,7 +195,7 @@ namespace alleBex
                     IEnumerable<(Line, Line)> pairs = Sequences.PairWith<Line>(lines, lines);
                     // Both delegates are cached in static fields on first use, like PairCopyCache.
                     Func<(Line, Line), bool> filter = DelegateCache.LinePairFilter ?? (DelegateCache.LinePairFilter = DelegateCache.Instance.FilterLinePair);
-                    return Sequences.HasAny<(Line, Line)>(pairs.Where(filter), DelegateCache.LinePairCheck ?? (DelegateCache.LinePairCheck = DelegateCache.Instance.CheckLinePair));
+                    return Sequences.None<(Line, Line)>(pairs.Where(filter), DelegateCache.LinePairCheck ?? (DelegateCache.LinePairCheck = DelegateCache.Instance.CheckLinePair));
                 }
 
                 internal Line BuildLine(int index)

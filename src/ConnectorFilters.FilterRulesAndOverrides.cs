@@ -175,7 +175,7 @@ namespace alleBex
                 }
             }
 
-            if (context.ElementIds.HasAny())
+            if (context.ElementIds.None())
             {
                 return;
             }

@@ -67,7 +67,7 @@ namespace alleBex
             // ToArray runs every lookup now, while the locator still holds this view, so the
             // locations are read only once.
             Autodesk.Revit.DB.XYZ[] locations = System.Linq.Enumerable.ToArray<Autodesk.Revit.DB.XYZ>(System.Linq.Enumerable.Select<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.Element>)elements, new System.Func<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.XYZ>(locator.GetLocation)));
-            if (Sequences.HasAny<Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)locations))
+            if (Sequences.None<Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)locations))
             {
                 return SentinelType94.InvokeStatic();
             }

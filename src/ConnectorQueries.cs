@@ -12,7 +12,7 @@ namespace alleBex
 				.SelectManyPairs<(ElectricalRun, ConnectorEnd), LineSegment>(runEnds, DelegateCache.Callbacks.GetRunSegments)
 				.ToArray();
 
-			if (Sequences.HasAny(segments)) return null;
+			if (Sequences.None(segments)) return null;
 
 			// Calculate the normal of our target element.
 			var normal = SentinelHolder007.Invoke(

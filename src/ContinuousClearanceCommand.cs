@@ -39,7 +39,7 @@ namespace alleBex {
                 var shape = (DirectShape)picked.First();
                 var sourceElements = ConnectorFilters.ToElements(
                     CoralBeacon.Get(ClearanceHelper.GetSource(shape)), doc).ToArray();
-                if (Sequences.HasAny(sourceElements)) {
+                if (Sequences.None(sourceElements)) {
                     MessageDialog.Show(SlotHolder552.Get(), Title);
                 } else {
                     var route = ParameterOptions.Build(
@@ -63,7 +63,7 @@ namespace alleBex {
                         var targetShape = (DirectShape)picked_.First();
                         var targetElements = ConnectorFilters.ToElements(
                             CoralBeacon.Get(ClearanceHelper.GetSource(targetShape)), doc).ToArray();
-                        if (Sequences.HasAny(targetElements)) {
+                        if (Sequences.None(targetElements)) {
                             MessageDialog.Show(SlotHolder552.Get(), Title);
                         } else {
                             // Only the first and last elements of each zone are tried as route

@@ -36,9 +36,9 @@ namespace alleBex
             @this.TextEditStyle = (TextEditStyles)StateCodes.GetConstant(1252);
 
             string nullText;
-            // An empty list gets a placeholder built from valueMember, a filled list one built
+            // A filled list gets a placeholder built from valueMember, an empty list one built
             // from displayMembers.
-            if (!Sequences.HasAny(lstItems))
+            if (!Sequences.None(lstItems))
             {
                 nullText = Holder0332.Combine(SentinelHolder067.Get(), valueMember);
             }
@@ -79,7 +79,7 @@ namespace alleBex
             @this.TextEditStyle = (TextEditStyles)StateCodes.GetConstant(1264);
 
             string nullText;
-            if (!Sequences.HasAny(lstItems))
+            if (!Sequences.None(lstItems))
             {
                 nullText = Holder0332.Combine(SentinelHolder067.Get(), valueMember);
             }

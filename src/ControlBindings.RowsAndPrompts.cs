@@ -180,7 +180,7 @@ namespace alleBex
             // value matches wins, and defaultValue is returned if none match.
             return handler.Key is null
                 ? defaultValue
-                : Sequences.HasAny(choices)
+                : Sequences.None(choices)
                     ? (TKey)handler.Key
                     : choices
                         .Where(handler.HasMatchingValue)

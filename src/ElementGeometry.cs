@@ -271,7 +271,7 @@ internal sealed partial class ElementGeometry
 		points ??= GetPoints();
 		XYZ localDirection = ConvertDirectionToWorld(direction);
 
-		if (!Sequences.HasAny(points))
+		if (!Sequences.None(points))
 		{
 			if (points is null) return null;
 
@@ -299,7 +299,7 @@ internal sealed partial class ElementGeometry
 			})
 			.ToArray();
 
-		if (Sequences.HasAny(faces)) return null;
+		if (Sequences.None(faces)) return null;
 
 		return new PointLocation(
 			faces.Where(entry =>

@@ -37,7 +37,7 @@ namespace alleBex
             // Several picked elements sharing one name yield that name once, both in the dialog
             // and in SaveData.
             string[] distinctElementNames = selectedElements.Select(ElementNames.GetName).Distinct().ToArray();
-            if (Sequences.HasAny(distinctElementNames) || !MessageDialog.Confirm(Holder0332.Invoke(SingletonHolder0223.Invoke(), SequenceHelpers.JoinWith(distinctElementNames, ResourceStrings.GetString(1228))), CommandTitle))
+            if (Sequences.None(distinctElementNames) || !MessageDialog.Confirm(Holder0332.Invoke(SingletonHolder0223.Invoke(), SequenceHelpers.JoinWith(distinctElementNames, ResourceStrings.GetString(1228))), CommandTitle))
                 return (Result)StateCodes.GetConstant(45520);
 
             // Manual transaction mode means the command must open its own transaction, since Revit

@@ -55,7 +55,7 @@ namespace alleBex
             Document activeDocument = SelfHolder0342.Invoke(activeView);
             IList<ElementId> elementIds = GetColoredElements(activeView);
 
-            if (Sequences.HasAny(elementIds))
+            if (Sequences.None(elementIds))
             {
                 return (Result)StateCodes.GetConstant(66828);
             }

@@ -123,12 +123,12 @@ namespace alleBex
 				global::alleBex.ConnectorFilters.ClearSelection(Holder0284.GetSelection(context.UiDocument));
 				MultiTrimCommand.LoopState state = default(MultiTrimCommand.LoopState);
 				state.FirstElements = SelectionHelper.PickElements(elementFilter, context.UiDocument, StateCodes.GetConstant(32452) != 0, FirstPromptHolder.Get(), StateCodes.GetConstant(32456) != 0).ToArray<Element>();
-				if (Sequences.HasAny<Element>(state.FirstElements))
+				if (Sequences.None<Element>(state.FirstElements))
 				{
 					break;
 				}
 				state.SecondElements = SelectionHelper.PickElements(elementFilter, context.UiDocument, StateCodes.GetConstant(32460) != 0, SelfInstanceHolder120.Get(), StateCodes.GetConstant(32464) != 0).ToArray<Element>();
-				if (Sequences.HasAny<Element>(state.SecondElements))
+				if (Sequences.None<Element>(state.SecondElements))
 				{
 					break;
 				}

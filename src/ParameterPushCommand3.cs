@@ -52,7 +52,7 @@ namespace alleBex
             // parameter filter.
             context.ElementIds = InstanceHolder0942.Apply(Holder20.Apply(Holder20.Apply(SelfHolder1054.Invoke(Holder0623.Invoke(context.Document, ConstantHolder632.Apply(context.View))), ConnectorFilters.CreateCategoryFilter(StaticHolder207.Invoke())), componentsFilter));
 
-            if (Sequences.HasAny(context.ElementIds))
+            if (Sequences.None(context.ElementIds))
                 return (Result)StateCodes.GetConstant(66820);
 
             // Starts empty and is filled through ColorElement while the transaction runs.

@@ -155,7 +155,7 @@ namespace alleBex
 			{
 				ElementIdMatcher matcher = new ElementIdMatcher();
 				matcher.Source = element;
-				return Sequences.HasAny(Candidates, new Func<Element, bool>(matcher.IsSameIdAsSource));
+				return Sequences.None(Candidates, new Func<Element, bool>(matcher.IsSameIdAsSource));
 			}
 		}
 

@@ -160,9 +160,9 @@ namespace alleBex
 
             alleBex.Core.Revit.UI.Forms.ProgressDialogState arg = StaticHolder0222.Get().WithTitle(SingletonHolder06.Get()).WithMessageFormat(DocumentIndex.Get()).Run(new Action<alleBex.Core.Revit.UI.Forms.ProgressTrackerDialog>(context.RunPlacement));
 
-            // With nothing created, the result is whatever IsSuccessful holds after the progress
+            // With anything created, the result is whatever IsSuccessful holds after the progress
             // run.
-            if (!Sequences.HasAny<FamilyInstance>(context.createdInstances))
+            if (!Sequences.None<FamilyInstance>(context.createdInstances))
             {
                 return new bool?(context.IsSuccessful);
             }
@@ -258,7 +258,7 @@ namespace alleBex
                 double? tolerance = default;
                 double minDistance = StateCodes.GetDouble(121956);
                 XYZ nearest = SentinelType94.Get();
-                if (Sequences.HasAny<XYZ>(candidatePoints))
+                if (Sequences.None<XYZ>(candidatePoints))
                 {
                     return null;
                 }

@@ -273,7 +273,7 @@ namespace alleBex
                         // Null items are skipped, and only element ids that pass the validity
                         // check are kept.
                         ElementId[] array = (from ele in Sequences.WhereNotNull(items) from id in elementSelector(ele) where ConnectorFilters.IsValidElement(id) select id).ToArray();
-                        if (Sequences.HasAny(array))
+                        if (Sequences.None(array))
                         {
                             MessageDialog.Show(SingletonHolder0311.Get(), MessageIcons.Value);
                         }

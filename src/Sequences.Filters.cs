@@ -119,19 +119,19 @@ namespace alleBex
             return (firsts.ToArray(), seconds.ToArray());
         }
 
-        public static bool HasAny<T>(this IEnumerable<T> source)
+        public static bool None<T>(this IEnumerable<T> source)
         {
             return Convert.ToInt32(source.Any()) == 0;
         }
 
-        public static bool HasAny<T>(this IEnumerable<T> source, Func<T, bool> predicate)
+        public static bool None<T>(this IEnumerable<T> source, Func<T, bool> predicate)
         {
             return Convert.ToInt32(source.Any(predicate)) == 0;
         }
 
         public static T MostCommonOrDefault<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector)
         {
-            if (items.HasAny())
+            if (items.None())
             {
                 return default;
             }

@@ -104,7 +104,7 @@ namespace alleBex
                 PlacementState state = new PlacementState();
                 state.Context = this;
                 InstanceHolder0095.Call(Coordinator, ConnectorFilters.ForDocument(ActiveDocument));
-                if (Sequences.HasAny<Level>((IEnumerable<Level>)InstanceHolder021.Call(Coordinator)))
+                if (Sequences.None<Level>((IEnumerable<Level>)InstanceHolder021.Call(Coordinator)))
                 {
                     LogManager.Call().WriteEntry((Logger.LogLevel)StateCodes.GetConstant(118900), MessageSource.Call());
                     return;

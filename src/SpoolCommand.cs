@@ -68,7 +68,7 @@ namespace alleBex
                     StateCodes.GetConstant(2016) != 0,
                     StateCodes.GetConstant(2020) != 0)
                 || !TryPrepareElements(pickedElements.ToArray(), out spoolElements, out AssemblyInstance[] assemblies)
-                || Sequences.HasAny(spoolElements))
+                || Sequences.None(spoolElements))
             {
                 return (Result)StateCodes.GetConstant(2024);
             }

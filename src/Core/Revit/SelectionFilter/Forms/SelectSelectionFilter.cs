@@ -202,7 +202,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
 
         private string ValidationRequired_GetSelectionFilterValidationErrorMessage()
         {
-            if (!Sequences.HasAny(Sequences.WhereNotNull(ControlBindings.GetDataRows<SelectionFilter>(SelectionFiltersGridView))))
+            if (!Sequences.None(Sequences.WhereNotNull(ControlBindings.GetDataRows<SelectionFilter>(SelectionFiltersGridView))))
             {
                 return null;
             }

@@ -70,7 +70,7 @@ namespace alleBex.Core.Revit.SelectionFilter.Forms
         if (!allowEmpty)
         {
           // The predicate delegate is created on first use and cached, so later checks reuse it.
-          return Sequences.HasAny<SelectionFilterOperation>(SelfInstanceHolder24.GetOperations(Holder1163.GetRuleGroup(Designer.EditFilter)), OperationPredicate ?? (OperationPredicate = new Func<SelectionFilterOperation, bool>(MatchesSelectedOperand)));
+          return Sequences.None<SelectionFilterOperation>(SelfInstanceHolder24.GetOperations(Holder1163.GetRuleGroup(Designer.EditFilter)), OperationPredicate ?? (OperationPredicate = new Func<SelectionFilterOperation, bool>(MatchesSelectedOperand)));
         }
         return StateCodes.GetConstant(120124) != 0;
       }

@@ -172,7 +172,7 @@ namespace alleBex.Core.Revit.Spooling.Forms
             tracker.Synchronize(config.DataLoaded);
             ParameterCache.Refresh();
 
-            return applyTitleBlockNameOptions.HasAny();
+            return applyTitleBlockNameOptions.None();
         }
 
         public virtual void ApplyRename(Document doc, SpoolRenameData renameData)

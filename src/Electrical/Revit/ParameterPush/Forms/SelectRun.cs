@@ -101,7 +101,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms {
                 // filters against a null set.
                 if (AssignedRunIds == null) {
                     if (ShowOnlyUnassignedCheckEdit.Checked) {
-                        if (Sequences.HasAny(RunData)) {
+                        if (Sequences.None(RunData)) {
                             AssignedRunIds = new HashSet<string>();
                         } else {
                             var progressDialog = new ProgressTrackerDialog().Description(SelectRunResource.LoadingRunDataForSelectedCircuits).Title(SelectRunResource.LoadingRunData).Start(LoadAssignedRuns);
@@ -190,7 +190,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms {
             // Edit values that are not ParameterPushRunData are skipped.
             ParameterPushRunData item = ConduitRunGridLookUpEdit.EditValue as ParameterPushRunData;
             if (item != null) {
-                if (Sequences.HasAny(runs, r => r.Id == item.Id)) {
+                if (Sequences.None(runs, r => r.Id == item.Id)) {
                     ConduitRunGridLookUpEdit.EditValue = ObjectHolder.ObjectValue;
                 }
             }
