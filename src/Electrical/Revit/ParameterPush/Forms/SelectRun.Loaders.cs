@@ -17,14 +17,14 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms {
         private bool IsRunSelected() => SelectedRun != null;
 
         /// <summary>
-        /// Collects the ids of the runs that no element of the model carries yet; the list keeps
-        /// only these while "show only unassigned" is checked.
+        /// Collects the ids of the runs that an element of the model carries; the list leaves
+        /// these out while "show only unassigned" is checked.
         /// </summary>
         private void LoadAssignedRuns(ProgressTrackerDialog progress) {
             Document document = ActiveDocumentContext.ActiveDocument;
             HashSet<string> carriedIds = new HashSet<string>(
                 ParameterPushExtensions.CollectElements(document, null, Traversal, true, true, null).Select(element => ParameterPushRunData.Read(element).Id));
-            AssignedRunIds = new HashSet<string>(RunData.Select(run => run.Id).Where(id => !carriedIds.Contains(id)));
+            AssignedRunIds = new HashSet<string>(RunData.Select(run => run.Id).Where(carriedIds.Contains));
         }
 
         /// <summary>

@@ -176,7 +176,7 @@ namespace alleBex.Electrical.Revit.ParameterPush.Forms {
         private void RefreshConduitRuns() {
             ParameterPushRunData[] runs = RunData.Where(run => {
                 if (ShowOnlyUnassignedCheckEdit.Checked) {
-                    return AssignedRunIds.Contains(run.Id);
+                    return !AssignedRunIds.Contains(run.Id);
                 }
                 return true;
             }).Where(run => {
