@@ -50,7 +50,7 @@ namespace alleBex
         public static Autodesk.Revit.DB.XYZ GetBoundingBoxCenter(this Autodesk.Revit.DB.View view, System.Collections.Generic.ICollection<Autodesk.Revit.DB.ElementId> elementIds)
         {
             // An empty id list and a missing box both fall through to the same fallback point.
-            if (System.Linq.Enumerable.Any<Autodesk.Revit.DB.ElementId>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.ElementId>)elementIds))
+            if (System.Linq.Enumerable.Any<Autodesk.Revit.DB.ElementId>(elementIds))
             {
                 Autodesk.Revit.DB.BoundingBoxXYZ box = ComputeBoundingBox(view, elementIds);
                 if ((object)box != null)
@@ -66,8 +66,8 @@ namespace alleBex
             locator.ActiveView = view;
             // ToArray runs every lookup now, while the locator still holds this view, so the
             // locations are read only once.
-            Autodesk.Revit.DB.XYZ[] locations = System.Linq.Enumerable.ToArray<Autodesk.Revit.DB.XYZ>(System.Linq.Enumerable.Select<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.Element>)elements, new System.Func<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.XYZ>(locator.GetLocation)));
-            if (Sequences.None<Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)locations))
+            Autodesk.Revit.DB.XYZ[] locations = System.Linq.Enumerable.ToArray<Autodesk.Revit.DB.XYZ>(System.Linq.Enumerable.Select<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.XYZ>(elements, new System.Func<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.XYZ>(locator.GetLocation)));
+            if (Sequences.None<Autodesk.Revit.DB.XYZ>(locations))
             {
                 return SentinelType94.InvokeStatic();
             }
@@ -75,7 +75,7 @@ namespace alleBex
             // Enumerable.Average throws on an empty sequence, so this line needs at least one
             // location. The three delegates are built on first use and kept in static fields for
             // later calls.
-            return SharedInstanceHolder69.InvokeStatic(System.Linq.Enumerable.Average<Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)locations, ConnectorFilters.DelegateCache.XyzToX ?? (ConnectorFilters.DelegateCache.XyzToX = new System.Func<Autodesk.Revit.DB.XYZ, double>(ConnectorFilters.DelegateCache.Instance.GetXComponent))), System.Linq.Enumerable.Average<Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)locations, ConnectorFilters.DelegateCache.XyzToY ?? (ConnectorFilters.DelegateCache.XyzToY = new System.Func<Autodesk.Revit.DB.XYZ, double>(ConnectorFilters.DelegateCache.Instance.GetYComponent))), System.Linq.Enumerable.Average<Autodesk.Revit.DB.XYZ>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)locations, ConnectorFilters.DelegateCache.XyzToZ ?? (ConnectorFilters.DelegateCache.XyzToZ = new System.Func<Autodesk.Revit.DB.XYZ, double>(ConnectorFilters.DelegateCache.Instance.GetZComponent))));
+            return SharedInstanceHolder69.InvokeStatic(System.Linq.Enumerable.Average<Autodesk.Revit.DB.XYZ>(locations, ConnectorFilters.DelegateCache.XyzToX ?? (ConnectorFilters.DelegateCache.XyzToX = new System.Func<Autodesk.Revit.DB.XYZ, double>(ConnectorFilters.DelegateCache.Instance.GetXComponent))), System.Linq.Enumerable.Average<Autodesk.Revit.DB.XYZ>(locations, ConnectorFilters.DelegateCache.XyzToY ?? (ConnectorFilters.DelegateCache.XyzToY = new System.Func<Autodesk.Revit.DB.XYZ, double>(ConnectorFilters.DelegateCache.Instance.GetYComponent))), System.Linq.Enumerable.Average<Autodesk.Revit.DB.XYZ>(locations, ConnectorFilters.DelegateCache.XyzToZ ?? (ConnectorFilters.DelegateCache.XyzToZ = new System.Func<Autodesk.Revit.DB.XYZ, double>(ConnectorFilters.DelegateCache.Instance.GetZComponent))));
         }
         public static Autodesk.Revit.DB.BoundingBoxXYZ ComputeBoundingBox(this Autodesk.Revit.DB.View view, System.Collections.Generic.ICollection<Autodesk.Revit.DB.ElementId> elementIds)
         {
@@ -84,7 +84,7 @@ namespace alleBex
             // The geometry of every element is flattened into one stream of points before a single
             // box is built around all of them. The delegate is cached in a static field after
             // first use.
-            return ToBoundingBoxUV((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>)System.Linq.Enumerable.SelectMany<ElementGeometry, Autodesk.Revit.DB.XYZ>(System.Linq.Enumerable.Select<Autodesk.Revit.DB.Element, ElementGeometry>(GetElements(elementIds, SelfHolder0342.Invoke(provider.ActiveView)), new System.Func<Autodesk.Revit.DB.Element, ElementGeometry>(provider.GetGeometry)), 
+            return ToBoundingBoxUV(System.Linq.Enumerable.SelectMany<ElementGeometry, Autodesk.Revit.DB.XYZ>(System.Linq.Enumerable.Select<Autodesk.Revit.DB.Element, ElementGeometry>(GetElements(elementIds, SelfHolder0342.Invoke(provider.ActiveView)), new System.Func<Autodesk.Revit.DB.Element, ElementGeometry>(provider.GetGeometry)), 
                 
                 ConnectorFilters.DelegateCache.XyzListToPoints ?? (ConnectorFilters.DelegateCache.XyzListToPoints = new System.Func<ElementGeometry, System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.XYZ>>(ConnectorFilters.DelegateCache.Instance.SelectPointPositions))));
         }

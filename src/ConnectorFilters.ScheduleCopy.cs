@@ -146,7 +146,7 @@ namespace alleBex
                 sortPredicate = context.SortGroupPredicate = new System.Func<Autodesk.Revit.DB.ScheduleSortGroupField, bool>(context.ContainsField);
             }
             {
-                System.Collections.Generic.IEnumerator<Autodesk.Revit.DB.ScheduleSortGroupField> sortEnumerator = StateHolder1182.Invoke(System.Linq.Enumerable.Where<Autodesk.Revit.DB.ScheduleSortGroupField>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.ScheduleSortGroupField>) sortGroupFields, sortPredicate));
+                System.Collections.Generic.IEnumerator<Autodesk.Revit.DB.ScheduleSortGroupField> sortEnumerator = StateHolder1182.Invoke(System.Linq.Enumerable.Where<Autodesk.Revit.DB.ScheduleSortGroupField>(sortGroupFields, sortPredicate));
                 try
                 {
                     while (EnumeratorHelper.MoveNextObject(sortEnumerator))
@@ -183,7 +183,7 @@ namespace alleBex
                             // are added. The pass count is capped so the loop cannot run forever.
                             // Filters still present when the cap is reached stay on the target.
                             int attempts = StateCodes.GetConstant(84896);
-                            while (System.Linq.Enumerable.Any<Autodesk.Revit.DB.ScheduleFilter>((System.Collections.Generic.IEnumerable<Autodesk.Revit.DB.ScheduleFilter>) targetFilters))
+                            while (System.Linq.Enumerable.Any<Autodesk.Revit.DB.ScheduleFilter>(targetFilters))
                             {
                                 int attempt = attempts;
                                 attempts = attempt + StateCodes.GetConstant(84908);

@@ -51,7 +51,7 @@ internal sealed class ViewPickerCommand : CommandBase2
 			DelegateCache.IsCategoryIncludedFilter = categoryFilter;
 		}
 		Autodesk.Revit.DB.View[] array = Enumerable.ToArray<Autodesk.Revit.DB.View>(Enumerable.Where<Autodesk.Revit.DB.View>(Enumerable.Where<Autodesk.Revit.DB.View>(views, categoryFilter), DelegateCache.IsAcceptedView ?? (DelegateCache.IsAcceptedView = new Func<Autodesk.Revit.DB.View, bool>(DelegateCache.Instance.IsViewTemplate))));
-		Autodesk.Revit.DB.View activeView = Enumerable.FirstOrDefault<Autodesk.Revit.DB.View>((IEnumerable<Autodesk.Revit.DB.View>)array, new Func<Autodesk.Revit.DB.View, bool>(context.IsActiveView));
+		Autodesk.Revit.DB.View activeView = Enumerable.FirstOrDefault<Autodesk.Revit.DB.View>(array, new Func<Autodesk.Revit.DB.View, bool>(context.IsActiveView));
 		ElementId arg;
 		if (activeView == null)
 		{
@@ -66,12 +66,12 @@ internal sealed class ViewPickerCommand : CommandBase2
 			arg = InvalidElementId.Get();
 		}
 		ElementId activeViewId = arg;
-		context.SelectedViewId = ControlBindings.ShowPicker<ElementId>(Enumerable.ToDictionary<(ElementId, string), ElementId, string>((IEnumerable<(ElementId, string)>)Enumerable.OrderBy<(ElementId, string), string>(Enumerable.Select<Autodesk.Revit.DB.View, (ElementId, string)>((IEnumerable<Autodesk.Revit.DB.View>)array, DelegateCache.ToNameTuple ?? (DelegateCache.ToNameTuple = new Func<Autodesk.Revit.DB.View, (ElementId, string)>(DelegateCache.Instance.CreateViewEntry))), DelegateCache.GetTupleName ?? (DelegateCache.GetTupleName = new Func<(ElementId, string), string>(DelegateCache.Instance.GetEntryName))), DelegateCache.GetTupleId ?? (DelegateCache.GetTupleId = new Func<(ElementId, string), ElementId>(DelegateCache.Instance.GetEntryId)), DelegateCache.GetTupleLabel ?? (DelegateCache.GetTupleLabel = new Func<(ElementId, string), string>(DelegateCache.Instance.GetEntryLabel))), ActiveDocumentContext.Current, CommandOwner.Invoke(this), CommandName, DialogCaption.Get(), HelpLink, activeViewId, null);
+		context.SelectedViewId = ControlBindings.ShowPicker<ElementId>(Enumerable.ToDictionary<(ElementId, string), ElementId, string>(Enumerable.OrderBy<(ElementId, string), string>(Enumerable.Select<Autodesk.Revit.DB.View, (ElementId, string)>(array, DelegateCache.ToNameTuple ?? (DelegateCache.ToNameTuple = new Func<Autodesk.Revit.DB.View, (ElementId, string)>(DelegateCache.Instance.CreateViewEntry))), DelegateCache.GetTupleName ?? (DelegateCache.GetTupleName = new Func<(ElementId, string), string>(DelegateCache.Instance.GetEntryName))), DelegateCache.GetTupleId ?? (DelegateCache.GetTupleId = new Func<(ElementId, string), ElementId>(DelegateCache.Instance.GetEntryId)), DelegateCache.GetTupleLabel ?? (DelegateCache.GetTupleLabel = new Func<(ElementId, string), string>(DelegateCache.Instance.GetEntryLabel))), ActiveDocumentContext.Current, CommandOwner.Invoke(this), CommandName, DialogCaption.Get(), HelpLink, activeViewId, null);
 		if (!ConnectorFilters.IsValid(context.SelectedViewId))
 		{
 			return (Result)StateCodes.Get(31708);
 		}
-		ActiveViewSetter.Invoke(context.UiDocument, Enumerable.First<Autodesk.Revit.DB.View>((IEnumerable<Autodesk.Revit.DB.View>)array, new Func<Autodesk.Revit.DB.View, bool>(context.IsSelectedView)));
+		ActiveViewSetter.Invoke(context.UiDocument, Enumerable.First<Autodesk.Revit.DB.View>(array, new Func<Autodesk.Revit.DB.View, bool>(context.IsSelectedView)));
 		return (Result)StateCodes.Get(31712);
 	}
 
