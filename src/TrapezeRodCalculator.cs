@@ -12,8 +12,7 @@ namespace alleBex
     internal static class TrapezeRodCalculator
     {
         /// <summary>
-        /// Revit stores lengths in feet, so one inch is 1/12 ft (about 0.0833). The inline 1 / 12.0
-        /// below is the same value.
+        /// Revit stores lengths in feet, so one inch is 1/12 ft (about 0.0833).
         /// </summary>
         private const double OneInch = 1 / 12.0;
 
@@ -105,10 +104,10 @@ namespace alleBex
                 // floor spacing + clearance + 1 in. E.g. top 10.5, base 10, duct 0, clearance 1:
                 // 0.5 < 1.083, so the result is spacing + 1.083 ft.
                 if (topElevation - baseOffset
-                       + ductHeight < clearance + 1 / 12.0)
+                       + ductHeight < clearance + OneInch)
                 {
                     return spacing
-                        + clearance + 1 / 12.0;
+                        + clearance + OneInch;
                 }
                 if (!attachedToDuct && !attachedToSprinkler)
                 {
@@ -122,7 +121,7 @@ namespace alleBex
                     return topElevation
                          - baseOffset
                          + clearance
-                         + spacing + 1 / 12.0;
+                         + spacing + OneInch;
                 }
                 // Reached only when attachedToSprinkler is true, since both-false and duct-only
                 // have already returned.
@@ -137,7 +136,7 @@ namespace alleBex
 
                 // Both flags set: the ring stays at the floor value whatever its elevation.
                 return spacing
-                   + clearance + 1 / 12.0;
+                   + clearance + OneInch;
             }
         }
 
@@ -162,11 +161,11 @@ namespace alleBex
             // combinedMid adds the header row on top of that, and combinedSide is one inch over
             // spacing + sideOffset. E.g. spacing 0.5, clearance 1, header 0.25: top 1.4167, mid
             // 1.6667.
-            var combinedTop = spacing + clearance - 1 / 12.0;
+            var combinedTop = spacing + clearance - OneInch;
             var combinedMid = combinedTop
                 + headerRowHeight;
             var combinedSide = spacing
-                + sideOffset + 1 / 12.0;
+                + sideOffset + OneInch;
             // levels must be filled before the setters run, because ComputeBracketLevel reads it
             // through the closure.
             var levels = new double[3];
