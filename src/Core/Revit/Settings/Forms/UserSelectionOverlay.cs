@@ -116,8 +116,7 @@ internal sealed partial class UserSelectionOverlay : XtraForm
                     overlay = null;
                 }
 
-                Element[]? elements = elementIds == null ? null : ConnectorFilters.ToElements(elementIds, document).ToArray();
-                return elements;
+                return elementIds == null ? null : ConnectorFilters.ToElements(elementIds, document).ToArray();
             }),
             () =>
             {
