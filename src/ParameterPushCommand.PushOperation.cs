@@ -180,8 +180,8 @@ namespace alleBex
                             SequenceHelpers.ForEach(RunData.Where(filter.MatchesSourceValue).Select(Callbacks.Instance.GetRunCategory), sinks.AddError);
                             SequenceHelpers.ForEach(RunData.Where(filter.MatchesTargetValue).Select(Callbacks.Instance.GetRunSummary), sinks.AddWarning);
                         }
-                        SegmentDataGetter.Invoke(segment).ReplaceAll(sinks.Warnings);
-                        SegmentDataGetter.Invoke(segment).ReplaceAll(sinks.Errors);
+                        SegmentDataGetter.Invoke(segment).AddRange(sinks.Warnings);
+                        SegmentDataGetter.Invoke(segment).AddRange(sinks.Errors);
                     }
                 }
             }

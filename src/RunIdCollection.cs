@@ -26,7 +26,7 @@ namespace alleBex
         /// Adds the provided values to the collection.
         /// </summary>
         /// <param name="values">The <see cref="string"/> values to add.</param>
-        internal void ReplaceAll(IEnumerable<string> values) => RunIds.AddRange(values);
+        internal void AddRange(IEnumerable<string> values) => RunIds.AddRange(values);
 
         public IEnumerator<string> GetEnumerator() => RunIds.GetEnumerator();
 

@@ -74,12 +74,12 @@ namespace alleBex.Tests
         public void RunIdCollection_puts_inserted_ids_first_and_equals_another_with_the_same_ids_in_order()
         {
             var runs = new RunIdCollection();
-            runs.ReplaceAll(new[] { "R2", "R3" });
+            runs.AddRange(new[] { "R2", "R3" });
             runs.InsertRange(new[] { "R1" });
             var same = new RunIdCollection();
-            same.ReplaceAll(new[] { "R1", "R2", "R3" });
+            same.AddRange(new[] { "R1", "R2", "R3" });
             var reordered = new RunIdCollection();
-            reordered.ReplaceAll(new[] { "R3", "R2", "R1" });
+            reordered.AddRange(new[] { "R3", "R2", "R1" });
 
             Assert.Equal(new[] { "R1", "R2", "R3" }, runs);
             Assert.True(runs.Equals((object)same));
