@@ -13,8 +13,8 @@ using System.Windows.Media.Imaging;
 namespace alleBex;
 
 /// <summary>
-/// Keeps scheduler state other than the running-check count in App.FlexValues under fixed keys instead of static fields, so each
-/// reader of a key sees what the last writer stored.
+/// Keeps scheduler state other than the running-check count in App.FlexValues under fixed keys
+/// instead of static fields, so each reader of a key sees what the last writer stored.
 /// </summary>
 internal static class NotificationScheduler
 {
