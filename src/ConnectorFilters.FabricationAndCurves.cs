@@ -87,8 +87,8 @@ namespace alleBex
 
         public static double GetPartLength(this FabricationPart fabricationPart)
         {
-            Parameter slope = fabricationPart.get_Parameter(BuiltInParameter.FABRICATION_PART_LENGTH);
-            String sVal = slope?.AsValueString();
+            Parameter length = fabricationPart.get_Parameter(BuiltInParameter.FABRICATION_PART_LENGTH);
+            String sVal = length?.AsValueString();
 
             // A missing parameter or unparseable display text leaves 0, so the result is never an
             // error.
