@@ -70,9 +70,9 @@ namespace alleBex
                 return;
             }
 
-            // A run longer than the length is taken as the whole length, so the rise is zero and
-            // the square root never gets a negative argument. A zero
-            // run makes resultRise / run infinite, so Math.Atan returns π/2.
+            // A run longer than the length is taken as the whole length, so the rise is zero and the
+            // square root never gets a negative argument. A zero run makes resultRise / run infinite,
+            // so Math.Atan returns π/2.
             if (run > length)
             {
                 run = length;
