@@ -67,5 +67,15 @@ namespace alleBex.Tests
             JsonDeserializer.Save(document, new RenumberConfigurationData { RenumberRules = new[] { new RenumberConfigurationRulesData() } });
             Assert.True(renumber.CanRenumber(document, new View(), true));
         }
+
+        [Fact]
+        public void A_rule_edited_through_its_display_text_keeps_the_parameters_it_writes_to()
+        {
+            var rule = new RenumberConfigurationRulesData { WriteToParameters = new[] { "Width (Instance)", "Mark" } };
+
+            rule.WriteToParametersDisplay = rule.WriteToParametersDisplay;
+
+            Assert.Equal(new[] { "Width (Instance)", "Mark" }, rule.WriteToParameters);
+        }
     }
 }

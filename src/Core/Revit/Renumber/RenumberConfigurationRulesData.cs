@@ -60,9 +60,9 @@ namespace alleBex.Core.Revit.Renumber
         public string? WriteToParametersDisplay
         {
             set => WriteToParameters = RenumberConfiguration.GetStringArray(value);
-            // The getter shows instance parameters under their type label, so "Width (Instance)"
-            // reads as "Width (Type)". The setter stores the parsed array unchanged.
-            get => RenumberConfiguration.GetStringArray(WriteToParameters.Select(p => p.Replace(" (Instance)", " (Type)")));
+            // The getter shows the stored names as they are, so the setter stores them back
+            // unchanged.
+            get => RenumberConfiguration.GetStringArray(WriteToParameters);
         }
 
         public bool IgnoreNumbered { get; set; }
