@@ -127,15 +127,14 @@ namespace alleBex.Tests
         }
 
         [Fact]
-        public void GridState_restores_the_layout_of_a_column_with_a_non_ASCII_name()
+        public void GridState_saves_and_restores_the_layout_of_a_column_with_a_non_ASCII_name()
         {
             var view = new DevExpress.XtraGrid.Views.Grid.GridView();
             var column = view.Columns.AddVisible("L\u00e4nge");
             column.Name = "L\u00e4ngeColumn";
             column.Width = 120;
-            var stream = new System.IO.MemoryStream();
-            view.SaveLayoutToStream(stream);
-            var state = new GridState { Xml = System.Text.Encoding.UTF8.GetString(stream.ToArray()) };
+            var state = new GridState();
+            Assert.True(state.SaveLayout(view));
 
             column.Width = 40;
             Assert.True(state.RestoreLayout(view));
@@ -202,6 +201,49 @@ namespace alleBex.Tests
 
             Assert.Equal(Autodesk.Revit.UI.Result.Succeeded, result);
             Assert.Empty(document.ProjectInformation.Entities);
+        }
+
+        [Fact]
+        public void UserShortcutsSettingsDialog_edits_copies_of_the_shortcuts_in_a_grid_above_its_action_bar()
+        {
+            var stored = new[] { new alleBex.Core.Revit.Shortcuts.UserShortcut { Order = 1, DisplayName = "Report" } };
+            alleBex.Core.Revit.Shortcuts.UserShortcutsSettings.Default.Shortcuts = stored;
+            using var form = new alleBex.Core.Revit.Shortcuts.Forms.UserShortcutsSettingsDialog(stored);
+            var grid = form.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+            var bar = form.Controls.OfType<ConfigurationFormAction>().Single();
+
+            form.Shortcuts[0].DisplayName = "Renamed";
+            form.PerformLayout();
+
+            Assert.Equal("Report", stored[0].DisplayName);
+            Assert.True(grid.Bottom <= bar.Top);
+        }
+
+        [Fact]
+        public void SystemFamilyConfigurationForm_reloads_the_stored_file_and_writes_it_when_saved()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".json");
+            JsonFile.Save(new SystemTypeConfiguration { ReferenceProject = "stored.rvt" }, path);
+            alleBex.Electrical.Revit.Application.UserSettingsData ??= new alleBex.Core.Revit.Framework.GlobalUserSettingsData();
+            alleBex.Electrical.Revit.Application.UserSettingsData.SystemFamilyConfigurationFile = path;
+            try
+            {
+                using var form = new SystemFamilyConfigurationForm();
+                var edit = (TextEdit)form.Controls.Find("ReferenceProjectTextEdit", true).Single();
+
+                edit.Text = "edited.rvt";
+                form.Reload();
+                Assert.Equal("stored.rvt", edit.Text);
+
+                edit.Text = "saved.rvt";
+                form.SaveSettings();
+                Assert.Contains("saved.rvt", System.IO.File.ReadAllText(path));
+            }
+            finally
+            {
+                alleBex.Electrical.Revit.Application.UserSettingsData.SystemFamilyConfigurationFile = null;
+                System.IO.File.Delete(path);
+            }
         }
     }
 }

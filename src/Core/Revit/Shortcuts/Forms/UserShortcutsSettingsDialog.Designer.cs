@@ -120,8 +120,8 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
 			this.ClientSize = new System.Drawing.Size(1200, 665);
-			this.Controls.Add(this.ConfigurationFormAction);
 			this.Controls.Add(this.UserShortcutsGridControl);
+			this.Controls.Add(this.ConfigurationFormAction);
 			this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.Name = "UserShortcutsSettingsDialog";
 			this.Text = "Shortcuts Editor";

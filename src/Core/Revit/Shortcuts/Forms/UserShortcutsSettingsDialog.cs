@@ -19,8 +19,8 @@ namespace alleBex.Core.Revit.Shortcuts.Forms
 		public UserShortcutsSettingsDialog( UserShortcut[] shortcuts )
 		{
 			InitializeComponent();
-			// A copy, so grid edits never reach the caller's array.
-			Shortcuts = shortcuts.ToArray();
+			// A copy of each row, so grid edits never reach the caller's array or its shortcuts.
+			Shortcuts = shortcuts.Select( s => new UserShortcut { Order = s.Order, DisplayName = s.DisplayName, IconPath = s.IconPath, FilePath = s.FilePath } ).ToArray();
 			Validator.RegisterGridView<UserShortcut>( UserShortcutsGridView, MessageIcons.Value );
 		}
 
