@@ -118,7 +118,6 @@ namespace alleBex.Core.Revit.Spooling.Forms
             // against what the model held when loaded.
             TitleBlockOriginalValue = TitleBlock;
             TitleBlockTypeOriginalValue = TitleBlockType;
-            SpoolViewRotationAngleOriginalValue = SpoolViewRotationAngle;
             SpoolSheetCondition = string.IsNullOrEmpty(TitleBlock)
                 ? SpoolSheetConditions.NoTitleBlock
                 : SpoolSheetConditions.TitleBlockAssigned;
@@ -129,6 +128,7 @@ namespace alleBex.Core.Revit.Spooling.Forms
             Weight = spool.GetSpoolWeight();
             SpoolViewRotationAngle = spool.GetElementParameterValue<double>(
                 Consts.ProjectParameters.SPOOL_VIEW_ROTATION_ANGLE, 0d, ParameterScope.Instance);
+            SpoolViewRotationAngleOriginalValue = SpoolViewRotationAngle;
             // The derived Initialize runs last, so overrides can rely on every field above being
             // populated.
             Initialize(spool);
