@@ -40,7 +40,7 @@ namespace alleBex.Core.Revit.UI
               this.ShowGroupedColumns = gridView.OptionsView.ShowGroupedColumns;
               this.AutoFitColumns = gridView.OptionsView.ColumnAutoWidth;
               this.EnableGridSum = gridView.OptionsView.ShowFooter;
-            }), (Action<Exception>) null, (Action) null, 0, 0);
+            }), (Action<Exception>) null, (Action) null, 1, 0);
             return flag;
         }
     }

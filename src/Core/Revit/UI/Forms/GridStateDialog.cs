@@ -246,7 +246,7 @@ internal sealed partial class GridStateDialog : ValidatableForm
         }
 
         gridState.Name = name;
-        gridState.Xml = CurrentState.Xml;
+        _ = gridState.SaveLayout(View);
         StateComboBoxEdit_SelectValueChanged(null);
         // This runs after the refresh so the new name is in the items and becomes the selection
         // used below.
