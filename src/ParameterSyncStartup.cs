@@ -434,11 +434,10 @@ namespace alleBex
             MaterialLookup = null;
             ImageLookup = null;
             LoadClassificationLookup = null;
-            ParameterSyncSessionStarted = false;
 
             // Each entry is removed before its macro runs, and the dictionary is re-read on every
             // pass rather than enumerated. Entries added while a macro runs are therefore picked
-            // up by the same loop.
+            // up by the same loop, as the session stays started until the loop ends.
             while (MacroLookup.Any())
             {
                 KeyValuePair<string, (Macro Macro, HashSet<ElementId> AddedIds, HashSet<ElementId> ModifiedIds)> macroEntry = MacroLookup.First();
@@ -461,6 +460,7 @@ namespace alleBex
                     });
                 }
             }
+            ParameterSyncSessionStarted = false;
 
             // Each failure key is shown once and then cleared, so the next session starts empty.
             if (ParameterSyncFailStringDictionary.Any())
