@@ -202,7 +202,6 @@ namespace alleBex.Core.Revit
                 action.SettingsButton.Click += (sender, args) => SettingsClick?.Invoke(this, args);
             }
             BindConfiguration();
-            LoadConfigurationFile();
             base.OnLoad(e);
         }
 

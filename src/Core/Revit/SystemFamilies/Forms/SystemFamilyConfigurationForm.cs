@@ -24,6 +24,8 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
                 ? JsonConvert.DeserializeObject<SystemTypeConfiguration>(File.ReadAllText(referenceDataPath))
                 : new SystemTypeConfiguration();
             SavingUIConfiguration = LastSavedConfiguration;
+            // The settings are written when OK is clicked and the form passes its checks.
+            OkClicked += (sender, e) => SaveSettings();
         }
 
         private SystemTypeConfiguration LastSavedConfiguration { get; set; }
@@ -90,13 +92,12 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
 
             try
             {
-                // Writes the current settings to the reference data file, then checks the written
-                // file below.
-                JsonFile.Save(SavingUIConfiguration, referenceDataPath);
+                // Reads the reference data file into the controls, then checks the file below.
+                SavingUIConfiguration = JsonConvert.DeserializeObject<SystemTypeConfiguration>(File.ReadAllText(referenceDataPath));
             }
             catch (Exception ex)
             {
-                // A write failure surfaces as a form exception naming the path and the original
+                // A read failure surfaces as a form exception naming the path and the original
                 // message.
                 throw new ConfigurationReferenceFormException(string.Concat(ReferenceLibraryMessages.ReferenceDataPathProblem.FormatWith(referenceDataPath), " :: ", ex.Message));
             }
@@ -104,6 +105,17 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
             {
                 throw new ConfigurationReferenceFileIsBadException();
             }
+        }
+
+        /// <summary>
+        /// Writes the current settings to the reference data file, which then counts as saved.
+        /// </summary>
+        internal override void SaveSettings()
+        {
+            JsonFile.Save(SavingUIConfiguration, TextUtilities.ValueOrDefault(
+                SystemFamilySettings.Default.ReferenceDataPath,
+                Path.Combine(ReferenceLibrary.DirectoryPath, "SystemFamilyConfiguration.json")));
+            BindConfiguration();
         }
 
         private void Browse_Click(object sender, EventArgs e)
