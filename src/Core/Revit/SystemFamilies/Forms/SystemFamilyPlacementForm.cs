@@ -80,9 +80,8 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms {
         void OnTypeGridControlDoubleClick(object sender, EventArgs e) {
             var view = (GridView)sender;
             var info = view.CalcHitInfo(((MouseEventArgs)e).Location);
-            // && binds tighter than ||, so this reads InRow || (InRowCell && !InGroupRow); the
-            // group-row check only limits the cell case.
-            if (info.InRow || info.InRowCell && !info.InGroupRow) {
+            // InRow is also true on a group row, so the group-row check limits both cases.
+            if ((info.InRow || info.InRowCell) && !info.InGroupRow) {
                 DialogResult = DialogResult.OK;
             }
         }
