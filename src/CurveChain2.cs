@@ -48,7 +48,7 @@ namespace alleBex
                         ? false
                         : true;
                 case 1:
-                    return this.Last().NextSegment == null;
+                    return this.Last().NextSegment != null;
                 default:
                     throw new System.InvalidOperationException();
             }
@@ -130,7 +130,7 @@ namespace alleBex
         internal bool Overlaps(CurveChain2 other) => this.HasSegmentAtStart(other) || this.HasSegmentAtEnd(other);
 
         internal bool SharesStartWith(CurveChain2 other) => (object)this != other
-            ? this.First().PreviousSegment == other.First().NextSegment
+            ? this.First().PreviousSegment == other.First().PreviousSegment
             : false;
 
         internal bool HasSegmentAtStart(CurveChain2 other)

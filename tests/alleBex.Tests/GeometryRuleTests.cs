@@ -74,5 +74,21 @@ namespace alleBex.Tests
             Assert.Equal(19.5, both[1].Line.GetEndPoint(1).X, 9);
             Assert.Single(path.Resample(new[] { near }, 1));
         }
+
+        [Fact]
+        public void A_chain_end_is_connected_only_with_a_neighbour_and_chains_from_one_neighbour_share_their_start()
+        {
+            PushEntry Entry(double x) => new PushEntry(0, 0, Line.CreateBound(new XYZ(x, 0, 0), new XYZ(x + 1, 0, 0)), default);
+            var start = Entry(-1);
+            var (a, b, c, d) = (Entry(0), Entry(1), Entry(0), Entry(1));
+            (a.PreviousSegment, a.NextSegment, b.PreviousSegment) = (start, b, a);
+            (c.PreviousSegment, c.NextSegment, d.PreviousSegment) = (start, d, c);
+            var chain = new CurveChain2(new[] { a, b });
+
+            Assert.False(chain.IsEndConnected(1));
+            b.NextSegment = Entry(2);
+            Assert.True(chain.IsEndConnected(1));
+            Assert.True(chain.SharesStartWith(new CurveChain2(new[] { c, d })));
+        }
     }
 }
