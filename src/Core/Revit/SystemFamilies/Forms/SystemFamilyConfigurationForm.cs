@@ -17,16 +17,20 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
             Validator.Validate(ReferenceProjectTextEdit, null).Rule(ValidateReferenceProject, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
 
             // The stored configuration, or an empty one, is the one shown and the saved baseline.
-            var referenceDataPath = TextUtilities.ValueOrDefault(
-                SystemFamilySettings.Default.ReferenceDataPath,
-                Path.Combine(ReferenceLibrary.DirectoryPath, "SystemFamilyConfiguration.json"));
-            LastSavedConfiguration = File.Exists(referenceDataPath)
-                ? JsonConvert.DeserializeObject<SystemTypeConfiguration>(File.ReadAllText(referenceDataPath))
+            LastSavedConfiguration = File.Exists(ReferenceDataPath)
+                ? JsonConvert.DeserializeObject<SystemTypeConfiguration>(File.ReadAllText(ReferenceDataPath))
                 : new SystemTypeConfiguration();
             SavingUIConfiguration = LastSavedConfiguration;
             // The settings are written when OK is clicked and the form passes its checks.
             OkClicked += (sender, e) => SaveSettings();
         }
+
+        /// <summary>
+        /// The configured file, with the JSON file in the reference library folder as the default.
+        /// </summary>
+        private static string ReferenceDataPath => TextUtilities.ValueOrDefault(
+            SystemFamilySettings.Default.ReferenceDataPath,
+            Path.Combine(ReferenceLibrary.DirectoryPath, "SystemFamilyConfiguration.json"));
 
         private SystemTypeConfiguration LastSavedConfiguration { get; set; }
 
@@ -112,9 +116,7 @@ namespace alleBex.Core.Revit.SystemFamilies.Forms
         /// </summary>
         internal override void SaveSettings()
         {
-            JsonFile.Save(SavingUIConfiguration, TextUtilities.ValueOrDefault(
-                SystemFamilySettings.Default.ReferenceDataPath,
-                Path.Combine(ReferenceLibrary.DirectoryPath, "SystemFamilyConfiguration.json")));
+            JsonFile.Save(SavingUIConfiguration, ReferenceDataPath);
             BindConfiguration();
         }
 
