@@ -5,7 +5,6 @@ using alleBex.Core.Revit.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Xml.Serialization;
 
 namespace alleBex.Core.Revit.Renumber
